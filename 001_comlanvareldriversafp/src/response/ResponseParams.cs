@@ -1,0 +1,38 @@
+using System;
+using System.Text;
+
+namespace com.lanvarel.drivers.afp.response
+{
+    /// <summary>
+    /// Gives indexed access to the fields of a device response, counted from a base offset.
+    /// </summary>
+    public abstract class ResponseParams
+    {
+        private readonly String[] _params;
+
+        private readonly int _offset;
+
+        protected ResponseParams(String[] respParams, int offset)
+        {
+            _params = respParams;
+            _offset = offset;
+        }
+
+        protected ResponseParams(byte[] buffer)
+        {
+            // Code page 866 decodes the raw bytes before splitting on the FS separator.
+            var buf = new String(Encoding.GetEncoding(866).GetChars(buffer));
+            _params = buf.Split((char) ASCII.FS);
+            _offset = _params.Length;
+        }
+
+        /// <summary>
+        /// The index is relative: element _offset + paramOffset of the split array.
+        /// </summary>
+        public String this[int paramOffset]
+        {
+            get { return _params[_offset + paramOffset]; }
+            set { _params[_offset + paramOffset] = value; }
+        }
+    }
+}

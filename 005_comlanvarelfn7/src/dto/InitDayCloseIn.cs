@@ -1,0 +1,26 @@
+using System;
+using com.lanvarel.serialization;
+
+namespace com.lanvarel.fn7.dto {
+	/// <summary>
+	/// Five-byte record holding only the time; the time cannot change after construction.
+	/// </summary>
+	[StructLayout(IsLittleEndian = true, Size = Size)]
+	public class InitDayCloseIn {
+		public const int Size = 5;
+
+		[Order(O = 0)]
+		private readonly FNDateTime _time;
+
+		public InitDayCloseIn(DateTime time) {
+			_time = new FNDateTime(time);
+		}
+
+		/// <summary>
+		/// Returns the time as decoded from its 5-byte form.
+		/// </summary>
+		public DateTime GetTime() {
+			return _time.GetValue();
+		}
+	}
+}

@@ -1,0 +1,3 @@
+namespace com.lanvarel.utils.expert.tools
+{
+}
