@@ -1,5 +1,5 @@
 using com.lanvarel.serialization;
-using com.lanvarel.tlv;
+using com.lanvarel.tlv.common;
 
 namespace com.lanvarel.fn7.dto
 {
