@@ -19,7 +19,7 @@ namespace com.lanvarel.drivers.wnji
         public FmReportByDatesRequest(byte[] buffer) : base(buffer) { }
 
         public FmReportByDatesRequest(string password, byte token, string type, string firstDate, string lastDate, string taxOfficerPsw, int paramCount = 0) :
-            base(password, token, Wnji.CmdCode.FmReportByDates, type, firstDate, lastDate, paramCount + 1) 
+            base(password, token, Wnji.CmdCode.PrintFmReportByDates, type, firstDate, lastDate, paramCount + 1) 
         {
             Params[TaxOfficerPsw] = taxOfficerPsw;
         }

@@ -16,7 +16,7 @@ namespace com.lanvarel.drivers.wnji {
 		/// </summary>
 		/// <param name="token">Контрольная сумма</param>
 		/// <param name="paramCount">Кол-во параметров (0..255)</param>
-		public FmReportByDatesResponse(byte token, int paramCount = 0) : base(token, Wnji.CmdCode.FmReportByDates
+		public FmReportByDatesResponse(byte token, int paramCount = 0) : base(token, Wnji.CmdCode.PrintFmReportByDates
 		                                                                      , paramCount) {
 		}
 	}

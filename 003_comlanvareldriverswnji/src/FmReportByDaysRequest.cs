@@ -19,7 +19,7 @@ namespace com.lanvarel.drivers.wnji
         public FmReportByDaysRequest(byte[] buffer) : base(buffer) { }
 
         public FmReportByDaysRequest(string password, byte token, string type, string firstDate, string lastDate, string taxOfficerPsw, int paramCount = 0) :
-            base(password, token, Wnji.CmdCode.FmReportByDays, type, firstDate, lastDate, paramCount + 1) 
+            base(password, token, Wnji.CmdCode.PrintFmReportByDays, type, firstDate, lastDate, paramCount + 1) 
         {
             Params[TaxOfficerPsw] = taxOfficerPsw;
         }

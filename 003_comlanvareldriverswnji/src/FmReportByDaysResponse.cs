@@ -16,7 +16,7 @@ namespace com.lanvarel.drivers.wnji {
 		/// </summary>
 		/// <param name="token">Контрольная сумма</param>
 		/// <param name="paramCount">Кол-во параметров (0..255)</param>
-		public FmReportByDaysResponse(byte token, int paramCount = 0) : base(token, Wnji.CmdCode.FmReportByDays
+		public FmReportByDaysResponse(byte token, int paramCount = 0) : base(token, Wnji.CmdCode.PrintFmReportByDays
 		                                                                     , paramCount) {
 		}
 	}

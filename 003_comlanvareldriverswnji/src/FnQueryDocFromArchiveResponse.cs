@@ -21,7 +21,7 @@ namespace com.lanvarel.drivers.wnji
 		/// </summary>
 		public FnQueryDocFromArchiveResponse( byte token, FDByNumOut data, int paramCount = 0 ) : base( token, Wnji.CmdCode.FnQueryDocFromArchive, paramCount + 3 )
 		{
-			Params[ DocType ] = data.GetDocType().ToString();
+			Params[ DocType ] = ( ( int )data.GetDocType() ).ToString();
 			Params[ OFDSign ] = data.GetReceiptFromOFD().ToString();
 			Params[ Data ] = Wnji.ByteToStr( data.GetDataArray() );
 		}

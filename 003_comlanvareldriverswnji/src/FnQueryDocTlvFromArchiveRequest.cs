@@ -20,13 +20,9 @@ namespace com.lanvarel.drivers.wnji
             return parser.FnQueryDocTlvFromArchive(this);
         }
 
-        /// <summary>
-        /// Expects FnQueryDocFromArchiveResponse, the same type as the plain archive query, not a
-        /// TLV-specific one.
-        /// </summary>
         public override Type GetExpectedResponseType()
         {
-            return typeof(FnQueryDocFromArchiveResponse);
+            return typeof(FnQueryDocTlvFromArchiveResponse);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace com.lanvarel.drivers.wnji
 		/// <summary>
 		/// Both values are unsigned, so they are written as decimal text without a sign.
 		/// </summary>
-		public FnQueryLastFiscalDocParamsResponse( byte token, uint fdNum, uint fiscalSign, int paramCount = 0 ) : base( token, Wnji.CmdCode.FnQueryLastFiscalDocParameters, paramCount + 2 )
+		public FnQueryLastFiscalDocParamsResponse( byte token, uint fdNum, uint fiscalSign, int paramCount = 0 ) : base( token, Wnji.CmdCode.FnQueryLastFiscalDocParams, paramCount + 2 )
 		{
 			Params[ FDNum ] = fdNum.ToString();
 			Params[ FiscalSign ] = fiscalSign.ToString();

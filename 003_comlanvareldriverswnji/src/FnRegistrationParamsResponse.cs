@@ -31,16 +31,16 @@ namespace com.lanvarel.drivers.wnji
 		/// The + 2 reserves the positions that FnFiscalParamsResponse fills at CurrentParamCount
 		/// and CurrentParamCount + 1.
 		/// </summary>
-		public FnRegistrationParamsResponse( byte token,  RegistrationSummaryOut data, int paramCount = 0 )
-			: base( token, Wnji.CmdCode.FnRegistrationParameters, paramCount + CurrentParamCount + 2 )
+		public FnRegistrationParamsResponse( byte token,  ReRegistrationSummaryOut data, int paramCount = 0 )
+			: base( token, Wnji.CmdCode.FnRegistrationParams, paramCount + CurrentParamCount + 2 )
 		{
 			Params[ Date ] = Wnji.DateToStr( data.GetTime() );
 			Params[ Time ] = Wnji.TimeToStr( data.GetTime() );
 			Params[ TaxId ] = data.GetTaxId();
 			Params[ RegNum ] = data.GetRegNumber();
-			Params[ Tax ] = data.GetTax().ToString();
-			Params[ Mode ] = data.GetMode().ToString();
-			Params[ RegistrationReason ] = data.GetReason().ToString();
+			Params[ Tax ] = ( ( byte )data.GetTax() ).ToString();
+			Params[ Mode ] = ( ( byte )data.GetMode() ).ToString();
+			Params[ RegistrationReason ] = ( ( byte )data.GetReason() ).ToString();
 			// This writes into the shared Params array at offset 7, so it must run after base
 			// sizes the array.
 			_data = new FnFiscalParamsResponse( data.GetFDNumber(), ( uint )data.GetFiscalSign(), Params, CurrentParamCount );
@@ -50,16 +50,16 @@ namespace com.lanvarel.drivers.wnji
 		/// Used for the 1.1 format; the command code comes from the caller, and the change code
 		/// takes the place of the reason.
 		/// </summary>
-		public FnRegistrationParamsResponse( byte token, Wnji.CmdCode cmd, RegistrationSummaryOut1_1 data, int paramCount = 0 )
+		public FnRegistrationParamsResponse( byte token, Wnji.CmdCode cmd, ReRegistrationSummaryOut1_1 data, int paramCount = 0 )
 			: base( token, cmd, paramCount + CurrentParamCount + 2 )
 		{
 			Params[ Date ] = Wnji.DateToStr( data.GetTime() );
 			Params[ Time ] = Wnji.TimeToStr( data.GetTime() );
 			Params[ TaxId ] = data.GetTaxId();
 			Params[ RegNum ] = data.GetRegNumber();
-			Params[ Tax ] = data.GetTax().ToString();
-			Params[ Mode ] = data.GetMode().ToString();
-			Params[ RegistrationReason ] = data.GetRegParamsChangeCode().ToString();
+			Params[ Tax ] = ( ( byte )data.GetTax() ).ToString();
+			Params[ Mode ] = ( ( byte )data.GetMode() ).ToString();
+			Params[ RegistrationReason ] = ( ( uint )data.GetRegParamsChangeCode() ).ToString();
 			// The fiscal sign is cast to uint, so a negative value wraps around instead of being
 			// rejected.
 			_data = new FnFiscalParamsResponse( data.GetFDNumber(), ( uint )data.GetFiscalSign(), Params, CurrentParamCount );
@@ -71,7 +71,7 @@ namespace com.lanvarel.drivers.wnji
 		/// </summary>
 		public FnRegistrationParamsResponse( byte token, DateTime time, string taxId, string regNum,
 			byte taxMode, byte opMode, uint regParamsChangeCode, int fdNum, int fiscalSign, int paramCount = 0 )
-			: base( token, Wnji.CmdCode.FnRegistrationParameters, paramCount + CurrentParamCount + 2 )
+			: base( token, Wnji.CmdCode.FnRegistrationParams, paramCount + CurrentParamCount + 2 )
 		{
 			Params[ Date ] = Wnji.DateToStr( time );
 			Params[ Time ] = Wnji.TimeToStr( time );

@@ -19,11 +19,11 @@ namespace com.lanvarel.drivers.wnji
 		/// <summary>
 		/// The extra 2 passed to the base class reserves positions 9 and 10.
 		/// </summary>
-		public FnRegistrationParams_1_1_Response( byte token, RegistrationSummaryOut1_1 data, int paramCount = 0 )
-			: base( token, Wnji.CmdCode.FnRegistrationParameters_1_1, data, paramCount + CurrentParamCount )
+		public FnRegistrationParams_1_1_Response( byte token, ReRegistrationSummaryOut1_1 data, int paramCount = 0 )
+			: base( token, Wnji.CmdCode.FnRegistrationParams_1_1, data, paramCount + CurrentParamCount )
 		{
 			Params[ OfdTaxId ] = data.GetOfdTaxId();
-			Params[ ExtendedMode ] = data.GetExtendedMode().ToString();
+			Params[ ExtendedMode ] = ( ( byte )data.GetExtendedMode() ).ToString();
 		}
 
 		public string GetOfdTaxId()

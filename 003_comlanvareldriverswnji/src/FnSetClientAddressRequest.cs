@@ -14,7 +14,7 @@ namespace com.lanvarel.drivers.wnji
         {
         }
 
-        public FnSetClientAddressRequest(string password, byte token, string address, int paramCount = 0) : base(password, token, Wnji.CmdCode.FnSetClientAddress, paramCount + 1)
+        public FnSetClientAddressRequest(string password, byte token, string address, int paramCount = 0) : base(password, token, Wnji.CmdCode.FnClientAddress, paramCount + 1)
         {
             Params[Address] = address;
         }

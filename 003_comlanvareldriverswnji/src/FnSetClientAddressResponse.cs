@@ -9,7 +9,7 @@ namespace com.lanvarel.drivers.wnji
 		{
 		}
 
-		public FnSetClientAddressResponse( byte token, int paramCount = 0 ) : base( token, Wnji.CmdCode.FnSetClientAddress, paramCount )
+		public FnSetClientAddressResponse( byte token, int paramCount = 0 ) : base( token, Wnji.CmdCode.FnClientAddress, paramCount )
 		{
 		}
 	}

@@ -9,7 +9,7 @@ namespace com.lanvarel.drivers.wnji
 		{
 		}
 
-		public PrintQrCodeResponse( byte token, int paramCount = 0 ) : base( token, Wnji.CmdCode.PrintQRCode, paramCount )
+		public PrintQrCodeResponse( byte token, int paramCount = 0 ) : base( token, Wnji.CmdCode.PrintQrCode, paramCount )
 		{
 		}
 	}

@@ -13,8 +13,7 @@ namespace com.lanvarel.drivers.wnji
 
 		public QueryDrawerStatusResponse( byte token, Wnji.DrawerStatus drawerStatus, int paramCount = 0) : base( token, Wnji.CmdCode.QueryDrawerStatus, paramCount + 1 )
 		{
-			// Enum ToString gives the member name, not its number.
-			Params[ DrawerStatus ] = drawerStatus.ToString();
+			Params[ DrawerStatus ] = ( ( int )drawerStatus ).ToString();
 		}
 
 		public string GetDrawerStatus()

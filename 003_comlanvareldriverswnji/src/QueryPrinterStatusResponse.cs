@@ -13,7 +13,7 @@ namespace com.lanvarel.drivers.wnji
 
 		public QueryPrinterStatusResponse( byte token, Wnji.PrinterStatus status, int paramCount = 0 ) : base( token, Wnji.CmdCode.QueryPrinterStatus, paramCount + 1 )
 		{
-			Params[ Status ] = status.ToString();
+			Params[ Status ] = ( ( byte )status ).ToString();
 		}
 
 		public string GetStatus()

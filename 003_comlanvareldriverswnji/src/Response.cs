@@ -41,7 +41,12 @@ namespace com.lanvarel.drivers.wnji
             _cmd = (Wnji.CmdCode)BitConverter.ToUInt16(buffer, 1);
             _error = (Wnji.ErrorCode)BitConverter.ToUInt16(buffer, 3);
             // Everything after the five-byte header is text in code page 866.
-            var str = new string(Encoder.GetChars(buffer, HeaderLength, buffer.Length - HeaderLength));
+            var chars = Encoder.GetChars(buffer, HeaderLength, buffer.Length - HeaderLength);
+            // Mono's code page 866 decodes byte 0x1C as U+007F, so the separators are put back
+            // from the bytes (one byte per character).
+            for (var i = 0; i < chars.Length; i++)
+                if (buffer[HeaderLength + i] == 0x1C) chars[i] = (char)0x1C;
+            var str = new string(chars);
             // Parameters are separated by 0x1C. A payload that ends with 0x1C leaves a trailing
             // empty element, and an empty payload gives one empty element.
             Params = str.Split(new[] { (char)0x1C });

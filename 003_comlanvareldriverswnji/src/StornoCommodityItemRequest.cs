@@ -27,7 +27,7 @@ namespace com.lanvarel.drivers.wnji {
 		/// <param name="paramCount"> Кол-во знаков после запятой до требуемой "длины" команды «Добавление товарной позиции».</param>
 		public StornoCommodityItemRequest(string password, byte token, string name, string article, string count,
 			string total, string taxNum, string num, string dptNum, int paramCount = 0)
-			: base(password, token, Wnji.CmdCode.StornoCommodityItem, name, article, count, total, taxNum, num, dptNum, paramCount) {
+			: base(password, token, Wnji.CmdCode.StornoItem, name, article, count, total, taxNum, num, dptNum, paramCount) {
 		}
 
 		/// <summary>

@@ -172,10 +172,10 @@ namespace com.lanvarel.drivers.wnji
         private ParserResult ParserStxOrEnq(byte c)
         {
             // An ENQ is answered with ACK at once and does not change the parser state.
-            if (c == Constants.Enq)
+            if (c == (byte)ASCII.ENQ)
                 ACK();
 
-            if (c == Constants.Stx)
+            if (c == (byte)ASCII.STX)
                 _parser = ParserData;
 
             return ParserResult.Continue;
@@ -186,7 +186,7 @@ namespace com.lanvarel.drivers.wnji
             // ETX itself is pushed before the state switches, so it is part of the XORed payload.
             _request.PushByte(c);
 
-            if (c == Constants.Etx)
+            if (c == (byte)ASCII.ETX)
                 _parser = ParserCrc;
 
             return ParserResult.Continue;
@@ -210,20 +210,20 @@ namespace com.lanvarel.drivers.wnji
         {
             lock (_ioSync)
             {
-                _io.WriteByte(Constants.Ack);
+                _io.WriteByte((byte)ASCII.ACK);
             }
         }
 
         protected void SetResponse(byte[] response)
         {
             _response.SetPayload(response);
-            _response.PushByte(Constants.Etx);
+            _response.PushByte((byte)ASCII.ETX);
 
             // A single lock around the whole frame keeps an ACK from ACK() from landing between
             // its bytes.
             lock (_ioSync)
             {
-                _io.WriteByte(Constants.Stx);
+                _io.WriteByte((byte)ASCII.STX);
 
                 byte[] buffer = _response.GetPayload();
                 _io.Write(buffer, 0, buffer.Length);

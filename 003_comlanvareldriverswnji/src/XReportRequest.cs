@@ -20,7 +20,7 @@ namespace com.lanvarel.drivers.wnji {
 		/// <param name="userName">ФИО кассира.</param>
 		/// <param name="paramCount"> Кол-во знаков после запятой до требуемой "длины" команды «Добавление товарной позиции».</param>
 		public XReportRequest(string password, byte token, string userName, int paramCount = 0)
-			: base(password, token, Wnji.CmdCode.XReportWithSecurityTag, userName, paramCount) {
+			: base(password, token, Wnji.CmdCode.PrintXReport, userName, paramCount) {
 		}
 
 		public override Response GetResponse(IWnjiIO parser) {

@@ -20,7 +20,7 @@ namespace com.lanvarel.drivers.wnji {
 		/// <param name="userName">ФИО кассира.</param>
 		/// <param name="paramCount"> Кол-во знаков после запятой до требуемой "длины" команды «Добавление товарной позиции».</param>
 		public ZReportRequest(string password, byte token, string userName, int paramCount = 0)
-			: base(password, token, Wnji.CmdCode.ZReportWithSecurityTag, userName, paramCount) {
+			: base(password, token, Wnji.CmdCode.PrintZReport, userName, paramCount) {
 		}
 
 		public override Response GetResponse(IWnjiIO parser) {

@@ -76,10 +76,10 @@ namespace com.lanvarel.serialization
 
 			public override object Deserialize(Stream memStream, object o, FieldInfo fi)
 			{
-				// Without a ByteArrayAttribute the length stays 0, so an unattributed byte array
-				// field reads as an empty array and consumes no bytes.
+				// Without a ByteArrayAttribute an unattributed byte array field takes the rest of
+				// the stream, as Serialize writes it in full.
 				var byteArrayAttr = (ByteArrayAttribute)fi.GetCustomAttribute(typeof(ByteArrayAttribute));
-				int length = 0;
+				int length = memStream.CanSeek ? (int)(memStream.Length - memStream.Position) : 0;
 				if (byteArrayAttr != null)
 				{
 					length = ExtractLength(o, byteArrayAttr);

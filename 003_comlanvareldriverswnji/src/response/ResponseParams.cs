@@ -16,11 +16,13 @@ namespace com.lanvarel.drivers.wnji.response
         protected ResponseParams(byte[] buffer)
         {
             // Code page 866 decodes the bytes; the fields are separated by the 0x1C character.
-            string respString = new string(Encoding.GetEncoding(866).GetChars(buffer));
+            char[] chars = Encoding.GetEncoding(866).GetChars(buffer);
+            // Mono decodes byte 0x1C as U+007F; put the separators back from the bytes.
+            for (int i = 0; i < chars.Length; i++)
+                if (buffer[i] == 0x1C) chars[i] = (char)0x1C;
+            string respString = new string(chars);
             _params = respString.Split('\x1C');
-            // After this constructor the offset equals the number of fields, so index 0 is already
-            // past the end; only the other constructor gives usable indexing.
-            _offset = _params.Length;
+            _offset = 0;
         }
 
         public string this[int paramOffset]

@@ -1,6 +1,5 @@
 using System;
 using Microsoft.SPOT;
-using com.lanvarel.drivers.wnji.helper;
 
 namespace com.lanvarel.drivers.wnji.request.context
 {

@@ -1,5 +1,4 @@
 using Microsoft.SPOT;
-using com.lanvarel.drivers.wnji.helper;
 using com.lanvarel.math;
 
 namespace com.lanvarel.drivers.wnji.request.context
