@@ -201,7 +201,16 @@ namespace com.lanvarel.drivers.afp
             /// <summary> Нет свободного места в ФП под запись </summary>
             FmNoFreePlace = (ushort)('1' << 8) | '2',
             /// <summary> Неопознанная ошибка </summary>
-            Unknown = (ushort)('F' << 8) | 'F'
+            Unknown = (ushort)('F' << 8) | 'F',
+
+            /// <summary> Ответ доставлен, ошибки нет (= Success). </summary>
+            Delivered = Success,
+            /// <summary> Обмена еще не было. </summary>
+            NoError = 0,
+            /// <summary> Исключение при обмене с устройством (= Unknown). </summary>
+            ExceptionalError = Unknown,
+            /// <summary> Обмен не удался (= Unknown). </summary>
+            UnknownError = Unknown
         };
 
         /// <summary>
@@ -287,6 +296,7 @@ namespace com.lanvarel.drivers.afp
             Buy = 6,
             BuyRefund = 7,
             CorrectionReceipt = 8,
+            FfdCorrection = CorrectionReceipt,
             SaleCorrection = 9,
             BuyCorrection = 10,
             SaleRefundCorrection = 11,
@@ -417,6 +427,19 @@ namespace com.lanvarel.drivers.afp
             FnFreeMemoryCapacity = 19,
             KktVersion = 20,
             AppVersion = 21,
+
+            KktNumber = SerialNum,
+            SoftwareVersion = Id,
+            KktTegId = Inn,
+            KktRegId = RegNum,
+            FiscalizationDate = FiscalizeDateTime,
+            FnErrorsDump = FnErrors,
+            KktFfdVer = FfdKktVersionCode,
+            KktModelName = KktModel,
+            FfdVersion = FfdFnVersionCode,
+            SoftwareDate = AppVersionBuildDate,
+            FnMemoryCapacity = FnFreeMemoryCapacity,
+            KktProgVersion = AppVersion,
         };
 
         public enum ReportType
@@ -450,7 +473,11 @@ namespace com.lanvarel.drivers.afp
             /// <summary> Последующая оплата (кредит) </summary>
             Credit = 3,
             /// <summary> Иная форма оплаты (встречное предоставление) </summary>
-            Other = 4
+            Other = 4,
+
+            ElectronicMoney = Emoney,
+            Prepayment = Advance,
+            Exchange = Other
         };
 
         /// <summary>
@@ -507,6 +534,140 @@ namespace com.lanvarel.drivers.afp
             DoubleWidth = 1 << 5,
             Small = 1 << 6,
             Underscore = 1 << 7
+        };
+        /// <summary>
+        /// Состояние ФН (значения com.lanvarel.fn7.FNState).
+        /// </summary>
+        public enum FnStatus : byte
+        {
+            Config = 0,
+            ReadyToFiscal = 1,
+            Active = 3,
+            InPostfiscalMode = 7,
+            Closed = 15
+        };
+
+        /// <summary>
+        /// Тип фискального документа в архиве ФН (значения com.lanvarel.fn7.DocType).
+        /// </summary>
+        public enum DocCode : byte
+        {
+            Registration = 0x01,
+            OpenDay = 0x02,
+            Receipt = 0x03,
+            Bso = 0x04,
+            ZReport = 0x05,
+            CloseFn = 0x06,
+            ReReg = 0x0B,
+            Calculation = 0x15,
+            CorrectionReceipt = 0x1F,
+            CorrectionBso = 0x29
+        };
+
+        /// <summary>
+        /// Текущий документ ФН (значения com.lanvarel.fn7.CurrentDoc).
+        /// </summary>
+        public enum FnCurrentDoc : byte
+        {
+            No = 0x00,
+            Registration = 0x01,
+            OpenDay = 0x02,
+            Receipt = 0x04,
+            CloseDay = 0x08,
+            CloseFn = 0x10,
+            Bso = 0x11,
+            ReReg = 0x12,
+            ReregClaim = 0x13,
+            CorrectionReceipt = 0x14,
+            CorrectionBso = 0x15,
+            Calculation = 0x17
+        };
+
+        /// <summary>
+        /// Причина перерегистрации, ФФД 1.0 (значения com.lanvarel.fn7.ReRegistrationReason).
+        /// </summary>
+        public enum KkmregCode : uint
+        {
+            FiscalStorageReplased = 1,
+            OfdChanged = 2,
+            OrganisationParamsChanged = 3,
+            RegistrationParamsChanged = 4
+        };
+
+        /// <summary>
+        /// Коды причин изменения сведений о ККТ, ФФД 1.05 и выше (биты com.lanvarel.fn7.RegParamsChangeCode).
+        /// </summary>
+        [Flags]
+        public enum KkmreregCode : uint
+        {
+            FnReplacement = 0x00000001,
+            OfdChanged = 0x00000002,
+            UserChanged = 0x00000004,
+            AddrChanged = 0x00000008,
+            FromAutonomous = 0x00000010,
+            ToAutonomous = 0x00000020,
+            EcrProgramVersionChanged = 0x00000040,
+            TaxModeChanged = 0x00000080,
+            PosChanged = 0x00000100,
+            FromAuto = 0x00000200,
+            ToAuto = 0x00000400,
+            ToBso = 0x00000800,
+            FromBso = 0x00001000,
+            FromInternet = 0x00002000,
+            ToInternet = 0x00004000,
+            FromAgent = 0x00008000,
+            ToAgent = 0x00010000,
+            FromGambling = 0x00020000,
+            ToGambling = 0x00040000,
+            FromLotory = 0x00080000,
+            ToLottry = 0x00100000,
+            FFDVersionChanged = 0x00200000,
+            Other = 0x80000000
+        };
+
+        /// <summary>
+        /// Режимы работы ККТ при регистрации (биты com.lanvarel.fn7.OperatingMode).
+        /// </summary>
+        [Flags]
+        public enum RegOperationMode : byte
+        {
+            ModeFlagEncrypt = 0x01,
+            ModeFlagOffline = 0x02,
+            ModeFlagAutomat = 0x04,
+            ModeFlagService = 0x08,
+            ModeFlagBso = 0x10,
+            ModeFlagInternet = 0x20
+        };
+
+        /// <summary>
+        /// Системы налогообложения при регистрации (биты com.lanvarel.fn7.TaxCode).
+        /// </summary>
+        [Flags]
+        public enum RegTaxMode : byte
+        {
+            Osn = 0x01,
+            Usn = 0x02,
+            UsnExpense = 0x04,
+            Envd = 0x08,
+            Eshn = 0x10,
+            Patent = 0x20
+        };
+
+        /// <summary>
+        /// Версия ФФД, передаваемая при регистрации (1 - 1.0, 2 - 1.05, 3 - 1.1, 4 - 1.2).
+        /// </summary>
+        public enum FiscalDocVersion
+        {
+            FFD_1_1 = 3,
+            FFD_1_2 = 4
+        };
+
+        /// <summary>
+        /// Версия ФФД ККТ, как ее возвращает QueryInfoNum.KktFfdVer.
+        /// </summary>
+        public enum FdVersions
+        {
+            Version_1_1 = 3
         };
         #endregion
 

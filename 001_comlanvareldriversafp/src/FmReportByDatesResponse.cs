@@ -10,7 +10,7 @@ namespace com.lanvarel.drivers.afp
         }
 
         public FmReportByDatesResponse(byte token, int paramCount = 0) :
-            base(token, Afp.CmdCode.FmReportByDates, paramCount)
+            base(token, Afp.CmdCode.PrintFmReportByDates, paramCount)
         {
         }
     }

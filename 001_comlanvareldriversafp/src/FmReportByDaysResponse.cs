@@ -10,7 +10,7 @@ namespace com.lanvarel.drivers.afp
         }
 
         public FmReportByDaysResponse(byte token, int paramCount = 0) :
-            base(token, Afp.CmdCode.FmReportByDays, paramCount)
+            base(token, Afp.CmdCode.PrintFmReportByDays, paramCount)
         {
         }
     }

@@ -1,7 +1,7 @@
 namespace com.lanvarel.drivers.afp
 {
     /// <summary>
-    /// Request sent with command code SFM_RESET_STATE. It carries a single magic string in slot 0.
+    /// Request sent with command code FmResetState. It carries a single magic string in slot 0.
     /// </summary>
     public class FmResetStateRequest:Request
     {
@@ -16,7 +16,7 @@ namespace com.lanvarel.drivers.afp
         /// come after it.
         /// </summary>
         public FmResetStateRequest(string password, byte token, string magic,int paramCount = 0)
-            : base(password, token, Afp.CmdCode.SFM_RESET_STATE, paramCount + 1)
+            : base(password, token, Afp.CmdCode.FmResetState, paramCount + 1)
         {
             Params[0] = magic;
         }

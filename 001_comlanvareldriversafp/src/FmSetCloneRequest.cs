@@ -1,7 +1,7 @@
 namespace com.lanvarel.drivers.afp
 {
     /// <summary>
-    /// Request sent with command code SET_SFM_CLONE. It carries a single magic string in slot 0.
+    /// Request sent with command code FmSetClone. It carries a single magic string in slot 0.
     /// </summary>
     public class FmSetCloneRequest:Request
     {
@@ -16,7 +16,7 @@ namespace com.lanvarel.drivers.afp
         /// come after it.
         /// </summary>
         public FmSetCloneRequest(string password, byte token, string magic,int paramCount = 0) 
-            : base(password, token, Afp.CmdCode.SET_SFM_CLONE, paramCount + 1)
+            : base(password, token, Afp.CmdCode.FmSetClone, paramCount + 1)
         {
             Params[0] = magic;
         }

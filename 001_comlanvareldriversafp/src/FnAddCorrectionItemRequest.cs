@@ -21,7 +21,7 @@ namespace com.lanvarel.drivers.afp
         /// extra slots follow them.
         /// </summary>
         public FnAddCorrectionItemRequest(string password, byte token, string correctionType, string reasonDate,string reasonNum,int paramCount = 0) 
-            : base(password, token, Afp.CmdCode.FN_ADD_CORRECTION_ITEM, paramCount + 3)
+            : base(password, token, Afp.CmdCode.FnAddCorrectionItem, paramCount + 3)
         {
             Params[0] = correctionType;
             Params[1] = reasonDate;

@@ -19,7 +19,7 @@ namespace com.lanvarel.drivers.afp
         /// values.
         /// </summary>
         public FnCalculationsReportRequest(string password, byte token, int paramCount = 0)
-            : base(password, token, Afp.CmdCode.FN_CALCULATIONS_REPORT, paramCount)
+            : base(password, token, Afp.CmdCode.FnCalculationsReport, paramCount)
         {
         }
 
@@ -28,7 +28,7 @@ namespace com.lanvarel.drivers.afp
         /// slot 1.
         /// </summary>
         public FnCalculationsReportRequest(string password, byte token, string optAttribute, string optData, int paramCount = 0) 
-            : base(password, token, Afp.CmdCode.FN_CALCULATIONS_REPORT,
+            : base(password, token, Afp.CmdCode.FnCalculationsReport,
                 paramCount + 2)
         {
             Params[OptAttribute] = optAttribute;

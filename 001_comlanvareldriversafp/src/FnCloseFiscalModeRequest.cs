@@ -18,7 +18,7 @@ namespace com.lanvarel.drivers.afp
         /// values.
         /// </summary>
         public FnCloseFiscalModeRequest(string password, byte token, int paramCount = 0)
-            : base(password, token, Afp.CmdCode.FN_CLOSE_FISCAL_MODE, paramCount)
+            : base(password, token, Afp.CmdCode.FnCloseFiscalMode, paramCount)
         {
         }
 
@@ -27,7 +27,7 @@ namespace com.lanvarel.drivers.afp
         /// slot 1.
         /// </summary>
         public FnCloseFiscalModeRequest(string password, byte token, string optAttribute, string optData,int paramCount = 0) 
-            : base(password, token, Afp.CmdCode.FN_CLOSE_FISCAL_MODE,
+            : base(password, token, Afp.CmdCode.FnCloseFiscalMode,
                 paramCount + 2)
         {
             Params[OptAttribute] = optAttribute;

@@ -38,7 +38,7 @@ namespace com.lanvarel.drivers.afp
             string emoneyTotal, string advanceTotal,string creditTotal,string otherTotal,
             string taxNum, string correctionType, string reasonName,string reasonDate,
             string reasonNum,int paramCount = 0)
-            : base(password, token, Afp.CmdCode.FN_CORRECTION_RECEIPT, paramCount + 11)
+            : base(password, token, Afp.CmdCode.FnCorrectionReceipt, paramCount + 11)
         {
             Params[RecType] = recType;
             Params[CashTotal] = cashTotal;

@@ -34,7 +34,7 @@ namespace com.lanvarel.drivers.afp
             string operatingMode, string vendingNum, string gamblingTag, string lotteryTag, string agentTag, 
             string cashierName,
             int paramCount = 0)
-            : base(password, token, Afp.CmdCode.FN_FISCALIZE, taxId, regNum, taxCode, operatingMode, paramCount + 5)
+            : base(password, token, Afp.CmdCode.FnRegister, taxId, regNum, taxCode, operatingMode, paramCount + 5)
         {
             Params[indexVendingNum] = vendingNum;
             Params[indexGamblingTag] = gamblingTag;
@@ -50,7 +50,7 @@ namespace com.lanvarel.drivers.afp
             string operatingMode, string vendingNum, string gamblingTag, string lotteryTag, string agentTag,
             string cashierName, string exciseTag,
             int paramCount = 0)
-            : base(password, token, Afp.CmdCode.FN_FISCALIZE, taxId, regNum, taxCode, operatingMode, paramCount + 6)
+            : base(password, token, Afp.CmdCode.FnRegister, taxId, regNum, taxCode, operatingMode, paramCount + 6)
         {
             Params[indexVendingNum] = vendingNum;
             Params[indexGamblingTag] = gamblingTag;
@@ -67,7 +67,7 @@ namespace com.lanvarel.drivers.afp
             string operatingMode, string vendingNum, string gamblingTag, string lotteryTag, string agentTag,
             string cashierName, string exciseTag, string ffdVersion,
             int paramCount = 0)
-            : base(password, token, Afp.CmdCode.FN_FISCALIZE, taxId, regNum, taxCode, operatingMode, paramCount + 7)
+            : base(password, token, Afp.CmdCode.FnRegister, taxId, regNum, taxCode, operatingMode, paramCount + 7)
         {
             Params[indexVendingNum] = vendingNum;
             Params[indexGamblingTag] = gamblingTag;
@@ -86,7 +86,7 @@ namespace com.lanvarel.drivers.afp
             string cashierName, string exciseTag, string ffdVersion, string lombardBusiness, string insuranceBusiness, string tradeInMarkedCommodity,
             string registrationReportAdditionalItem, string registrationReportAdditionalData,
             int paramCount = 0)
-            : base(password, token, Afp.CmdCode.FN_FISCALIZE, taxId, regNum, taxCode, operatingMode,
+            : base(password, token, Afp.CmdCode.FnRegister, taxId, regNum, taxCode, operatingMode,
                 paramCount + 12)
         {
             Params[indexVendingNum] = vendingNum;

@@ -17,7 +17,7 @@ namespace com.lanvarel.drivers.afp
         }
 
         public FnFiscalizeResponse(byte token, RegistrationOut data, int paramCount = 0) :
-            base(token, Afp.CmdCode.FnFiscalize, paramCount + FnFiscalParamsResponse.ParamCount + CurrentParamCount)
+            base(token, Afp.CmdCode.FnRegister, paramCount + FnFiscalParamsResponse.ParamCount + CurrentParamCount)
         {
             // The shared fields land at offset 0, which the getters below read by literal index.
             _data = new FnFiscalParamsResponse(data.GetFDNumber(), (uint) data.GetFiscalSign(), Params, 0);

@@ -22,7 +22,7 @@ namespace com.lanvarel.drivers.afp
         /// The integers are stored as decimal strings. The array holds paramCount + 3 slots.
         /// </summary>
         public FnPrintControlTapeRequest(string password, byte token,int reportType,int firstDocNum,int lastDocNum,int paramCount = 0) 
-            : base(password, token, Afp.CmdCode.FN_PRINT_CONTROL_TAPE, paramCount + 3)
+            : base(password, token, Afp.CmdCode.FnPrintControlTape, paramCount + 3)
         {
             Params[ReportType] = reportType.ToString();
             Params[FirstDocNum] = firstDocNum.ToString();

@@ -20,7 +20,7 @@ namespace com.lanvarel.drivers.afp
         /// The array holds paramCount + 1 slots.
         /// </summary>
         public FnPrintDocFromArchiveRequest(string password, byte token, string docNum, int paramCount = 0) 
-            : base(password, token, Afp.CmdCode.FN_PRINT_DOC_FROM_ARCHIVE, paramCount + 1)
+            : base(password, token, Afp.CmdCode.FnPrintDocFromArchive, paramCount + 1)
         {
             Params[DocNum] = docNum;
         }

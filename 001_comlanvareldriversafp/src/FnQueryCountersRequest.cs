@@ -10,7 +10,7 @@ namespace com.lanvarel.drivers.afp
         }
 
         public FnQueryCountersRequest(string password, byte token,string queryNum,int paramCount = 0)
-            : base(password, token, Afp.CmdCode.FN_QUERY_COUNTERS,queryNum, paramCount)
+            : base(password, token, Afp.CmdCode.FnQueryCounters,queryNum, paramCount)
         {
         }
 

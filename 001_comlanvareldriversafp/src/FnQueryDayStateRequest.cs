@@ -10,7 +10,7 @@ namespace com.lanvarel.drivers.afp
         }
 
         public FnQueryDayStateRequest(string password, byte token,int paramCount = 0)
-            : base(password, token, Afp.CmdCode.FN_QUERY_DAY_STATE, paramCount)
+            : base(password, token, Afp.CmdCode.FnQueryDayState, paramCount)
         {
         }
 

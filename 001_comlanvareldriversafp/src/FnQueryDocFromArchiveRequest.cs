@@ -1,7 +1,7 @@
 namespace com.lanvarel.drivers.afp
 {
     /// <summary>
-    /// Reads an archived document by number, using the FN_QUERY_DOC_FROM_ARCHIVE command.
+    /// Reads an archived document by number, using the FnQueryDocFromArchive command.
     /// </summary>
     public class FnQueryDocFromArchiveRequest:FnDocNumRequest
     {
@@ -10,7 +10,7 @@ namespace com.lanvarel.drivers.afp
         }
 
         public FnQueryDocFromArchiveRequest(string password, byte token,string fdNum, int paramCount = 0) 
-            : base(password, token,Afp.CmdCode.FN_QUERY_DOC_FROM_ARCHIVE, fdNum,paramCount)
+            : base(password, token,Afp.CmdCode.FnQueryDocFromArchive, fdNum,paramCount)
         {
         }
 

@@ -1,7 +1,7 @@
 namespace com.lanvarel.drivers.afp
 {
     /// <summary>
-    /// Reads an archived document's TLV data in string form, using FN_GET_DOC_TLV_STRING.
+    /// Reads an archived document's TLV data in string form, using FnQueryDocTlvFromArchiveByString.
     /// </summary>
     public class FnQueryDocTlvFromArchiveByStringRequest:FnDocNumRequest
     {
@@ -10,7 +10,7 @@ namespace com.lanvarel.drivers.afp
         }
 
         public FnQueryDocTlvFromArchiveByStringRequest(string password, byte token, string fdNum, int paramCount = 0)
-            : base(password, token, Afp.CmdCode.FN_GET_DOC_TLV_STRING, fdNum, paramCount)
+            : base(password, token, Afp.CmdCode.FnQueryDocTlvFromArchiveByString, fdNum, paramCount)
         {
         }
 

@@ -1,7 +1,7 @@
 namespace com.lanvarel.drivers.afp
 {
     /// <summary>
-    /// Reads an archived document's TLV data, using FN_GET_DOC_TLV.
+    /// Reads an archived document's TLV data, using FnQueryDocTlvFromArchive.
     /// </summary>
     public class FnQueryDocTlvFromArchiveRequest:FnDocNumRequest
     {
@@ -10,7 +10,7 @@ namespace com.lanvarel.drivers.afp
         }
 
         public FnQueryDocTlvFromArchiveRequest(string password, byte token,string fdNum, int paramCount = 0) 
-            : base(password, token, Afp.CmdCode.FN_GET_DOC_TLV, fdNum, paramCount)
+            : base(password, token, Afp.CmdCode.FnQueryDocTlvFromArchive, fdNum, paramCount)
         {
         }
 

@@ -10,7 +10,7 @@ namespace com.lanvarel.drivers.afp
         }
 
         public FnQueryLastFiscalDocParamsRequest(string password, byte token,int paramCount = 0) 
-            : base(password, token, Afp.CmdCode.FN_QUERY_LAST_FISCAL_DOC_PARAMS, paramCount)
+            : base(password, token, Afp.CmdCode.FnQueryLastFiscalDocParams, paramCount)
         {
         }
 

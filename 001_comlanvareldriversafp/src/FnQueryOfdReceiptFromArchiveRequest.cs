@@ -1,7 +1,7 @@
 namespace com.lanvarel.drivers.afp
 {
     /// <summary>
-    /// Reads the archived receipt for a document number, using FN_QUERY_ARCHIVE_OFD_RECEIPT.
+    /// Reads the archived receipt for a document number, using FnQueryOfdReceiptFromArchive.
     /// </summary>
     public class FnQueryOfdReceiptFromArchiveRequest:FnDocNumRequest
     {
@@ -10,7 +10,7 @@ namespace com.lanvarel.drivers.afp
         }
 
         public FnQueryOfdReceiptFromArchiveRequest(string password, byte token, string fdNum,int paramCount = 0) 
-            : base(password, token, Afp.CmdCode.FN_QUERY_ARCHIVE_OFD_RECEIPT,fdNum, paramCount)
+            : base(password, token, Afp.CmdCode.FnQueryOfdReceiptFromArchive,fdNum, paramCount)
         {
         }
 

@@ -10,7 +10,7 @@ namespace com.lanvarel.drivers.afp
         }
 
         public FnQueryOfdStateRequest(string password, byte token,int paramCount = 0)
-            : base(password, token, Afp.CmdCode.FN_QUERY_OFD_STATE,paramCount)
+            : base(password, token, Afp.CmdCode.FnQueryOfdState,paramCount)
         {
         }
 

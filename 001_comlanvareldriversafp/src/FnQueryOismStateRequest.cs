@@ -10,7 +10,7 @@ namespace com.lanvarel.drivers.afp
         }
 
         public FnQueryOismStateRequest(string password, byte token,int paramCount = 0) 
-            : base(password, token, Afp.CmdCode.FN_QUERY_OISM_STATE,paramCount)
+            : base(password, token, Afp.CmdCode.FnQueryOismState,paramCount)
         {
         }
 

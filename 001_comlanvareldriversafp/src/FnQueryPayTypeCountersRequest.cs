@@ -15,7 +15,7 @@ namespace com.lanvarel.drivers.afp
         }
 
         public FnQueryPayTypeCountersRequest(string password, byte token, string queryNum, string operationType,int paramCount = 0) 
-            : base(password, token,  Afp.CmdCode.FN_QUERY_PAY_TYPE_COUNTERS,queryNum,paramCount + 1)
+            : base(password, token,  Afp.CmdCode.FnQueryPayTypeCounters,queryNum,paramCount + 1)
         {
             Params[OperationType] = operationType;
         }

@@ -13,7 +13,7 @@ namespace com.lanvarel.drivers.afp
         {
         }
         public FnQueryRegParamFromArchiveRequest(string password,byte token,string tagNum,int paramCount = 0) 
-            : base(password, token, Afp.CmdCode.FN_QUERY_FISCALIZATION_PARAMS, paramCount + 1)
+            : base(password, token, Afp.CmdCode.FnQueryRegParamFromArchive, paramCount + 1)
         {
             Params[TagNum] = tagNum;
         }

@@ -13,7 +13,7 @@ namespace com.lanvarel.drivers.afp
         }
 
         public FnQueryStateRequest(string password, byte token,int paramCount = 0)
-            : base(password, token, Afp.CmdCode.FN_QUERY_STATE,paramCount)
+            : base(password, token, Afp.CmdCode.FnQueryState,paramCount)
         {
         }
 

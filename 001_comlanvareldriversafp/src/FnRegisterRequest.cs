@@ -41,7 +41,7 @@ namespace com.lanvarel.drivers.afp
             string agentTag,
             string cashierName,
             int paramCount = 0)
-            : base(password, token, Afp.CmdCode.FN_REGISTER_KKT, taxId, regNum, taxCode, operatingMode, paramCount + 7)
+            : base(password, token, Afp.CmdCode.FnReRegister, taxId, regNum, taxCode, operatingMode, paramCount + 7)
         {
             Params[indexRegReason] = regReason;
             Params[indexReportType] = reportType;
@@ -60,7 +60,7 @@ namespace com.lanvarel.drivers.afp
             string lotteryTag,
             string agentTag, string cashierName, string exciseTag,
             int paramCount = 0)
-            : base(password, token, Afp.CmdCode.FN_REGISTER_KKT, taxId, regNum, taxCode, operatingMode, paramCount + 8)
+            : base(password, token, Afp.CmdCode.FnReRegister, taxId, regNum, taxCode, operatingMode, paramCount + 8)
         {
             Params[indexRegReason] = regReason;
             Params[indexReportType] = reportType;
@@ -82,7 +82,7 @@ namespace com.lanvarel.drivers.afp
             string agentTag, string cashierName, string exciseTag,
             string kktReRegCode, string ffdVersion,
             int paramCount = 0)
-            : base(password, token, Afp.CmdCode.FN_REGISTER_KKT, taxId, regNum, taxCode, operatingMode, paramCount + 10)
+            : base(password, token, Afp.CmdCode.FnReRegister, taxId, regNum, taxCode, operatingMode, paramCount + 10)
         {
             Params[indexRegReason] = regReason;
             Params[indexReportType] = reportType;
@@ -106,7 +106,7 @@ namespace com.lanvarel.drivers.afp
             string kktReRegCode, string ffdVersion, string lombardBusiness, string insuranceBusiness, string tradeInMarkedCommodity, string additionalItem,
             string additionalData,
             int paramCount = 0)
-            : base(password, token, Afp.CmdCode.FN_REGISTER_KKT, taxId, regNum, taxCode, operatingMode, paramCount + 15)
+            : base(password, token, Afp.CmdCode.FnReRegister, taxId, regNum, taxCode, operatingMode, paramCount + 15)
         {
             Params[indexRegReason] = regReason;
             Params[indexReportType] = reportType;

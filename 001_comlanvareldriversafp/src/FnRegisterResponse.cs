@@ -10,7 +10,7 @@ namespace com.lanvarel.drivers.afp
         }
 
         public FnRegisterResponse(byte token, int paramCount = 0) :
-            base(token, Afp.CmdCode.FnRegister, paramCount)
+            base(token, Afp.CmdCode.FnReRegister, paramCount)
         {
         }
     }

@@ -27,7 +27,7 @@ namespace com.lanvarel.drivers.afp
         /// Slots 0-6 hold the fields below, and the fiscal fields follow from slot 7. paramCount
         /// reserves further slots after those for subclasses.
         /// </summary>
-        public FnRegistrationParamsResponse(byte token, ReRegistrationSummaryOut data, int paramCount = 0) : base(token, Afp.CmdCode.REREGISTRATION_ARCHIVE_READ, paramCount + CurrentParamCount + FnFiscalParamsResponse.ParamsCount)
+        public FnRegistrationParamsResponse(byte token, ReRegistrationSummaryOut data, int paramCount = 0) : base(token, Afp.CmdCode.FnRegistrationParams, paramCount + CurrentParamCount + FnFiscalParamsResponse.ParamCount)
         {
             Params[Date] = Afp.DateToStr(data.GetTime());
             Params[Time] = Afp.TimeToStr(data.GetTime());
@@ -48,7 +48,7 @@ namespace com.lanvarel.drivers.afp
         /// The command code is a parameter so the 1.1 subclass can send its own code with the same
         /// layout.
         /// </summary>
-        public FnRegistrationParamsResponse(byte token, Afp.CmdCode cmd, ReRegistrationSummaryOut1_1 data, int paramCount = 0) : base(token, cmd, paramCount + CurrentParamCount + FnFiscalParamsResponse.ParamsCount)
+        public FnRegistrationParamsResponse(byte token, Afp.CmdCode cmd, ReRegistrationSummaryOut1_1 data, int paramCount = 0) : base(token, cmd, paramCount + CurrentParamCount + FnFiscalParamsResponse.ParamCount)
         {
             Params[Date] = Afp.DateToStr(data.GetTime());
             Params[Time] = Afp.TimeToStr(data.GetTime());
@@ -68,7 +68,7 @@ namespace com.lanvarel.drivers.afp
         /// </summary>
         public FnRegistrationParamsResponse(byte token, System.DateTime time, string taxId, string regNum,
                 byte taxMode, byte opMode, uint regParamsChangeCode,
-                int fdNum, int fiscalSign, int paramCount = 0) : base(token, Afp.CmdCode.REREGISTRATION_ARCHIVE_READ, paramCount + CurrentParamCount + FnFiscalParamsResponse.ParamsCount)
+                int fdNum, int fiscalSign, int paramCount = 0) : base(token, Afp.CmdCode.FnRegistrationParams, paramCount + CurrentParamCount + FnFiscalParamsResponse.ParamCount)
         {
             Params[Date] = Afp.DateToStr(time);
             Params[Time] = Afp.TimeToStr(time);

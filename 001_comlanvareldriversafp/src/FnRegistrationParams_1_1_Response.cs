@@ -23,7 +23,7 @@ namespace com.lanvarel.drivers.afp
         {
         }
 
-        public FnRegistrationParams_1_1_Response(byte token, ReRegistrationSummaryOut1_1 data, int paramCount = 0) : base(token, Afp.CmdCode.READ_RE_REGISTRATION_1_1, data, paramCount + CurrentParamCount)
+        public FnRegistrationParams_1_1_Response(byte token, ReRegistrationSummaryOut1_1 data, int paramCount = 0) : base(token, Afp.CmdCode.FnRegistrationParams_1_1, data, paramCount + CurrentParamCount)
         {
             Params[OfdTaxId] = data.GetOfdTaxId();
             Params[ExtendedMode] = ((byte) data.GetExtendedMode()).ToString();

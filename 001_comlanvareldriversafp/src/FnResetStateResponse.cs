@@ -9,7 +9,7 @@ namespace com.lanvarel.drivers.afp
         {
         }
 
-        public FnResetStateResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.RESET_FN_INFO_STATE, paramCount)
+        public FnResetStateResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.FnResetState, paramCount)
         {
         }
     }

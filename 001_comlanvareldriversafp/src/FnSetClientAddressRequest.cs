@@ -19,7 +19,7 @@ namespace com.lanvarel.drivers.afp
         }
 
         public FnSetClientAddressRequest(String password, byte token, String address, int paramCount = 0)
-            : base(password, token, Afp.CmdCode.FnSetClientAddress, paramCount + 1)
+            : base(password, token, Afp.CmdCode.FnClientAddress, paramCount + 1)
         {
             Params[Address] = address;
         }

@@ -9,7 +9,7 @@ namespace com.lanvarel.drivers.afp
         {
         }
 
-        public FnSetClientAddressResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.SET_CLIENT_ADDRESS, paramCount)
+        public FnSetClientAddressResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.FnClientAddress, paramCount)
         {
         }
     }

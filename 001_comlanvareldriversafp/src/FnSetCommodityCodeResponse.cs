@@ -9,7 +9,7 @@ namespace com.lanvarel.drivers.afp
         {
         }
 
-        public FnSetCommodityCodeResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.SET_COMMODITY_CODE, paramCount)
+        public FnSetCommodityCodeResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.FnSetCommodityCode, paramCount)
         {
         }
     }

@@ -9,7 +9,7 @@ namespace com.lanvarel.drivers.afp
         {
         }
 
-        public FnSetPaymentAgentResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.FS_SET_SUB_AGENT_DATA, paramCount)
+        public FnSetPaymentAgentResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.FnSetPaymentAgent, paramCount)
         {
         }
     }

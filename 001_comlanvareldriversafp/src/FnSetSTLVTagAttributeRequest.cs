@@ -17,7 +17,7 @@ namespace com.lanvarel.drivers.afp
         }
 
         public FnSetSTLVTagAttributeRequest(String password, byte token, String tag, String data, int paramCount = 0)
-            : base(password, token, Afp.CmdCode.FnSetTagAttribute, paramCount + 2)
+            : base(password, token, Afp.CmdCode.FnSetSTLVTagAttribute, paramCount + 2)
         {
             Params[Tag] = tag;
             Params[Data] = data;

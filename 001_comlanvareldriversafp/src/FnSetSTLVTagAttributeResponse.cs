@@ -9,7 +9,7 @@ namespace com.lanvarel.drivers.afp
         {
         }
 
-        public FnSetSTLVTagAttributeResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.SET_STLV_TAG_ATTRIBUTE, paramCount)
+        public FnSetSTLVTagAttributeResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.FnSetSTLVTagAttribute, paramCount)
         {
         }
     }

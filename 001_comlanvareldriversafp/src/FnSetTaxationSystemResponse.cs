@@ -9,7 +9,7 @@ namespace com.lanvarel.drivers.afp
         {
         }
 
-        public FnSetTaxationSystemResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.FN_SET_TAX_SYSTEM, paramCount)
+        public FnSetTaxationSystemResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.FnSetTaxationSystem, paramCount)
         {
         }
     }

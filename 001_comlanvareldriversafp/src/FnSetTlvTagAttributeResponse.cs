@@ -9,7 +9,7 @@ namespace com.lanvarel.drivers.afp
         {
         }
 
-        public FnSetTlvTagAttributeResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.SET_TLV_TAG_ATTRIBUTE, paramCount)
+        public FnSetTlvTagAttributeResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.FnSetTlvTagAttribute, paramCount)
         {
         }
     }

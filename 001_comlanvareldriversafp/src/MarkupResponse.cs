@@ -9,7 +9,7 @@ namespace com.lanvarel.drivers.afp
         {
         }
 
-        public MarkupResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.MARKUP, paramCount)
+        public MarkupResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.Markup, paramCount)
         {
         }
     }

@@ -14,7 +14,7 @@ namespace com.lanvarel.drivers.afp
         /// <summary>
         /// The extra slot holds the data. Subclass slots start at index 1.
         /// </summary>
-        public NotificationExportResponse(byte token, byte[] data, int paramCount = 0) : base(token, Afp.CmdCode.NOTIFICATION_EXPORT, paramCount + 1)
+        public NotificationExportResponse(byte token, byte[] data, int paramCount = 0) : base(token, Afp.CmdCode.NotificationExport, paramCount + 1)
         {
             // The bytes are kept in the string form produced by Afp.ByteToStr.
             Params[Data] = Afp.ByteToStr(data);

@@ -9,7 +9,7 @@ namespace com.lanvarel.drivers.afp
         {
         }
 
-        public NullDocResponse(byte token, int paramCount = 0): base(token, Afp.CmdCode.WRITE_TO_KL, paramCount)
+        public NullDocResponse(byte token, int paramCount = 0): base(token, Afp.CmdCode.NullDoc, paramCount)
         {
         }
     }

@@ -9,7 +9,7 @@ namespace com.lanvarel.drivers.afp
         {
         }
 
-        public OpenDayResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.OPEN_SHIFT, paramCount)
+        public OpenDayResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.OpenDay, paramCount)
         {
         }
     }

@@ -9,7 +9,7 @@ namespace com.lanvarel.drivers.afp
         {
         }
 
-        public OpenDocCopyResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.OPEN_DUPLICATE, paramCount)
+        public OpenDocCopyResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.OpenDocCopy, paramCount)
         {
         }
     }

@@ -9,7 +9,7 @@ namespace com.lanvarel.drivers.afp
         {
         }
 
-        public OpenDocResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.OPEN_RECEIPT, paramCount)
+        public OpenDocResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.OpenDoc, paramCount)
         {
         }
     }

@@ -9,7 +9,7 @@ namespace com.lanvarel.drivers.afp
         {
         }
 
-        public OpenDrawerResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.OPEN_DRAWER, paramCount)
+        public OpenDrawerResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.OpenDrawer, paramCount)
         {
         }
     }

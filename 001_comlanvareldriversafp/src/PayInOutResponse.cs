@@ -9,7 +9,7 @@ namespace com.lanvarel.drivers.afp
         {
         }
 
-        public PayInOutResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.INOUT, paramCount)
+        public PayInOutResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.PayInOut, paramCount)
         {
         }
     }

@@ -9,7 +9,7 @@ namespace com.lanvarel.drivers.afp
         {
         }
 
-        public PaymentExtCalcResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.CALCULATE_PAY_2, paramCount)
+        public PaymentExtCalcResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.PaymentExtCalc, paramCount)
         {
         }
     }

@@ -9,7 +9,7 @@ namespace com.lanvarel.drivers.afp
         {
         }
 
-        public PaymentResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.CALCULATE_PAY, paramCount)
+        public PaymentResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.Payment, paramCount)
         {
         }
     }

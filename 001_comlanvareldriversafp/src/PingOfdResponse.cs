@@ -17,7 +17,7 @@ namespace com.lanvarel.drivers.afp
         /// data must hold at least two space-separated parts, or item[1] throws. Parts after the
         /// second are dropped.
         /// </summary>
-        public PingOfdResponse(byte token, string data, int paramCount = 0) : base(token, Afp.CmdCode.RSO_CONNECTION_TEST, paramCount + 2)
+        public PingOfdResponse(byte token, string data, int paramCount = 0) : base(token, Afp.CmdCode.PingOfd, paramCount + 2)
         {
             string[] item = data.Split(' ');
             Params[State] = item[0];

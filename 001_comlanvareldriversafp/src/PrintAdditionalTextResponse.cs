@@ -9,7 +9,7 @@ namespace com.lanvarel.drivers.afp
         {
         }
 
-        public PrintAdditionalTextResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.PRINT_ADDITIONAL_TEXT, paramCount)
+        public PrintAdditionalTextResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.PrintAdditionalText, paramCount)
         {
         }
     }

@@ -9,7 +9,7 @@ namespace com.lanvarel.drivers.afp
         {
         }
 
-        public PrintBarCodeResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.PRINT_BARCODE, paramCount)
+        public PrintBarCodeResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.PrintBarCode, paramCount)
         {
         }
     }

@@ -20,7 +20,7 @@ namespace com.lanvarel.drivers.afp
         /// assignments throw.
         /// </summary>
         public PrintBitmapRequest(String password, byte token, int xBytes, int yBytes, int paramCount = 2)
-            : base(password, token, Afp.CmdCode.PrintBitmap, paramCount)
+            : base(password, token, Afp.CmdCode.PrintRasterGraphic, paramCount)
         {
             Params[XBytes] = xBytes.ToString();
             Params[YBytes] = yBytes.ToString();

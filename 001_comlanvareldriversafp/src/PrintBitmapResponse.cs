@@ -9,7 +9,7 @@ namespace com.lanvarel.drivers.afp
         {
         }
 
-        public PrintBitmapResponse(byte token) : base(token, Afp.CmdCode.PRINT_BITMAP, 0)
+        public PrintBitmapResponse(byte token) : base(token, Afp.CmdCode.PrintRasterGraphic, 0)
         {
         }
     }

@@ -9,7 +9,7 @@ namespace com.lanvarel.drivers.afp
         {
         }
 
-        public PrintLastZReportCopyResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.PRINT_COPY_OF_REPORT, paramCount)
+        public PrintLastZReportCopyResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.PrintLastZReportCopy, paramCount)
         {
         }
     }

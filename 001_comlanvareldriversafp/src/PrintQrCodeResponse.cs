@@ -9,7 +9,7 @@ namespace com.lanvarel.drivers.afp
         {
         }
 
-        public PrintQrCodeResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.PRINT_QRCODE, paramCount)
+        public PrintQrCodeResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.PrintQrCode, paramCount)
         {
         }
     }

@@ -9,7 +9,7 @@ namespace com.lanvarel.drivers.afp
         {
         }
 
-        public PrintTextResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.PRINT_TEXT, paramCount)
+        public PrintTextResponse(byte token, int paramCount = 0) : base(token, Afp.CmdCode.PrintText, paramCount)
         {
         }
     }

@@ -14,7 +14,7 @@ namespace com.lanvarel.drivers.afp
         /// <summary>
         /// The values are stored unchecked. Parsing happens only in the getters.
         /// </summary>
-        public QueryDataDumpResponse(byte token, string blockCount, string blockSize, int paramCount = 0) : base(token, Afp.CmdCode.GET_ERROR_LENGHT, paramCount + 2)
+        public QueryDataDumpResponse(byte token, string blockCount, string blockSize, int paramCount = 0) : base(token, Afp.CmdCode.QueryDataDump, paramCount + 2)
         {
             Params[BlockCount] = blockCount;
             Params[BlockSize] = blockSize;

@@ -3,7 +3,7 @@ using System;
 namespace com.lanvarel.drivers.afp
 {
     /// <summary>
-    /// Query-number request sent as QueryInfoNumber. Its number is read as QueryInfoNum.
+    /// Query-number request sent as QueryInfo. Its number is read as QueryInfoNum.
     /// </summary>
     public class QueryInfoRequest : QueryNumberRequest
     {
@@ -13,7 +13,7 @@ namespace com.lanvarel.drivers.afp
         }
 
         public QueryInfoRequest(String password, byte token, String queryNumber, int paramCount = 0)
-            : base(password, token, Afp.CmdCode.QueryInfoNumber, queryNumber, paramCount)
+            : base(password, token, Afp.CmdCode.QueryInfo, queryNumber, paramCount)
         { }
 
         public Afp.QueryInfoNum GetQueryNum()

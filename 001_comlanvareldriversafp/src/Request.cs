@@ -101,7 +101,11 @@ namespace com.lanvarel.drivers.afp
             _token = buffer[4];
             _cmd = (Afp.CmdCode) BitConverter.ToUInt16(buffer, 5);
             // The last 3 bytes of the buffer are left out of the parameter text.
-            string str = new string(Encoder.GetChars(buffer, HeaderLength, buffer.Length-HeaderLength-3)) ?? string.Empty;
+            char[] chars = Encoder.GetChars(buffer, HeaderLength, buffer.Length-HeaderLength-3);
+            // Mono's code page 866 decodes byte 0x1C as U+007F; put the separators back from the bytes.
+            for (int i = 0; i < chars.Length; i++)
+                if (buffer[HeaderLength + i] == 0x1C) chars[i] = (char) 0x1C;
+            string str = new string(chars);
             // Splitting keeps empty entries, so a trailing separator adds an empty last parameter.
             Params = str.Split((char) 0x1C);
         }

@@ -15,10 +15,10 @@ namespace com.lanvarel.drivers.afp
 
         /// <summary>
         /// All fields are passed to CommodityItemRequest unchanged, together with the
-        /// StornoCommodityItem command.
+        /// StornoItem command.
         /// </summary>
         public StornoCommodityItemRequest(string password, byte token, string name, string article, string count, string total, string taxNum, string num, string dptNum, int paramCount = 0)
-            : base(password, token, Afp.CmdCode.StornoCommodityItem, name, article, count, total, taxNum, num, dptNum, paramCount)
+            : base(password, token, Afp.CmdCode.StornoItem, name, article, count, total, taxNum, num, dptNum, paramCount)
         {
         }
 

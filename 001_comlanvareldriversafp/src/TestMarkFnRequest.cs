@@ -3,7 +3,7 @@ using System;
 namespace com.lanvarel.drivers.afp
 {
     /// <summary>
-    /// Checks a marking code with the TestMarkFN command. Slots 0 and 1 hold the code and type, and
+    /// Checks a marking code with the TestMarkFn command. Slots 0 and 1 hold the code and type, and
     /// slots 2 and 3 can hold the optional offsets.
     /// </summary>
     public class TestMarkFnRequest : Request
@@ -24,7 +24,7 @@ namespace com.lanvarel.drivers.afp
         /// The short form has 2 slots, so both offset getters return 0.
         /// </summary>
         public TestMarkFnRequest(string password, byte token, string markingCode, string markingType, int paramCount = 0)
-            : base(password, token, Afp.CmdCode.TestMarkFN, paramCount + 2)
+            : base(password, token, Afp.CmdCode.TestMarkFn, paramCount + 2)
         {
             Params[MarkingCode] = markingCode;
             Params[MarkingType] = markingType;
@@ -34,7 +34,7 @@ namespace com.lanvarel.drivers.afp
         /// The long form has 4 slots, which makes the offsets readable.
         /// </summary>
         public TestMarkFnRequest(string password, byte token, string markingCode, string markingType, string offset91, string offset92, int paramCount = 0)
-            : base(password, token, Afp.CmdCode.TestMarkFN, paramCount + 4)
+            : base(password, token, Afp.CmdCode.TestMarkFn, paramCount + 4)
         {
             Params[MarkingCode] = markingCode;
             Params[MarkingType] = markingType;

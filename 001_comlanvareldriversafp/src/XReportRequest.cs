@@ -12,10 +12,10 @@ namespace com.lanvarel.drivers.afp
         }
 
         /// <summary>
-        /// The user name is passed to DayReportRequest together with the XReport command.
+        /// The user name is passed to DayReportRequest together with the PrintXReport command.
         /// </summary>
         public XReportRequest(string password, byte token, string userName, int paramCount = 0)
-            : base(password, token, Afp.CmdCode.XReport, userName, paramCount)
+            : base(password, token, Afp.CmdCode.PrintXReport, userName, paramCount)
         {
         }
 

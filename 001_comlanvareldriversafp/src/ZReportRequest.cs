@@ -19,12 +19,12 @@ namespace com.lanvarel.drivers.afp
         }
 
         public ZReportRequest(string password, byte token, string userName, int paramCount = 0) :
-            base(password, token, Afp.CmdCode.ZReport, userName, paramCount)
+            base(password, token, Afp.CmdCode.PrintZReport, userName, paramCount)
         {
         }
 
         public ZReportRequest(string password, byte token, string userName, string optAttribute, string optData, int paramCount = 0) :
-            base(password, token, Afp.CmdCode.ZReport, userName, paramCount + ParamsCount1_2)
+            base(password, token, Afp.CmdCode.PrintZReport, userName, paramCount + ParamsCount1_2)
         {
             // Both optional fields are written together, so a request built here has either none
             // or both of them.

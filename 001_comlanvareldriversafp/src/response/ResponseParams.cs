@@ -21,9 +21,13 @@ namespace com.lanvarel.drivers.afp.response
         protected ResponseParams(byte[] buffer)
         {
             // Code page 866 decodes the raw bytes before splitting on the FS separator.
-            var buf = new String(Encoding.GetEncoding(866).GetChars(buffer));
+            var chars = Encoding.GetEncoding(866).GetChars(buffer);
+            // Mono decodes byte 0x1C as U+007F; put the separators back from the bytes.
+            for (var i = 0; i < chars.Length; i++)
+                if (buffer[i] == (byte) ASCII.FS) chars[i] = (char) ASCII.FS;
+            var buf = new String(chars);
             _params = buf.Split((char) ASCII.FS);
-            _offset = _params.Length;
+            _offset = 0;
         }
 
         /// <summary>

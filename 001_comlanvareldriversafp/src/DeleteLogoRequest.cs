@@ -1,0 +1,32 @@
+using System;
+
+namespace com.lanvarel.drivers.afp
+{
+    public class DeleteLogoRequest : Request
+    {
+        /// <summary>
+        /// Запрос на удаление логотипа.
+        /// 
+        /// Message struct:
+        /// </summary>
+        /// <param name="buffer"></param>
+        public DeleteLogoRequest(byte[] buffer) : base(buffer) { }
+
+        /// <summary>
+        /// No parameters of its own. The command code alone identifies the request.
+        /// </summary>
+        public DeleteLogoRequest(string password, byte token, int paramCount = 0) :
+        base(password, token, Afp.CmdCode.DeleteLogo, paramCount)
+        { }
+
+        public override Response GetResponse(IAfpIO parser)
+        {
+            return parser.DeleteLogo(this);
+        }
+
+        public override Type GetExpectedResponseType()
+        {
+            return typeof(DeleteLogoResponse);
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace com.lanvarel.drivers.afp
+{
+    /// <summary>
+    /// Reply to RegisterSumByTax, with no parameters when built locally.
+    /// </summary>
+    public class RegisterSumByTaxResponse : Response
+    {
+        public RegisterSumByTaxResponse(byte[] buffer)
+            : base(buffer)
+        {
+        }
+
+        public RegisterSumByTaxResponse(byte token)
+            : base(token, Afp.CmdCode.RegisterSumByTax)
+        {
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using Microsoft.SPOT;
+
+namespace com.lanvarel.drivers.afp
+{
+    /// <summary>
+    /// Reply to SetTaxesBySum; the result lies in the header error code.
+    /// </summary>
+    public class SetTaxesBySumResponse : Response
+    {
+        public SetTaxesBySumResponse(byte[] buffer)
+            : base(buffer)
+        {
+        }
+
+        /// <summary>
+        /// Builds a reply with paramCount empty slots.
+        /// </summary>
+        public SetTaxesBySumResponse(byte token, int paramCount = 0)
+            : base(token, Afp.CmdCode.SetTaxesBySum, paramCount)
+        {
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace com.lanvarel.drivers.afp
+{
+    /// <summary>
+    /// Reply to TechReset, with no parameters when built locally.
+    /// </summary>
+    public class TechResetResponse : Response
+    {
+        public TechResetResponse(byte[] buffer)
+            : base(buffer)
+        {
+        }
+
+        public TechResetResponse(byte token)
+            : base(token, Afp.CmdCode.TechReset)
+        {
+        }
+    }
+}

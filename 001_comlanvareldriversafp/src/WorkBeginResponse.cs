@@ -1,0 +1,18 @@
+namespace com.lanvarel.drivers.afp
+{
+    /// <summary>
+    /// Reply to WorkBegin, with no parameters when built locally.
+    /// </summary>
+    public class WorkBeginResponse : Response
+    {
+        public WorkBeginResponse(byte[] buffer)
+            : base(buffer)
+        {
+        }
+
+        public WorkBeginResponse(byte token)
+            : base(token, Afp.CmdCode.WorkBegin)
+        {
+        }
+    }
+}

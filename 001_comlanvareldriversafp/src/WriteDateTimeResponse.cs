@@ -1,0 +1,20 @@
+using Microsoft.SPOT;
+
+namespace com.lanvarel.drivers.afp
+{
+    /// <summary>
+    /// Reply to WriteDateTime, with no parameters when built locally.
+    /// </summary>
+    public class WriteDateTimeResponse : Response
+    {
+        public WriteDateTimeResponse(byte[] buffer)
+            : base(buffer)
+        {
+        }
+
+        public WriteDateTimeResponse(byte token)
+            : base(token, Afp.CmdCode.WriteDateTime)
+        {
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace com.lanvarel.drivers.afp
+{
+    /// <summary>
+    /// Reply to PrintXReport, with no parameters when built locally.
+    /// </summary>
+    public class XReportResponse : Response
+    {
+        public XReportResponse(byte[] buffer)
+            : base(buffer)
+        {
+        }
+
+        public XReportResponse(byte token)
+            : base(token, Afp.CmdCode.PrintXReport)
+        {
+        }
+    }
+}
