@@ -150,15 +150,17 @@ namespace com.lanvarel.utils.expert.dntools
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            // Outside service mode, the tab is removed from the control and the tree node is
-            // removed by key, so the user cannot reach it.
+            // Outside service mode, the tab and its tree node are removed, so the user cannot
+            // reach it.
             if (!_serviceMode)
             {
                 // Деактивировать данные для сервисного режима.
                 serviceTab.Visible = false;
                 serviceTab.Enabled = false;
+                // Mono's TreeNode deserialization drops Name, so the node goes by its tab's index
+                // (the tree selects tabs by index) rather than by the key "serviceNode".
+                mainTree.Nodes.RemoveAt(mainTabControl.TabPages.IndexOf(serviceTab));
                 mainTabControl.TabPages.Remove(serviceTab);
-                mainTree.Nodes.RemoveByKey("serviceNode");
             }
 
             ReadConfig("Config.xml");

@@ -349,12 +349,12 @@ namespace com.lanvarel.utils.expert.dntools
                 form.ShowDialog(this);
                 return;
             }
-            // Only sale and returned_purchase may be corrected; every other operation type is
+            // Only Income and Expense may be corrected; every other operation type is
             // refused with a message and makes no device call.
             switch (opType)
             {
-                case ReceiptType.sale:
-                case ReceiptType.returned_purchase:
+                case ReceiptType.Income:
+                case ReceiptType.Expense:
                     if (department <= 0)
                     {
                         var form = new ResponseForm(Resources.Error_msg_wrong_department);

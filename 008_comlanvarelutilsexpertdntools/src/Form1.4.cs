@@ -343,6 +343,22 @@ namespace com.lanvarel.utils.expert.dntools
 
         private void eraseButton_Click(object sender, EventArgs e)
         {
+            // The default button is No, so pressing Enter does not erase by accident. The magic
+            // string is taken from the same box as Clone.
+            if (MessageBox.Show(this, Resources.Info_msg_fp_erase, Resources.Title_fp_erase, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+            {
+                return;
+            }
+            try
+            {
+                Program.GetDevice().EraseFm(magicTextBox.Text);
+            }
+            catch (Exception ex)
+            {
+                var rf = new ResponseForm(Resources.Error_msg_common + "\r\n" + ex.Message, ex.StackTrace);
+                rf.ShowDialog(this);
+            }
+            UpdateCommandState();
         }
 
         private void setSerialButton_Click(object sender, EventArgs e)
@@ -835,7 +851,7 @@ namespace com.lanvarel.utils.expert.dntools
                     e.Cancel = true;
                     return;
                 }
-                Program.GetDevice().OpenReceipt(ReceiptType.Sale, department, taxationSystem);
+                Program.GetDevice().OpenReceipt(ReceiptType.Income, department, taxationSystem);
                 try
                 {
                     // A failure to set the client address is reported, but the receipt is still
@@ -862,7 +878,7 @@ namespace com.lanvarel.utils.expert.dntools
                 decimal sum = docSum;
                 // The receipt is closed with the full computed sum even if fewer positions were
                 // added after a cancellation.
-                Program.GetDevice().CloseReceipt(ReceiptType.Sale, sum, 0m, 0m, 0m, 0m, 0d);
+                Program.GetDevice().CloseReceipt(ReceiptType.Income, sum, 0m, 0m, 0m, 0m, 0d);
                 UpdateCommandState();
                 // The state {1, 0} advances the document bar by one and resets the position bar;
                 // nothing ever sends {0, 1}, so the position bar is not advanced.

@@ -42,7 +42,6 @@ namespace com.lanvarel.utils.expert.dntools
 		private readonly AgentSelectionForm _recAgentSelectionForm = new AgentSelectionForm();
 		private readonly AgentSelectionForm _commAgentSelectionForm = new AgentSelectionForm();
 
-		private IContainer components;
 		private TabControl mainTabControl;
 		private TabPage connectionTab;
 		private TabPage statusTab;

@@ -1,24 +1,11 @@
 using System;
 using System.IO.Ports;
 using com.lanvarel.drivers.wnji;
+using com.lanvarel.iface;
 using ErrorCode = com.lanvarel.drivers.wnji.Wnji.ErrorCode;
 
 namespace com.lanvarel.utils.expert.dntools
 {
-	/// <summary>
-	/// Covers both sale-type receipts and cash movements. PayIn and PayOut are values of the same
-	/// enum as the sale types.
-	/// </summary>
-	public enum ReceiptType
-	{
-		Income,
-		IncomeRefund,
-		Expense,
-		ExpenseRefund,
-		PayIn,
-		PayOut
-	}
-
 	/// <summary>
 	/// Members are grouped by purpose: preparing the device, low-level access, fiscal-mode
 	/// operations and utilities.
