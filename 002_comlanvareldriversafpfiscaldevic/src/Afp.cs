@@ -928,24 +928,24 @@ namespace com.lanvarel.drivers.afp.fiscaldevice
             }
 
             // Only the receipt types listed here get a taxation-system request before the document
-            // is opened. Closing and Open skip it, and any other value throws before anything is
+            // is opened. PayIn and PayOut skip it, and any other value throws before anything is
             // sent.
             switch (recType)
             {
-                case ReceiptType.StandartBackward:
-                case ReceiptType.StandartForward:
-                case ReceiptType.EstimateBackward:
-                case ReceiptType.EstimateForward:
-                case ReceiptType.Internet:
-                case ReceiptType.Service:
-                case ReceiptType.Computation:
-                case ReceiptType.BSO:
+                case ReceiptType.Income:
+                case ReceiptType.IncomeRefund:
+                case ReceiptType.Expense:
+                case ReceiptType.ExpenseRefund:
+                case ReceiptType.IncomeCorrection:
+                case ReceiptType.IncomeRefundCorrection:
+                case ReceiptType.ExpenseCorrection:
+                case ReceiptType.ExpenseRefundCorrection:
                     Log.I(TAG, string.Format("FnSetTaxationSystemRequest({0}):", taxation));
                     var setTaxationRequest = new FnSetTaxationSystemRequest(_password, _token, taxation.ToString());
                     ExchangeData(setTaxationRequest);
                     break;
-                case ReceiptType.Closing:
-                case ReceiptType.Open:
+                case ReceiptType.PayIn:
+                case ReceiptType.PayOut:
                     break;
                 default:
                     var argExc = new ArgumentOutOfRangeException("recType", recType, null);
@@ -1079,10 +1079,10 @@ namespace com.lanvarel.drivers.afp.fiscaldevice
         /// <param name="paymentTotal">Сумма регистрации</param>
         public void Payment(ReceiptType recType, int paymentIndex, decimal paymentTotal)
         {
-            // A zero total sends nothing, and neither do Closing or Open documents, which take no
+            // A zero total sends nothing, and neither do PayIn or PayOut documents, which take no
             // payment.
-            if (recType != ReceiptType.Closing &&
-                recType != ReceiptType.Open &&
+            if (recType != ReceiptType.PayIn &&
+                recType != ReceiptType.PayOut &&
                 paymentTotal != 0)
             {
 
@@ -1117,9 +1117,9 @@ namespace com.lanvarel.drivers.afp.fiscaldevice
         public void CloseExtReceipt(ReceiptType recType, decimal cash, decimal emoney, decimal prepay, decimal credit,
                                     decimal exchange, decimal totalExtCalc, double totalDiscount)
         {
-            // For Closing and Open documents only the close request is sent.
-            if (recType != ReceiptType.Closing &&
-                recType != ReceiptType.Open)
+            // For PayIn and PayOut documents only the close request is sent.
+            if (recType != ReceiptType.PayIn &&
+                recType != ReceiptType.PayOut)
             {
                 // Amounts are sent in this order: electronic money, prepayment, credit, change,
                 // then cash last. Zero amounts are skipped. Every request carries the same
@@ -2128,6 +2128,19 @@ namespace com.lanvarel.drivers.afp.fiscaldevice
             return response.GetFieldValue();
         }
 
+        /// <summary>Наименование типа оплаты: в протоколе их пять (PayType), своей таблицы оплат нет</summary>
+        public string GetPaymentName(int paymentNameIndex)
+        {
+            return new[] { AfpProtocol.PayTypeCash, AfpProtocol.PayTypeEmoney, AfpProtocol.PayTypeAdvance,
+                           AfpProtocol.PayTypeCredit, AfpProtocol.PayTypeOther }[paymentNameIndex];
+        }
+
+        /// <summary>Признак типа оплаты: "1" наличными ... "5" иная форма оплаты</summary>
+        public string GetPaymentSign(int paymentIndex)
+        {
+            return (paymentIndex + 1).ToString();
+        }
+
         /// <summary>Получение "Включение строки с TLV тегами в сообщение для отправки в ОФД"</summary>
         /// <returns>Значение таблицы</returns>
         public bool GetValidateTLV()
@@ -2647,7 +2660,7 @@ namespace com.lanvarel.drivers.afp.fiscaldevice
                 string[] regParams;
 
                 // Verify if protocol version is 1.1 or higher
-                if (GetFdFormatsVersion() >= (int)AfpProtocol.FdVersions.Version_1_1)
+                if (GetFdFormatsVersion() >= (int)AfpProtocol.FiscalDocVersion.FFD_1_1)
                 {
                     // FFD 1.1
                     regParams = GetRegistrationParams1_1(regMadeLast);
@@ -3070,6 +3083,66 @@ namespace com.lanvarel.drivers.afp.fiscaldevice
                        }.ToArray();
         }
 
+        /// <summary>Одно значение состояния ФР без подписи: те же поля, что перечисляет GetFrState</summary>
+        private string QueryInfo(AfpProtocol.QueryInfoNum num)
+        {
+            var request = new QueryInfoRequest(_password, _token, ((int)num).ToString("D"));
+            return ((QueryInfoResponse)ExchangeData(request)).GetData();
+        }
+
+        public string GetEcrModel()
+        {
+            return QueryInfo(AfpProtocol.QueryInfoNum.KktModelName);
+        }
+
+        public string GetKktVersion()
+        {
+            return QueryInfo(AfpProtocol.QueryInfoNum.KktVersion);
+        }
+
+        public string GetAppVersion()
+        {
+            return QueryInfo(AfpProtocol.QueryInfoNum.KktProgVersion);
+        }
+
+        public string GetSerialNum()
+        {
+            return QueryInfo(AfpProtocol.QueryInfoNum.KktNumber);
+        }
+
+        public string GetCurrentFirmware()
+        {
+            return QueryInfo(AfpProtocol.QueryInfoNum.SoftwareVersion);
+        }
+
+        public string GetReleaseDate()
+        {
+            return FormatDate(QueryInfo(AfpProtocol.QueryInfoNum.SoftwareDate));
+        }
+
+        public string GetTaxId()
+        {
+            return QueryInfo(AfpProtocol.QueryInfoNum.KktTegId);
+        }
+
+        public string GetEcrRegNum()
+        {
+            return QueryInfo(AfpProtocol.QueryInfoNum.KktRegId);
+        }
+
+        public string GetFiscalisationDate()
+        {
+            return FormatDate(QueryInfo(AfpProtocol.QueryInfoNum.FiscalizationDate));
+        }
+
+        /// <summary>Выгрузка уведомлений о реализации маркированного товара</summary>
+        /// <returns>данные уведомлений (ответ несет их hex-строкой)</returns>
+        public byte[] GetNotificationExportData()
+        {
+            var response = (NotificationExportResponse)ExchangeData(new NotificationExportRequest(_password, _token));
+            return Utils.HexStrToByteArray(response.GetData());
+        }
+
         /// <summary>Метод получения дампа ошибок ФН</summary>
         /// <returns>ошибки ФН</returns>
         public string GetFnErrorsDump()
@@ -3421,7 +3494,7 @@ namespace com.lanvarel.drivers.afp.fiscaldevice
         {
             var request = new QueryInfoRequest(_password, _token, ((int)AfpProtocol.QueryInfoNum.KktFfdVer).ToString("D"));
             var response = (QueryInfoResponse) ExchangeData(request);
-            // The version is parsed as an int. GetFnState compares it with FdVersions.Version_1_1.
+            // The version is parsed as an int. GetFnState compares it with FiscalDocVersion.FFD_1_1.
             return Convert.ToInt32(response.GetData());
         }
 

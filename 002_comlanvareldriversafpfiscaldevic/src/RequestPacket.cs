@@ -1,4 +1,5 @@
 using System;
+using AfpProtocol = com.lanvarel.drivers.afp.Afp;
 using com.lanvarel.utils.logging;
 
 namespace com.lanvarel.drivers.afp.fiscaldevice
@@ -38,7 +39,7 @@ namespace com.lanvarel.drivers.afp.fiscaldevice
                 xorSum ^= b;
             }
 
-            return Afp.HexToStr(xorSum);
+            return AfpProtocol.HexToStr(xorSum);
         }
 
 

@@ -1,4 +1,5 @@
 using System;
+using AfpProtocol = com.lanvarel.drivers.afp.Afp;
 
 namespace com.lanvarel.drivers.afp.fiscaldevice
 {
@@ -43,7 +44,7 @@ namespace com.lanvarel.drivers.afp.fiscaldevice
                 xorSum ^= b;
             }
             
-            byte[] pxor = Afp.HexToStr(xorSum);
+            byte[] pxor = AfpProtocol.HexToStr(xorSum);
 
             // Compares both checksum bytes as produced by Afp.HexToStr, so the reply must use the
             // same encoding as requests.

@@ -18,16 +18,16 @@ namespace com.lanvarel.drivers.afp.fiscaldevice
         {
             switch (recType)
             {
-                case com.lanvarel.iface.ReceiptType.Sale: return 0x02;
-                case com.lanvarel.iface.ReceiptType.ReturnOrVoid: return 0x03;
-                case com.lanvarel.iface.ReceiptType.XReport: return 0x06;
-                case com.lanvarel.iface.ReceiptType.ZReport: return 0x07;
-                case com.lanvarel.iface.ReceiptType.CashInOrCashOut: return 0x04;
-                case com.lanvarel.iface.ReceiptType.ReturnByReceipt: return 0x05;
-                case com.lanvarel.iface.ReceiptType.GiftCertificateSale: return 0x09;
-                case com.lanvarel.iface.ReceiptType.SoftCheque: return 0x0A;
-                case com.lanvarel.iface.ReceiptType.GiftCertificateReturn: return 0x0B;
-                case com.lanvarel.iface.ReceiptType.RepaymentPrincipalDebtByPaymentByCard: return 0x0C;
+                case com.lanvarel.iface.ReceiptType.Income: return 0x02;
+                case com.lanvarel.iface.ReceiptType.IncomeRefund: return 0x03;
+                case com.lanvarel.iface.ReceiptType.Expense: return 0x06;
+                case com.lanvarel.iface.ReceiptType.ExpenseRefund: return 0x07;
+                case com.lanvarel.iface.ReceiptType.PayIn: return 0x04;
+                case com.lanvarel.iface.ReceiptType.PayOut: return 0x05;
+                case com.lanvarel.iface.ReceiptType.IncomeCorrection: return 0x09;
+                case com.lanvarel.iface.ReceiptType.ExpenseCorrection: return 0x0A;
+                case com.lanvarel.iface.ReceiptType.IncomeRefundCorrection: return 0x0B;
+                case com.lanvarel.iface.ReceiptType.ExpenseRefundCorrection: return 0x0C;
                 default:
                     ArgumentOutOfRangeException e = new ArgumentOutOfRangeException("recType", recType, null);
                     Log.E(TAG, e);
@@ -37,21 +37,21 @@ namespace com.lanvarel.drivers.afp.fiscaldevice
 
 
         /// <summary>
-        /// Several receipt types share one code here, e.g. Sale and GiftCertificateSale both give
-        /// 0x1; CashInOrCashOut and ReturnByReceipt have no code and throw.
+        /// Several receipt types share one code here, e.g. Income and IncomeCorrection both give
+        /// 0x1; PayIn and PayOut have no code and throw.
         /// </summary>
         internal static byte GetFnRecType(com.lanvarel.iface.ReceiptType recType)
         {
             switch (recType)
             {
-                case com.lanvarel.iface.ReceiptType.Sale:
-                case com.lanvarel.iface.ReceiptType.GiftCertificateSale: return 0x1;
-                case com.lanvarel.iface.ReceiptType.ReturnOrVoid:
-                case com.lanvarel.iface.ReceiptType.GiftCertificateReturn: return 0x2;
-                case com.lanvarel.iface.ReceiptType.XReport:
-                case com.lanvarel.iface.ReceiptType.SoftCheque: return 0x3;
-                case com.lanvarel.iface.ReceiptType.ZReport:
-                case com.lanvarel.iface.ReceiptType.RepaymentPrincipalDebtByPaymentByCard: return 0x4;
+                case com.lanvarel.iface.ReceiptType.Income:
+                case com.lanvarel.iface.ReceiptType.IncomeCorrection: return 0x1;
+                case com.lanvarel.iface.ReceiptType.IncomeRefund:
+                case com.lanvarel.iface.ReceiptType.IncomeRefundCorrection: return 0x2;
+                case com.lanvarel.iface.ReceiptType.Expense:
+                case com.lanvarel.iface.ReceiptType.ExpenseCorrection: return 0x3;
+                case com.lanvarel.iface.ReceiptType.ExpenseRefund:
+                case com.lanvarel.iface.ReceiptType.ExpenseRefundCorrection: return 0x4;
                 default:
                     ArgumentOutOfRangeException e = new ArgumentOutOfRangeException("recType", recType, null);
                     Log.E(TAG, e);
@@ -206,8 +206,8 @@ namespace com.lanvarel.drivers.afp.fiscaldevice
 
         /// <summary>
         /// Turns a device error code into a localized message; ExceptionalError gives the generic
-        /// unknown-error text, NoError gives an empty string, and unlisted codes are logged and
-        /// thrown.
+        /// unknown-error text, NoError gives an empty string, and unlisted codes (such as "04" or
+        /// "05", which have no text of their own) are logged and give the unknown-error text too.
         /// </summary>
         internal static string GetLocalizedErrorCode(com.lanvarel.drivers.afp.Afp.ErrorCode errorCode)
         {
@@ -251,7 +251,7 @@ namespace com.lanvarel.drivers.afp.fiscaldevice
                 default:
                     ArgumentOutOfRangeException e = new ArgumentOutOfRangeException("errorCode", errorCode, null);
                     Log.E(TAG, e);
-                    throw e;
+                    return Resources.Error_msg_unknown;
             }
         }
     }

@@ -1,7 +1,8 @@
 using System;
 using com.lanvarel.drivers.wnji;
+using DriverWnji = com.lanvarel.drivers.wnji.Wnji;
 
-namespace com.lanvarel.utils.expert.dntools
+namespace com.lanvarel.drivers.wnji.fiscaldevice
 {
     /// <summary>
     /// Builds one outgoing frame: STX, serialized request, ETX, then a two-byte checksum field.
@@ -77,7 +78,7 @@ namespace com.lanvarel.utils.expert.dntools
 
             // The checksum byte is sent in the form HexToStr returns. Serialize assumes that
             // result is two bytes long.
-            return Wnji.HexToStr(calculatedCrc);
+            return DriverWnji.HexToStr(calculatedCrc);
         }
 
         /// <summary>

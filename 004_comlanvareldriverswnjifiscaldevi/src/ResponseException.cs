@@ -1,7 +1,7 @@
 using System;
 using com.lanvarel.drivers.wnji;
 
-namespace com.lanvarel.utils.expert.dntools
+namespace com.lanvarel.drivers.wnji.fiscaldevice
 {
     /// <summary>
     /// Carries a device error response. The message is the localized text for its error code.

@@ -1,7 +1,8 @@
 using System;
 using com.lanvarel.drivers.wnji;
+using DriverWnji = com.lanvarel.drivers.wnji.Wnji;
 
-namespace com.lanvarel.utils.expert.dntools
+namespace com.lanvarel.drivers.wnji.fiscaldevice
 {
     /// <summary>
     /// Checks the frame of device responses, which uses the same layout as RequestPacket.
@@ -66,7 +67,7 @@ namespace com.lanvarel.utils.expert.dntools
                 calculatedCrc ^= dataByte;
             }
 
-            byte[] crcBytes = Wnji.HexToStr(calculatedCrc);
+            byte[] crcBytes = DriverWnji.HexToStr(calculatedCrc);
 
             // Compares both checksum characters. A frame whose checksum field is not in HexToStr
             // form fails.

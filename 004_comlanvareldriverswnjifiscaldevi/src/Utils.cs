@@ -1,8 +1,10 @@
 using System;
-using com.lanvarel.utils.expert.dntools.Properties;
+using com.lanvarel.drivers.wnji.fiscaldevice.resources;
 using com.lanvarel.drivers.wnji;
+using com.lanvarel.iface;
+using DriverWnji = com.lanvarel.drivers.wnji.Wnji;
 
-namespace com.lanvarel.utils.expert.dntools
+namespace com.lanvarel.drivers.wnji.fiscaldevice
 {
     static class Utils
     {
@@ -27,6 +29,14 @@ namespace com.lanvarel.utils.expert.dntools
                     return 4;
                 case ReceiptType.PayOut:
                     return 5;
+                case ReceiptType.IncomeCorrection:
+                    return (byte)DriverWnji.DocType.SaleCorrection;
+                case ReceiptType.IncomeRefundCorrection:
+                    return (byte)DriverWnji.DocType.SaleRefundCorrection;
+                case ReceiptType.ExpenseCorrection:
+                    return (byte)DriverWnji.DocType.BuyCorrection;
+                case ReceiptType.ExpenseRefundCorrection:
+                    return (byte)DriverWnji.DocType.BuyRefundCorrection;
                 default:
                     // Any receipt kind without a code is rejected, not given a default value.
                     throw new ArgumentOutOfRangeException("recType", recType, null);
@@ -34,20 +44,24 @@ namespace com.lanvarel.utils.expert.dntools
         }
 
         /// <summary>
-        /// Fn codes cover only the four sale and refund kinds. The numbering differs from
-        /// GetWnjiRecType, so the two cannot be swapped.
+        /// Fn codes cover the four sale and refund kinds; a correction takes the code of the kind
+        /// it corrects. The numbering differs from GetWnjiRecType, so the two cannot be swapped.
         /// </summary>
         internal static byte GetFnRecType(ReceiptType recType)
         {
             switch (recType)
             {
                 case ReceiptType.Income:
+                case ReceiptType.IncomeCorrection:
                     return 1;
                 case ReceiptType.IncomeRefund:
+                case ReceiptType.IncomeRefundCorrection:
                     return 2;
                 case ReceiptType.Expense:
+                case ReceiptType.ExpenseCorrection:
                     return 3;
                 case ReceiptType.ExpenseRefund:
+                case ReceiptType.ExpenseRefundCorrection:
                     return 4;
                 default:
                     throw new ArgumentOutOfRangeException("recType", recType, null);
@@ -202,65 +216,61 @@ namespace com.lanvarel.utils.expert.dntools
         /// Maps device error codes to text from the resources. Callers such as ResponseException
         /// rely on every reported code having a case.
         /// </summary>
-        internal static string GetLocalizedErrorCode(Wnji.ErrorCode errorCode)
+        internal static string GetLocalizedErrorCode(DriverWnji.ErrorCode errorCode)
         {
             switch (errorCode)
             {
-                case Wnji.ErrorCode.Success: 
+                case DriverWnji.ErrorCode.Success: 
                     return Resources.drivers_wnji_Wnji_ErrorCode_Success;
 
-                case Wnji.ErrorCode.DenyByStatus:
+                case DriverWnji.ErrorCode.DenyByStatus:
                     return Resources.drivers_wnji_Wnji_ErrorCode_DenyByStatus;
 
-                case Wnji.ErrorCode.WrongNum:
+                case DriverWnji.ErrorCode.WrongNum:
                     return Resources.drivers_wnji_Wnji_ErrorCode_WrongNum;
 
-                case Wnji.ErrorCode.WrongFormatOrParam:
+                case DriverWnji.ErrorCode.WrongFormatOrParam:
                     return Resources.drivers_wnji_Wnji_ErrorCode_WrongFormatOrParam;
 
-                case Wnji.ErrorCode.WrongPassword:
+                case DriverWnji.ErrorCode.WrongPassword:
                     return Resources.drivers_wnji_Wnji_ErrorCode_WrongPassword;
 
-                case Wnji.ErrorCode.WrongCrc:
+                case DriverWnji.ErrorCode.WrongCrc:
                     return Resources.drivers_wnji_Wnji_ErrorCode_WrongCrc;
 
-                case Wnji.ErrorCode.PaperEnd:
+                case DriverWnji.ErrorCode.PaperEnd:
                     return Resources.drivers_wnji_Wnji_ErrorCode_PaperEnd;
 
-                case Wnji.ErrorCode.DeviceNotReady:
+                case DriverWnji.ErrorCode.DeviceNotReady:
                     return Resources.drivers_wnji_Wnji_ErrorCode_DeviceNotReady;
 
-                case Wnji.ErrorCode.DayEndRequired:
+                case DriverWnji.ErrorCode.DayEndRequired:
                     return Resources.drivers_wnji_Wnji_ErrorCode_DayEndRequired;
 
-                case Wnji.ErrorCode.BigTimeDiff:
+                case DriverWnji.ErrorCode.BigTimeDiff:
                     return Resources.drivers_wnji_Wnji_ErrorCode_BigTimeDiff;
 
-                case Wnji.ErrorCode.InputDateLess:
+                case DriverWnji.ErrorCode.InputDateLess:
                     return Resources.drivers_wnji_Wnji_ErrorCode_InputDateLess;
 
-                case Wnji.ErrorCode.WrongFmPassword:
+                case DriverWnji.ErrorCode.WrongFmPassword:
                     return Resources.drivers_wnji_Wnji_ErrorCode_WrongFmPassword;
 
-                case Wnji.ErrorCode.NegativeResult:
+                case DriverWnji.ErrorCode.NegativeResult:
                     return Resources.drivers_wnji_Wnji_ErrorCode_NegativeResult;
 
-                case Wnji.ErrorCode.NeedDayClose:
+                case DriverWnji.ErrorCode.NeedDayClose:
                     return Resources.drivers_wnji_Wnji_ErrorCode_NeedDayClose;
 
-                case Wnji.ErrorCode.FatalError:
+                case DriverWnji.ErrorCode.FatalError:
                     return Resources.drivers_wnji_Wnji_ErrorCode_FatalError;
 
-                case Wnji.ErrorCode.FmNoFreePlace:
+                case DriverWnji.ErrorCode.FmNoFreePlace:
                     return Resources.drivers_wnji_Wnji_ErrorCode_FmNoFreePlace;
 
-                case Wnji.ErrorCode.Unknown:
+                case DriverWnji.ErrorCode.Unknown:
                     return Resources.Error_msg_unknown;
 
-                // This code returns an empty message, not resource text.
-                case Wnji.ErrorCode.WrongRNM:
-                    return string.Empty;
-                    
                 default:
                     // A code without a case here makes ResponseException construction fail.
                     throw new ArgumentOutOfRangeException("errorCode", errorCode, null);

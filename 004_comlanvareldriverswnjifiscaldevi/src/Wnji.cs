@@ -7,11 +7,11 @@ using System.IO.Ports;
 using System.Text;
 using com.lanvarel.drivers.wnji;
 using com.lanvarel.drivers.wnji.tables;
-using com.lanvarel.utils.expert.dntools.Properties;
+using com.lanvarel.drivers.wnji.fiscaldevice.resources;
+using com.lanvarel.iface;
 using Type=System.Type;
 using DriverWnji = com.lanvarel.drivers.wnji.Wnji;
 using ErrorCode = com.lanvarel.drivers.wnji.Wnji.ErrorCode;
-using AdjType = com.lanvarel.drivers.wnji.Wnji.AdjType;
 using PayType = com.lanvarel.drivers.wnji.Wnji.PayType;
 using DocType = com.lanvarel.drivers.wnji.Wnji.DocType;
 using QueryInfoNum = com.lanvarel.drivers.wnji.Wnji.QueryInfoNum;
@@ -19,9 +19,9 @@ using TableOptionsFieldName = com.lanvarel.drivers.wnji.tables.WnjiTableConstant
 using TableOptionsFieldNameExt = com.lanvarel.drivers.wnji.tables.WnjiTableConstants.TableOptionsFieldNameExt;
 using DocParamsFlags = com.lanvarel.drivers.wnji.tables.WnjiTableConstants.DocParamsFlags;
 
-namespace com.lanvarel.utils.expert.dntools
+namespace com.lanvarel.drivers.wnji.fiscaldevice
 {
-    public class Wnji : IWnji
+    public class Wnji : IFiscalDevice
     {
         #region Constants
 
@@ -31,6 +31,7 @@ namespace com.lanvarel.utils.expert.dntools
         private const string DefaultCutType = "0";
         private const string CommodityParamNum = "1212"; // признак предмета расчета, учитывается в неформатном документе
         private const string PaymentPropertyNum = "1214";// признак способа расчета, учитывается в неформатном документе
+        private const int OptionTimeoutCounter = 10; // read timeouts tolerated in one reply when disconnect-by-timeout is on
 
         #endregion // Constants
 
@@ -45,6 +46,16 @@ namespace com.lanvarel.utils.expert.dntools
                 CAN = 0x18
         }
 
+        /// <summary>
+        /// Kind of adjustment passed to AddAdjustment and StornoAdjustment (the protocol's AdjType
+        /// now names percent or sum).
+        /// </summary>
+        public enum AdjType : byte
+        {
+                Discount,
+                Markup
+        }
+
         #endregion // Types
 
         #region Members
@@ -57,6 +68,7 @@ namespace com.lanvarel.utils.expert.dntools
 
         private TimeSpan _lastExchangeTime;
         private ErrorCode _lastResponseErrorCode;
+        private bool _disconnectByTimeout;
 
         #endregion // Members
 
@@ -65,6 +77,7 @@ namespace com.lanvarel.utils.expert.dntools
         public Wnji()
         {
             _initialized = false;
+            _lastResponseErrorCode = ErrorCode.Success;
         }
 
         public void Initialize(SerialPort port, string password, string cashier)
@@ -209,6 +222,7 @@ namespace com.lanvarel.utils.expert.dntools
             var inBuffer = new byte[2048];
             int bytesCount;
             var counter = 0;
+            var timeoutCount = 0;
 
             // Пока не получим ETX, после этого заберем две CRC
             while (true)
@@ -219,8 +233,10 @@ namespace com.lanvarel.utils.expert.dntools
                 }
                 catch (TimeoutException)
                 {
-                    // A read timeout is retried rather than passed up, so this loop waits until a
-                    // byte arrives.
+                    // A read timeout is retried. With disconnect-by-timeout on, the 11th timeout
+                    // in one reply gives up; otherwise this loop waits until a byte arrives.
+                    if (_disconnectByTimeout && ++timeoutCount > OptionTimeoutCounter)
+                        throw new TimeoutException(Resources.drivers_wnji_Wnji_ErrorCode_TimeoutTransferByte);
                     continue;
                 }
 
@@ -263,7 +279,7 @@ namespace com.lanvarel.utils.expert.dntools
             Array.Copy(response, 1, data, 0, data.Length);
             // A non-OK code in the payload is turned into a ResponseException holding the decoded
             // error response. That lets callers and ExchangeData read the device error code.
-            if (Response.GetErrorCode(data) != ErrorCode.OK)
+            if (Response.GetErrorCode(data) != ErrorCode.Success)
             {
                 throw new ResponseException((ErrorResponse)Response.Deserialize(data, typeof(ErrorResponse)));
             }
@@ -299,7 +315,7 @@ namespace com.lanvarel.utils.expert.dntools
             catch (Exception)
             {
                 var exchangeFinish = DateTime.UtcNow;
-                _lastResponseErrorCode = ErrorCode.WrongMessageFormat;
+                _lastResponseErrorCode = ErrorCode.Unknown;
                 _lastExchangeTime = exchangeFinish - exchangeStart;
                 throw;
             }
@@ -361,14 +377,14 @@ namespace com.lanvarel.utils.expert.dntools
         //Код пакета: 1001
         //Тип документа: 11(1)
         public void Register(int reportType, string regNum, string taxId, byte taxType, byte opMode, int reason,
-                             string vendingSerial, byte gamblingTag, byte lotteryTag, byte agentTag, byte exciseTag)
+                             string vendingSerial, byte gamblingTag, byte lotteryTag, byte agentTag, byte exciseTag, byte ffdVersion)
         {
             // Registration needs a cashier name, which goes into the request. An empty or null
             // cashier stops the call before anything is sent.
             if (String.IsNullOrEmpty(_cashier))
                 throw new ArgumentException(Resources.Error_msg_cashier_null);
-            // The byte tags are sent as decimal text, for example 1 as "1". reportType and reason
-            // are not passed to this request.
+            // The byte tags are sent as decimal text, for example 1 as "1". reportType, reason and
+            // ffdVersion are not passed to this request, which has no field for them.
             var request = new FnFiscalizeRequest(_password, _token, taxId, regNum,
                                                  taxType.ToString(), opMode.ToString(),
                                                  vendingSerial, gamblingTag.ToString(),
@@ -478,6 +494,10 @@ namespace com.lanvarel.utils.expert.dntools
                 case ReceiptType.IncomeRefund:
                 case ReceiptType.Expense:
                 case ReceiptType.ExpenseRefund:
+                case ReceiptType.IncomeCorrection:
+                case ReceiptType.IncomeRefundCorrection:
+                case ReceiptType.ExpenseCorrection:
+                case ReceiptType.ExpenseRefundCorrection:
                     //устанавливаем системы налогообложения
                     var request2 = new FnSetTaxationSystemRequest(_password, _token, taxation.ToString(), 0);
                     ExchangeData(request2);
@@ -541,10 +561,11 @@ namespace com.lanvarel.utils.expert.dntools
                                                       quantity.ToString(FormatAmount, CultureInfo.InvariantCulture),
                                                       price.ToString(FormatSum, CultureInfo.InvariantCulture),
                                                       tax.ToString(), String.Empty, department.ToString(),
+                                                      commodityCode, supplierTaxId,
                                                       paymentProp.ToString(), commodityParamstring.ToString(),
                                                       additionalAttribute,
-                                                      originCode, commodityCode, supplierTaxId, customsDeclNum, excise.ToString(FormatSum, CultureInfo.InvariantCulture),
-                                                      0);
+                                                      originCode, customsDeclNum, excise.ToString(FormatSum, CultureInfo.InvariantCulture),
+                                                      String.Empty, 0);
             ExchangeData(request);
         }
 
@@ -637,12 +658,12 @@ namespace com.lanvarel.utils.expert.dntools
             {
                 if (emoney != 0)
                 {
-                    var request2 = new PaymentRequest(_password, _token, PayType.ECash.ToString("D"), emoney.ToString(FormatSum, CultureInfo.InvariantCulture), String.Empty, 0);
+                    var request2 = new PaymentRequest(_password, _token, PayType.Emoney.ToString("D"), emoney.ToString(FormatSum, CultureInfo.InvariantCulture), String.Empty, 0);
                     ExchangeData(request2);
                 }
                 if (prepay != 0)
                 {
-                    var request3 = new PaymentRequest(_password, _token, PayType.Prepayment.ToString("D"), prepay.ToString(FormatSum, CultureInfo.InvariantCulture), String.Empty, 0);
+                    var request3 = new PaymentRequest(_password, _token, PayType.Advance.ToString("D"), prepay.ToString(FormatSum, CultureInfo.InvariantCulture), String.Empty, 0);
                     ExchangeData(request3);
                 }
                 if (credit != 0)
@@ -652,7 +673,7 @@ namespace com.lanvarel.utils.expert.dntools
                 }
                 if (exchange != 0)
                 {
-                    var request5 = new PaymentRequest(_password, _token, PayType.Exchange.ToString("D"), exchange.ToString(FormatSum, CultureInfo.InvariantCulture), String.Empty, 0);
+                    var request5 = new PaymentRequest(_password, _token, PayType.Other.ToString("D"), exchange.ToString(FormatSum, CultureInfo.InvariantCulture), String.Empty, 0);
                     ExchangeData(request5);
                 }
                 if (cash != 0)
@@ -702,7 +723,7 @@ namespace com.lanvarel.utils.expert.dntools
             if (String.IsNullOrEmpty(_cashier))
                 throw new ArgumentException(Resources.Error_msg_cashier_null);
             // 1. Формируем спецчек
-            var openSpe7cialRequest = new OpenDocRequest(_password, _token, DocType.Special.ToString("D"), department.ToString(), _cashier, String.Empty, 0);
+            var openSpe7cialRequest = new OpenDocRequest(_password, _token, DocType.Service.ToString("D"), department.ToString(), _cashier, String.Empty, 0);
             // 2. Передаем параметры формирования чека коррекции
             string typeStr = type == 2 ? string.Empty : type.ToString();
             // All five payment amounts are always sent with two decimals, zero included. The date
@@ -771,8 +792,8 @@ namespace com.lanvarel.utils.expert.dntools
         public void SetOFD(string host, int port)
         {
             // The host is written before the port. Both go to element "0" of their fields.
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.OFD_Server_Name.ToString("D"), "0",host, 0);
-            var request2 = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.OFD_Server_Port.ToString("D"), "0", port.ToString(), 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.OfdServerAddress.ToString("D"), "0",host, 0);
+            var request2 = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.OfdServerPort.ToString("D"), "0", port.ToString(), 0);
             ExchangeData(request);
             ExchangeData(request2);
         }
@@ -853,62 +874,62 @@ namespace com.lanvarel.utils.expert.dntools
         // Тип документа: Нет
         public void SetPrinterParams(byte value)
         {
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.PrintParamsFlags.ToString("D"), "0", value.ToString(), 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.PrinterParams.ToString("D"), "0", value.ToString(), 0);
             ExchangeData(request);
         }
         //Операция установка названия организации
         public void SetOrgName(string orgName)
         {
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.OrgName.ToString("D"), "0", orgName, 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.UserName.ToString("D"), "0", orgName, 0);
             ExchangeData(request);
         }
 
         //Операция установка адреса расчетов
         public void SetOrgAddress(string orgAddress)
         {
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.OrgAddress.ToString("D"), "0", orgAddress, 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.CalculationAddress.ToString("D"), "0", orgAddress, 0);
             ExchangeData(request);
         }
 
         //Операция установка ИНН ОФД
         public void SetOFDTaxId(string ofdTaxId)
         {
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.OFDInn.ToString("D"), "0", ofdTaxId, 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.OfdTaxId.ToString("D"), "0", ofdTaxId, 0);
             ExchangeData(request);
         }
 
         //Размер сетевого буфера
         public void SetNetBufferSize(int bufferSize)
         {
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.NetBufferSize.ToString("D"), "0", bufferSize.ToString(), 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.NetworkBufferSize.ToString("D"), "0", bufferSize.ToString(), 0);
             ExchangeData(request);
         }
 
         //Таймаут обмена с ФН
         public void SetFnTimer(int fnTimer)
         {
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.FnTimer.ToString("D"), "0", fnTimer.ToString(), 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.FnTimeout.ToString("D"), "0", fnTimer.ToString(), 0);
             ExchangeData(request);
         }
 
         //Таймаут обмена с ОФД
         public void SetConTimer(int conTimer)
         {
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.ConTimer.ToString("D"), "0", conTimer.ToString(), 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.OfdConnectionTimeout.ToString("D"), "0", conTimer.ToString(), 0);
             ExchangeData(request);
         }
 
         //Расширенное автотестирование
         public void SetExtendedAutotest(byte value)
         {
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.ExtAutotest.ToString("D"), "0", value.ToString(), 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.ExtendedAutotest.ToString("D"), "0", value.ToString(), 0);
             ExchangeData(request);
         }
 
         //URI ресурса проверки чеков
         public void SetFpCheckAddress(string uri)
         {
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.FpCheckUri.ToString("D"), "0", uri, 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.ReceiptCheckUri.ToString("D"), "0", uri, 0);
             ExchangeData(request);
         }
 
@@ -922,21 +943,21 @@ namespace com.lanvarel.utils.expert.dntools
         //Порядковый номер автомата
         public void SetVendingSerial(string serialNum)
         {
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.VendingMachineNumber.ToString("D"), "0", serialNum, 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.VendingNum.ToString("D"), "0", serialNum, 0);
             ExchangeData(request);
         }
 
         //Название оператора ОФД
         public void SetOfdName(string ofdName)
         {
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.OFD_Name.ToString("D"), "0", ofdName, 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.OfdName.ToString("D"), "0", ofdName, 0);
             ExchangeData(request);
         }
 
         //URI налогового органа
         public void SetTaxDepUri(string uri)
         {
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.TaxDepUri.ToString("D"), "0", uri, 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.FnsServerAddress.ToString("D"), "0", uri, 0);
             ExchangeData(request);
         }
 
@@ -950,63 +971,63 @@ namespace com.lanvarel.utils.expert.dntools
         //ИНН кассира
         public void SetCashierTaxId(string cashierTaxId)
         {
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.OperatorTaxId.ToString("D"), "0", cashierTaxId, 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.CashierTaxId.ToString("D"), "0", cashierTaxId, 0);
             ExchangeData(request);
         }
 
         //Телефон оператора перевода
         public void SetTransferOpTelNum(string telNum)
         {
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.TransferOperatorPhone.ToString("D"), "0", telNum, 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.TransferOperatorTelNum.ToString("D"), "0", telNum, 0);
             ExchangeData(request);
         }
 
         //Операция платежного агента
         public void SetPayAgentOperation(string operation)
         {
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.AgentPaymentOperation.ToString("D"), "0", operation, 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.PayingAgentOperation.ToString("D"), "0", operation, 0);
             ExchangeData(request);
         }
 
         //Телефон платежного агента
         public void SetPayAgentTelNum(string telNum)
         {
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.AgentPhone.ToString("D"), "0", telNum, 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.PayingAgentTelNum.ToString("D"), "0", telNum, 0);
             ExchangeData(request);
         }
 
         //Телефон оператора по приему платежей
         public void SetCommAgentTelNum(string telNum)
         {
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.PaymentAgentPhone.ToString("D"), "0", telNum, 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.CommissionAgentTelNum.ToString("D"), "0", telNum, 0);
             ExchangeData(request);
         }
 
         //Наименование оператора перевода
         public void SetTransferOpName(string name)
         {
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.OperatorName.ToString("D"), "0", name, 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.TransferOperatorName.ToString("D"), "0", name, 0);
             ExchangeData(request);
         }
 
         //Адрес оператора перевода
         public void SetTransferOpAddress(string address)
         {
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.OperatorAddress.ToString("D"), "0", address, 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.TransferOperatorAddress.ToString("D"), "0", address, 0);
             ExchangeData(request);
         }
 
         //ИНН оператора перевода
         public void SetTransferOpTaxId(string taxId)
         {
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.OperatorInn.ToString("D"), "0", taxId, 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.TransferOperatorTaxId.ToString("D"), "0", taxId, 0);
             ExchangeData(request);
         }
 
         //Телефон поставщика
         public void SetContractorTelNum(string telNum)
         {
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.ContractorPhone.ToString("D"), "0", telNum, 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.ContractorTelNum.ToString("D"), "0", telNum, 0);
             ExchangeData(request);
         }
 
@@ -1028,7 +1049,7 @@ namespace com.lanvarel.utils.expert.dntools
         //Досылка слева, досылка справа,  
         public void SetCalculationSettings(byte calcSettings)
         {
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.CalcregSettings.ToString("D"), "0", calcSettings.ToString(), 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.ManageCalculations.ToString("D"), "0", calcSettings.ToString(), 0);
             ExchangeData(request);
         }
 
@@ -1039,7 +1060,7 @@ namespace com.lanvarel.utils.expert.dntools
             if (line < 0 || line > 4)
                 throw new ArgumentException(Resources.Error_msg_line_index_overflow, line.ToString());
 
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.TopPart.ToString("D"), line.ToString(), value, 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.HeaderLines.ToString("D"), line.ToString(), value, 0);
             ExchangeData(request);
         }
 
@@ -1050,7 +1071,7 @@ namespace com.lanvarel.utils.expert.dntools
             if (line < 0 || line > 5)
                 throw new ArgumentException(Resources.Error_msg_line_index_overflow, line.ToString());
 
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.BottomPart.ToString("D"), line.ToString(), value, 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.TrailerLines.ToString("D"), line.ToString(), value, 0);
             ExchangeData(request);
         }
 
@@ -1066,7 +1087,7 @@ namespace com.lanvarel.utils.expert.dntools
         {
             // When enabled, the field is written with the numeric value of AUTO_PRINT_MASK. When
             // disabled, it is written as "0".
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.AutomaticPrintOnClose.ToString("D"), "0", value ? ((int)DocParamsFlags.AUTO_PRINT_MASK).ToString("D") : "0", 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.DocParams.ToString("D"), "0", value ? ((int)DocParamsFlags.PrintOnCloseDoc).ToString("D") : "0", 0);
             ExchangeData(request);
         }
 
@@ -1083,14 +1104,14 @@ namespace com.lanvarel.utils.expert.dntools
         //Установка настроек презентера карт
         public void SetPresenterSettings(byte value)
         {
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.CardPresenter.ToString("D"), "0", value.ToString("D"), 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.PresenterSettings.ToString("D"), "0", value.ToString("D"), 0);
             ExchangeData(request);
         }
 
         //Установка таймера извлечения карт
         public void SetRetractionTimeout(int value)
         {
-            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.PresenterTimeout.ToString("D"), "0", value.ToString("D"), 0);
+            var request = new WriteOptionsTableRequest(_password, _token, TableOptionsFieldName.DocRecoveryTime.ToString("D"), "0", value.ToString("D"), 0);
             ExchangeData(request);
         }
 
@@ -1100,7 +1121,7 @@ namespace com.lanvarel.utils.expert.dntools
         // Тип документа: Нет
         public byte GetPrinterParams()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.PrintParamsFlags.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.PrinterParams.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             // Convert.ToByte throws on text that is not a number from 0 to 255. A malformed device
             // value surfaces as an exception.
@@ -1113,7 +1134,7 @@ namespace com.lanvarel.utils.expert.dntools
         // Тип документа: Нет
         public string GetOfdHostName()
         {
-           var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.OFD_Server_Name.ToString("D"), "0", 0);
+           var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.OfdServerAddress.ToString("D"), "0", 0);
            var response = (ReadOptionsTableResponse)ExchangeData(request);
            return response.GetFieldValue();
         }        
@@ -1124,7 +1145,7 @@ namespace com.lanvarel.utils.expert.dntools
         // Тип документа: Нет
         public int GetOfdPort()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.OFD_Server_Port.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.OfdServerPort.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             return Convert.ToInt32(response.GetFieldValue());
         }
@@ -1132,7 +1153,7 @@ namespace com.lanvarel.utils.expert.dntools
         //Операция чтение названия организации
         public string GetOrgName()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.OrgName.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.UserName.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             return response.GetFieldValue();
         }
@@ -1140,7 +1161,7 @@ namespace com.lanvarel.utils.expert.dntools
         //Операция чтение адреса расчетов
         public string GetOrgAddress()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.OrgAddress.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.CalculationAddress.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             return response.GetFieldValue();
         }
@@ -1148,7 +1169,7 @@ namespace com.lanvarel.utils.expert.dntools
         //Операция чтение ИНН ОФД
         public string GetOFDTaxId()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.OFDInn.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.OfdTaxId.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             return response.GetFieldValue();
         }        
@@ -1156,7 +1177,7 @@ namespace com.lanvarel.utils.expert.dntools
         //Размер сетевого буфера
         public int GetNetBufferSize()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.NetBufferSize.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.NetworkBufferSize.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             return Convert.ToInt32(response.GetFieldValue());
         }
@@ -1164,7 +1185,7 @@ namespace com.lanvarel.utils.expert.dntools
         //Таймаут обмена с ФН
         public int GetFnTimer()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.FnTimer.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.FnTimeout.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             return Convert.ToInt32(response.GetFieldValue());
         }
@@ -1172,7 +1193,7 @@ namespace com.lanvarel.utils.expert.dntools
         //Таймаут обмена с ОФД
         public int GetConTimer()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.ConTimer.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.OfdConnectionTimeout.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             return Convert.ToInt32(response.GetFieldValue());
         }
@@ -1180,7 +1201,7 @@ namespace com.lanvarel.utils.expert.dntools
         //Расширенное автотестирование
         public byte GetExtendedAutotest()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.ExtAutotest.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.ExtendedAutotest.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             // The value is parsed as an int and then cast, so anything above 255 keeps only its
             // low byte.
@@ -1190,7 +1211,7 @@ namespace com.lanvarel.utils.expert.dntools
         //URI ресурса проверки чеков
         public string GetFpCheckAddress()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.FpCheckUri.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.ReceiptCheckUri.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             return response.GetFieldValue();
         }
@@ -1206,7 +1227,7 @@ namespace com.lanvarel.utils.expert.dntools
         //Порядковый номер автомата
         public string GetVendingSerial()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.VendingMachineNumber.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.VendingNum.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             return response.GetFieldValue();
         }
@@ -1214,7 +1235,7 @@ namespace com.lanvarel.utils.expert.dntools
         //Название оператора ОФД
         public string GetOfdName()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.OFD_Name.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.OfdName.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             return response.GetFieldValue();
         }
@@ -1222,7 +1243,7 @@ namespace com.lanvarel.utils.expert.dntools
         //URI налогового органа
         public string GetTaxDepUri()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.TaxDepUri.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.FnsServerAddress.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             return response.GetFieldValue();
         }
@@ -1238,7 +1259,7 @@ namespace com.lanvarel.utils.expert.dntools
         //ИНН кассира
         public string GetCashierTaxId()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.OperatorTaxId.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.CashierTaxId.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             return response.GetFieldValue();
         }
@@ -1246,7 +1267,7 @@ namespace com.lanvarel.utils.expert.dntools
         //Телефон оператора перевода
         public string GetTransferOpTelNum()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.TransferOperatorPhone.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.TransferOperatorTelNum.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             return response.GetFieldValue();
         }
@@ -1254,7 +1275,7 @@ namespace com.lanvarel.utils.expert.dntools
         //Операция платежного агента
         public string GetPayAgentOperation()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.AgentPaymentOperation.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.PayingAgentOperation.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             return response.GetFieldValue();
         }
@@ -1262,7 +1283,7 @@ namespace com.lanvarel.utils.expert.dntools
         //Телефон платежного агента
         public string GetPayAgentTelNum()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.AgentPhone.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.PayingAgentTelNum.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             return response.GetFieldValue();
         }
@@ -1270,7 +1291,7 @@ namespace com.lanvarel.utils.expert.dntools
         //Телефон оператора по приему платежей
         public string GetCommAgentTelNum()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.PaymentAgentPhone.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.CommissionAgentTelNum.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             return response.GetFieldValue();
         }
@@ -1278,7 +1299,7 @@ namespace com.lanvarel.utils.expert.dntools
         //Наименование оператора перевода
         public string GetTransferOpName()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.OperatorName.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.TransferOperatorName.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             return response.GetFieldValue();
         }
@@ -1286,7 +1307,7 @@ namespace com.lanvarel.utils.expert.dntools
         //Адрес оператора перевода
         public string GetTransferOpAddress()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.OperatorAddress.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.TransferOperatorAddress.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             return response.GetFieldValue();
         }
@@ -1294,7 +1315,7 @@ namespace com.lanvarel.utils.expert.dntools
         //ИНН оператора перевода
         public string GetTransferOpTaxId()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.OperatorInn.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.TransferOperatorTaxId.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             return response.GetFieldValue();
         }
@@ -1302,7 +1323,7 @@ namespace com.lanvarel.utils.expert.dntools
         //Телефон поставщика
         public string GetContractorTelNum()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.ContractorPhone.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.ContractorTelNum.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             return response.GetFieldValue();
         }
@@ -1326,7 +1347,7 @@ namespace com.lanvarel.utils.expert.dntools
         //Досылка слева, досылка справа,  
         public byte GetCalculationSettings()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.CalcregSettings.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.ManageCalculations.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             return Convert.ToByte(response.GetFieldValue());
         }
@@ -1337,7 +1358,7 @@ namespace com.lanvarel.utils.expert.dntools
             if (line < 0 || line > 4)
                 throw new ArgumentException(Resources.Error_msg_line_index_overflow, line.ToString());
 
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.TopPart.ToString("D"), line.ToString(), 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.HeaderLines.ToString("D"), line.ToString(), 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             return response.GetFieldValue();
         }
@@ -1347,7 +1368,7 @@ namespace com.lanvarel.utils.expert.dntools
         {
             if (line < 0 || line > 5)
                 throw new ArgumentException(Resources.Error_msg_line_index_overflow, line.ToString());
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.BottomPart.ToString("D"), line.ToString(), 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.TrailerLines.ToString("D"), line.ToString(), 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             return response.GetFieldValue();
         }
@@ -1363,17 +1384,17 @@ namespace com.lanvarel.utils.expert.dntools
         //Печать чека после закрытия чека
         public bool GetPrintOnClose()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.AutomaticPrintOnClose.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.DocParams.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             // True only when the stored value equals the mask exactly. If other bits are set
             // alongside it, the result is false.
-            return Convert.ToByte(response.GetFieldValue()) == (byte) DocParamsFlags.AUTO_PRINT_MASK;
+            return Convert.ToByte(response.GetFieldValue()) == (byte) DocParamsFlags.PrintOnCloseDoc;
         }
 
         //Установка настроек презентера карт
         public byte GetPresenterSettings()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.CardPresenter.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.PresenterSettings.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             return Convert.ToByte(response.GetFieldValue());
         }
@@ -1381,7 +1402,7 @@ namespace com.lanvarel.utils.expert.dntools
         //Установка таймера извлечения карт
         public int GetRetractionTimeout()
         {
-            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.PresenterTimeout.ToString("D"), "0", 0);
+            var request = new ReadOptionsTableRequest(_password, _token, TableOptionsFieldName.DocRecoveryTime.ToString("D"), "0", 0);
             var response = (ReadOptionsTableResponse)ExchangeData(request);
             return Convert.ToInt32(response.GetFieldValue());
         }
@@ -1716,12 +1737,12 @@ namespace com.lanvarel.utils.expert.dntools
                 return new[] { Resources.drivers_wnji_Wnji_Caption_NoDataDeviceNotConnected };
             // The six values are read one request at a time, in the order listed. If any one of
             // them fails, the whole state is lost.
-            var request = new QueryInfoRequest(_password, _token, QueryInfoNum.DeviceModelName.ToString("D"), 0);
-            var request2 = new QueryInfoRequest(_password, _token, QueryInfoNum.SerialNumber.ToString("D"), 0);
-            var request3 = new QueryInfoRequest(_password, _token, QueryInfoNum.SoftwareId.ToString("D"), 0);
-            var request4 = new QueryInfoRequest(_password, _token, QueryInfoNum.INN.ToString("D"), 0);
-            var request5 = new QueryInfoRequest(_password, _token, QueryInfoNum.ECRRegistrationNumber.ToString("D"), 0);
-            var request6 = new QueryInfoRequest(_password, _token, QueryInfoNum.PrintDate.ToString("D"), 0);
+            var request = new QueryInfoRequest(_password, _token, QueryInfoNum.KktModel.ToString("D"), 0);
+            var request2 = new QueryInfoRequest(_password, _token, QueryInfoNum.SerialNum.ToString("D"), 0);
+            var request3 = new QueryInfoRequest(_password, _token, QueryInfoNum.Id.ToString("D"), 0);
+            var request4 = new QueryInfoRequest(_password, _token, QueryInfoNum.Inn.ToString("D"), 0);
+            var request5 = new QueryInfoRequest(_password, _token, QueryInfoNum.RegNum.ToString("D"), 0);
+            var request6 = new QueryInfoRequest(_password, _token, QueryInfoNum.FiscalizeDateTime.ToString("D"), 0);
 
             var response = (QueryInfoResponse)ExchangeData(request);
             var response2 = (QueryInfoResponse)ExchangeData(request2);
@@ -1750,7 +1771,7 @@ namespace com.lanvarel.utils.expert.dntools
         {
             if (!IsConnected())
                 return Resources.drivers_wnji_Wnji_Caption_NoDataDeviceNotConnected; 
-            var request = new QueryInfoRequest(_password, _token, QueryInfoNum.FnErrorsDump.ToString("D"), 0);
+            var request = new QueryInfoRequest(_password, _token, QueryInfoNum.FnErrors.ToString("D"), 0);
             var response = (QueryInfoResponse)ExchangeData(request);
             return response.GetData();
         }
@@ -1829,7 +1850,7 @@ namespace com.lanvarel.utils.expert.dntools
         // Код операции: 0xE0
         // Код пакета: 1232
         // Тип документа: -
-        public void EmergensyFNClose(string fnNum)
+        public void EmergencyFNClose(string fnNum)
         {
             var request = new FmEmergencyClosingRequest(_password, _token, fnNum, 0);
             ExchangeData(request);
@@ -1839,7 +1860,7 @@ namespace com.lanvarel.utils.expert.dntools
         // Код операции: 0xD8
         // Код пакета: 1230
         // Тип документа: -
-        public void SetLogo(byte[] bitmapData)
+        public void UploadLogo(byte[] bitmapData)
         {
             // The bitmap goes out in chunks of up to 256 bytes, each as hex text, in order. For
             // example, 600 bytes are sent as 256, 256 and 88. An empty array sends nothing.
@@ -1932,9 +1953,9 @@ namespace com.lanvarel.utils.expert.dntools
             return _lastExchangeTime;
         }
 
-        public ErrorCode GetLastResponseErrorCode()
+        public ushort GetLastResponseErrorCode()
         {
-            return _lastResponseErrorCode;
+            return (ushort)_lastResponseErrorCode;
         }
 
         /// <summary>
@@ -2021,10 +2042,434 @@ namespace com.lanvarel.utils.expert.dntools
 
         public int GetFdFormatsVersion()
         {
-            var request = new QueryInfoRequest(_password, _token, QueryInfoNum.FirmwareVersion.ToString("D"), 0);
+            var request = new QueryInfoRequest(_password, _token, QueryInfoNum.FfdKktVersionCode.ToString("D"), 0);
             var response = (QueryInfoResponse) ExchangeData(request);
             // Convert.ToInt32 throws if the device returns text that is not numeric.
             return Convert.ToInt32(response.GetData());
         }
+
+        #region IFiscalDevice members added to the WNJI driver
+
+        /// <summary>
+        /// Thrown by the members whose commands the WNJI protocol does not have (marking codes,
+        /// OISM and key servers, FFD 1.2 attributes, notification export, raster printing).
+        /// </summary>
+        private static NotSupportedException NotImplemented()
+        {
+            return new NotSupportedException(Resources.drivers_wnji_Wnji_ErrorCode_NotImplemented);
+        }
+
+        private string QueryInfo(QueryInfoNum num)
+        {
+            var request = new QueryInfoRequest(_password, _token, num.ToString("D"), 0);
+            return ((QueryInfoResponse)ExchangeData(request)).GetData();
+        }
+
+        private string ReadOptionsField(TableOptionsFieldName field, int index)
+        {
+            var request = new ReadOptionsTableRequest(_password, _token, field.ToString("D"), index.ToString(), 0);
+            return ((ReadOptionsTableResponse)ExchangeData(request)).GetFieldValue();
+        }
+
+        private void WriteOptionsField(TableOptionsFieldName field, string value)
+        {
+            ExchangeData(new WriteOptionsTableRequest(_password, _token, field.ToString("D"), "0", value, 0));
+        }
+
+        public void SetLanguage(string langFormat)
+        {
+            Resources.Culture = new CultureInfo(langFormat);
+        }
+
+        public string GetLocalizedResponseCode(ushort code)
+        {
+            return Utils.GetLocalizedErrorCode((ErrorCode)code);
+        }
+
+        public void SetDisconnectByTimeout(bool checkDisconnectTimeout)
+        {
+            _disconnectByTimeout = checkDisconnectTimeout;
+        }
+
+        public bool GetDisconnectByTimeout()
+        {
+            return _disconnectByTimeout;
+        }
+
+        public string GetModel()
+        {
+            return QueryInfo(QueryInfoNum.KktModel);
+        }
+
+        // One QueryInfo value each, the same fields GetFrState lists. The protocol has no query
+        // for the model version or the application version.
+        public string GetEcrModel()
+        {
+            return QueryInfo(QueryInfoNum.KktModel);
+        }
+
+        public string GetKktVersion()
+        {
+            return Resources.drivers_wnji_Wnji_ErrorCode_NotImplemented;
+        }
+
+        public string GetAppVersion()
+        {
+            return Resources.drivers_wnji_Wnji_ErrorCode_NotImplemented;
+        }
+
+        public string GetSerialNum()
+        {
+            return QueryInfo(QueryInfoNum.SerialNum);
+        }
+
+        public string GetCurrentFirmware()
+        {
+            return QueryInfo(QueryInfoNum.Id);
+        }
+
+        public string GetReleaseDate()
+        {
+            return FormatDate(QueryInfo(QueryInfoNum.AppVersionBuildDate));
+        }
+
+        public string GetTaxId()
+        {
+            return QueryInfo(QueryInfoNum.Inn);
+        }
+
+        public string GetEcrRegNum()
+        {
+            return QueryInfo(QueryInfoNum.RegNum);
+        }
+
+        public string GetFiscalisationDate()
+        {
+            return FormatDate(QueryInfo(QueryInfoNum.FiscalizeDateTime));
+        }
+
+        public string[] GetExtendedFnState()
+        {
+            if (!IsConnected())
+                return new[] { Resources.drivers_wnji_Wnji_Caption_NoDataDeviceNotConnected };
+            var ffdVersion = QueryInfo(QueryInfoNum.FfdFnVersionCode);
+            var capacity = QueryInfo(QueryInfoNum.FnFreeMemoryCapacity);
+            return new[]
+                       {
+                           "== " + Resources.Status_ExtendedFnState + " ==\r\n",
+                           Resources.Status_FN_Memory_Capacity + capacity,
+                           Resources.Status_FN_FFD_Version + ffdVersion
+                       };
+        }
+
+        // Both read the same status query, each returns its own field.
+        public int GetCurrentFlagsStatus()
+        {
+            var response = (QueryStatusFlags2Response)ExchangeData(new QueryStatusFlags2Request(_password, _token, 0));
+            return Convert.ToInt32(response.GetCurrentFlagsStatus());
+        }
+
+        public int GetDocStatus()
+        {
+            var response = (QueryStatusFlags2Response)ExchangeData(new QueryStatusFlags2Request(_password, _token, 0));
+            return Convert.ToInt32(response.GetDocStatus());
+        }
+
+        public int GetPrinterStatus()
+        {
+            var response = (QueryPrinterStatusResponse)ExchangeData(new QueryPrinterStatusRequest(_password, _token, 0));
+            return Convert.ToInt32(response.GetStatus());
+        }
+
+        public byte[] GetNotificationExportData()
+        {
+            throw NotImplemented();
+        }
+
+        public void Register(int reportType, string regNum, string taxId, byte taxType, byte opMode, int reason,
+                             string vendingSerial, byte gamblingTag, byte lotteryTag, byte agentTag, byte exciseTag, byte ffdVersion,
+                             byte lombardBusiness, byte insuranceBusiness, byte tradeInMarkedCommodity,
+                             string registrationReportAdditionalItem, string registrationReportAdditionalData)
+        {
+            throw NotImplemented();
+        }
+
+        public void RegistrationCorrectionFfd_1_2(int reason, int reportType, string regNum, string taxId, byte taxType,
+                                                  byte opMode, string vendingSerial, byte gamblingTag, byte lotteryTag, byte agentTag, byte exciseTag,
+                                                  uint kktReregCode, byte lombardBusiness, byte insuranceBusiness, byte tradeInMarkedCommodity,
+                                                  string additionalItem, string additionalData)
+        {
+            throw NotImplemented();
+        }
+
+        public void CloseFiscalMode1_2(string optAttribute, string optData)
+        {
+            throw NotImplemented();
+        }
+
+        public void OpenDay1_2(string optAttribute, string optData)
+        {
+            throw NotImplemented();
+        }
+
+        public void CloseDay1_2(string optAttribute, string optData)
+        {
+            throw NotImplemented();
+        }
+
+        public void GetCalculationsReport1_2(string optAttribute, string optData)
+        {
+            throw NotImplemented();
+        }
+
+        public string[] TestMarkFn(string marking, byte type, byte offset91, byte offset92)
+        {
+            throw NotImplemented();
+        }
+
+        public void TestMarkOism(string processingMode, string plannedStatus, string count,
+                                 string measureUnit, string numerator, string denominator)
+        {
+            throw NotImplemented();
+        }
+
+        public string TestMarkSave(byte saveAction)
+        {
+            throw NotImplemented();
+        }
+
+        public string[] TestMarkOismResult()
+        {
+            throw NotImplemented();
+        }
+
+        public void TestMarkClearAll()
+        {
+            throw NotImplemented();
+        }
+
+        public string[] GetOismState()
+        {
+            throw NotImplemented();
+        }
+
+        public void SetOism(string host, int port)
+        {
+            throw NotImplemented();
+        }
+
+        public string GetOismHostName()
+        {
+            throw NotImplemented();
+        }
+
+        public int GetOismPort()
+        {
+            throw NotImplemented();
+        }
+
+        public void SetKeyServer(string host, int port)
+        {
+            throw NotImplemented();
+        }
+
+        public string GetKeyServerHostName()
+        {
+            throw NotImplemented();
+        }
+
+        public int GetKeyServerPort()
+        {
+            throw NotImplemented();
+        }
+
+        public void AddAditionalComposedAttr(int stlvTag, string[] tlvs)
+        {
+            throw NotImplemented();
+        }
+
+        /// <summary>
+        /// The correction basis goes with CorrectionReceipt; the protocol has no command that
+        /// sets it for a receipt opened as a correction.
+        /// </summary>
+        public void SetCorrectionItem(byte type, string docName, DateTime docDate, string docNum)
+        {
+            throw NotImplemented();
+        }
+
+        public void PrintBitmap(int xBytes, int yBytes)
+        {
+            throw NotImplemented();
+        }
+
+        /// <summary>
+        /// Command "18" with the long timeout; the protocol names it PrintLogo and takes no logo
+        /// number, so logoId is not sent.
+        /// </summary>
+        public void SetLogo(byte logoId)
+        {
+            PrintLogo();
+        }
+
+        /// <summary>
+        /// The optional item details go first, then the item itself (quantity F3, sums F2,
+        /// agent sign two digits). itemVat is sent only when it is a decimal.
+        /// </summary>
+        public void AddCommodity(decimal price, byte tax, double quantity, string commodityName, byte department,
+                                 byte paymentProp, byte commodityParam, string additionalAttribute, string originCode,
+                                 string commodityCode, string customsDeclNum, decimal excise, string supplierTaxId,
+                                 string supplier, string supplierPhone, byte agent, string measureUnit, string transferOpTelNum,
+                                 string payAgentOp, string payAgentTelNum, string payOpTelNum, string transferOp, string transferOpAddr,
+                                 string transferOpTaxId, object itemVat)
+        {
+            var optionalParamsRequest = new SetCommodityItemOptionalParamsRequest(_password, _token, supplier, supplierPhone,
+                                                                                  transferOpTelNum, payAgentOp, payAgentTelNum,
+                                                                                  payOpTelNum, transferOp, transferOpAddr, transferOpTaxId, 0);
+            var itemVatFormatted = itemVat is decimal ? ((decimal)itemVat).ToString(FormatSum, CultureInfo.InvariantCulture) : string.Empty;
+            var request = new AddCommodityItemRequest(_password, _token, commodityName, string.Empty,
+                                                      quantity.ToString(FormatAmount, CultureInfo.InvariantCulture),
+                                                      price.ToString(FormatSum, CultureInfo.InvariantCulture),
+                                                      tax.ToString(), String.Empty, department.ToString(), commodityCode, supplierTaxId,
+                                                      paymentProp.ToString(), commodityParam.ToString(), additionalAttribute, originCode,
+                                                      customsDeclNum, excise.ToString(FormatSum, CultureInfo.InvariantCulture),
+                                                      agent.ToString("D2"), measureUnit, itemVatFormatted, 0);
+            ExchangeData(optionalParamsRequest);
+            ExchangeData(request);
+        }
+
+        /// <summary>
+        /// Pay-in and pay-out documents take no payment, and a zero total sends nothing.
+        /// </summary>
+        public void Payment(ReceiptType recType, int paymentIndex, decimal paymentTotal)
+        {
+            if (recType == ReceiptType.PayIn || recType == ReceiptType.PayOut || paymentTotal == 0)
+                return;
+            ExchangeData(new PaymentRequest(_password, _token, paymentIndex.ToString("D"),
+                                            paymentTotal.ToString(FormatSum, CultureInfo.InvariantCulture), PosNumber, 0));
+        }
+
+        public void CloseReceipt()
+        {
+            ExchangeData(new CloseDocRequest(_password, _token, DefaultCutType, 0));
+        }
+
+        /// <summary>
+        /// Like CloseReceipt(recType, ...), with each nonzero amount sent as a payment that also
+        /// carries totalExtCalc. totalDiscount is not sent.
+        /// </summary>
+        public void CloseExtReceipt(ReceiptType recType, decimal cash, decimal emoney, decimal prepay, decimal credit,
+                                    decimal exchange, decimal totalExtCalc, double totalDiscount)
+        {
+            if (recType != ReceiptType.PayIn && recType != ReceiptType.PayOut)
+            {
+                var amounts = new[] { emoney, prepay, credit, exchange, cash };
+                var types = new[] { PayType.Emoney, PayType.Advance, PayType.Credit, PayType.Other, PayType.Cash };
+                for (var i = 0; i < amounts.Length; i++)
+                {
+                    if (amounts[i] == 0)
+                        continue;
+                    ExchangeData(new PaymentExtCalcRequest(_password, _token, types[i].ToString("D"),
+                                                           amounts[i].ToString(FormatSum, CultureInfo.InvariantCulture), PosNumber,
+                                                           totalExtCalc.ToString(FormatSum, CultureInfo.InvariantCulture), 0));
+                }
+            }
+            ExchangeData(new CloseDocRequest(_password, _token, DefaultCutType, 0));
+        }
+
+        /// <summary>
+        /// The code must be hex digits in pairs, for example "0A1F".
+        /// </summary>
+        public void SetCommodityCode(string code)
+        {
+            if (code.Length % 2 != 0)
+                throw new ArgumentException(Resources.Exception_uneven_string_length);
+            foreach (var c in code)
+            {
+                if (!Uri.IsHexDigit(c))
+                    throw new ArgumentException(Resources.Error_msg_illegal_char, c.ToString());
+            }
+            ExchangeData(new FnSetCommodityCodeRequest(_password, _token, code, 0));
+        }
+
+        public string GetRegistrationParameter(int tlvNum)
+        {
+            var request = new FnQueryRegParamFromArchiveRequest(_password, _token, tlvNum.ToString(), 0);
+            return ((FnQueryRegParamFromArchiveResponse)ExchangeData(request)).GetValue();
+        }
+
+        public string GetDocInTLVParsed(int docNum)
+        {
+            var request = new FnQueryDocTlvFromArchiveByStringRequest(_password, _token, docNum.ToString(), 0);
+            return ((FnQueryDocTlvFromArchiveByStringResponse)ExchangeData(request)).GetData();
+        }
+
+        public byte[] GetDocInTLVBin(int docNum)
+        {
+            var request = new FnQueryDocTlvFromArchiveRequest(_password, _token, docNum.ToString(), 0);
+            return Utils.HexStrToByteArray(((FnQueryDocTlvFromArchiveResponse)ExchangeData(request)).GetData());
+        }
+
+        /// <summary>
+        /// Reads the latest registration report; before the fiscal mode there is none, and empty
+        /// parameters come back.
+        /// </summary>
+        public RegistrationParams GetRegistrationParams()
+        {
+            var state = (FnQueryStateResponse)ExchangeData(new FnQueryStateRequest(_password, _token, 0));
+            if (Convert.ToByte(state.GetState()) < (byte)com.lanvarel.fn7.FNState.FiscalMode)
+                return new RegistrationParams(string.Empty, string.Empty, string.Empty, string.Empty, 0);
+            var request = new FnRegistrationParamsRequest(_password, _token, state.GetRegMade(), 0);
+            var response = (FnRegistrationParamsResponse)ExchangeData(request);
+            return new RegistrationParams(response.GetRegNum(), response.GetTaxId(), response.GetMode(), response.GetTax(),
+                                          Convert.ToByte(response.GetRegistrationReason()));
+        }
+
+        public RegistrationParams1_1 GetRegistrationParams1_1()
+        {
+            var state = (FnQueryStateResponse)ExchangeData(new FnQueryStateRequest(_password, _token, 0));
+            if (Convert.ToByte(state.GetState()) < (byte)com.lanvarel.fn7.FNState.FiscalMode)
+                return new RegistrationParams1_1(string.Empty, string.Empty, string.Empty, string.Empty, 0, string.Empty, 0);
+            var request = new FnRegistrationParams_1_1_Request(_password, _token, state.GetRegMade(), 0);
+            var response = (FnRegistrationParams_1_1_Response)ExchangeData(request);
+            return new RegistrationParams1_1(response.GetRegNum(), response.GetTaxId(), response.GetMode(), response.GetTax(),
+                                             Convert.ToByte(response.GetExtendedMode()), response.GetOfdTaxId(),
+                                             Convert.ToUInt32(response.GetRegistrationReason()));
+        }
+
+        public void SetDocParams(byte value)
+        {
+            WriteOptionsField(TableOptionsFieldName.DocParams, value.ToString());
+        }
+
+        public byte GetDocParams()
+        {
+            return Convert.ToByte(ReadOptionsField(TableOptionsFieldName.DocParams, 0));
+        }
+
+        public void SetCommodityItemSettings(byte value)
+        {
+            WriteOptionsField(TableOptionsFieldName.CommodityItemSettings, value.ToString());
+        }
+
+        public byte GetCommodityItemSettings()
+        {
+            return Convert.ToByte(ReadOptionsField(TableOptionsFieldName.CommodityItemSettings, 0));
+        }
+
+        /// <summary>
+        /// The 16 user payment types: name in field 32, sign (PayTypeSign, "1" cash to "5" other) in
+        /// field 33, at index 0 to 15.
+        /// </summary>
+        public string GetPaymentName(int paymentNameIndex)
+        {
+            return ReadOptionsField(TableOptionsFieldName.PayTypes, paymentNameIndex);
+        }
+
+        public string GetPaymentSign(int paymentIndex)
+        {
+            return ReadOptionsField(TableOptionsFieldName.PayTypesSign, paymentIndex);
+        }
+
+        #endregion
     }
 }

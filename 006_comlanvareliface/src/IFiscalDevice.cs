@@ -54,6 +54,30 @@ namespace com.lanvarel.iface {
         string[] GetDayState();
         
         string[] GetFrState();
+
+        /// <summary>
+        /// One value of the register's state each, without a caption: the same fields GetFrState
+        /// lists.
+        /// </summary>
+        string GetEcrModel();
+
+        string GetKktVersion();
+
+        string GetAppVersion();
+
+        string GetSerialNum();
+
+        string GetCurrentFirmware();
+
+        string GetReleaseDate();
+
+        string GetTaxId();
+
+        string GetEcrRegNum();
+
+        string GetFiscalisationDate();
+
+        byte[] GetNotificationExportData();
         
         string GetFnErrorsDump();
         

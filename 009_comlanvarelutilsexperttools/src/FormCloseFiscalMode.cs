@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using lanvarel.drivers.wnji.fiscaldevice.Services;
 using Globalization = System.Globalization;
 
 namespace com.lanvarel.utils.expert.tools

@@ -2,7 +2,7 @@ namespace com.lanvarel.utils.expert.tools
 {
     using com.lanvarel.iface;
     using com.lanvarel.utils.expert.tools.Ffd000;
-    using lanvarel.utils.expert.tools;
+    using global::lanvarel.utils.expert.tools;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -141,19 +141,19 @@ namespace com.lanvarel.utils.expert.tools
             // Other receipt types keep the caption loaded from resources.
             switch (receiptType)
             {
-                case ReceiptType.FfdIncome:
+                case ReceiptType.Income:
                     this.Text = CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru" ? "Приход" : "Income";
                     break;
 
-                case ReceiptType.FfdIncomeRefund:
+                case ReceiptType.IncomeRefund:
                     this.Text = CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru" ? "Возврат прихода" : "Refund income";
                     break;
 
-                case ReceiptType.FfdExpense:
+                case ReceiptType.Expense:
                     this.Text = CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru" ? "Расход" : "Expense";
                     break;
 
-                case ReceiptType.FfdExpenseRefund:
+                case ReceiptType.ExpenseRefund:
                     this.Text = CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru" ? "Возврат расхода" : "Refund Expense";
                     break;
             }

@@ -97,16 +97,16 @@ namespace com.lanvarel.utils.expert.tools {
             numericUpDownTag1217.Maximum = decimal.MaxValue;
             numericUpDownTag1217.ReadOnly = true;
             switch (receiptType) {
-                case ReceiptType.IncomeReceipt:
+                case ReceiptType.Income:
                     Text = CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru" ? "Приход" : "Income";
                     break;
-                case ReceiptType.IncomeReceiptReturn:
+                case ReceiptType.IncomeRefund:
                     Text = CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru" ? "Возврат прихода" : "Refund income";
                     break;
-                case ReceiptType.ExpenseReceipt:
+                case ReceiptType.Expense:
                     Text = CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru" ? "Расход" : "Expense";
                     break;
-                case ReceiptType.ExpenseReceiptReturn:
+                case ReceiptType.ExpenseRefund:
                     Text = CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru" ? "Возврат расхода" : "Refund Expense";
                     break;
             }

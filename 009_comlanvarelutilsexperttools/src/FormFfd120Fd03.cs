@@ -137,14 +137,14 @@ namespace com.lanvarel.utils.expert.tools
                     case ReceiptType.Income:
                         Text = CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru" ? "Приход" : "Income";
                         break;
-                    case ReceiptType.RefundIncome:
+                    case ReceiptType.IncomeRefund:
                         Text = CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru" ?
                                 "Возврат прихода" : "Refund income";
                         break;
                     case ReceiptType.Expense:
                         Text = CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru" ? "Расход" : "Expense";
                         break;
-                    case ReceiptType.RefundExpense:
+                    case ReceiptType.ExpenseRefund:
                         Text = CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru" ?
                             "Возврат расхода" : "Refund Expense";
                         break;

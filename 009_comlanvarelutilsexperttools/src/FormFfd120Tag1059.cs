@@ -239,7 +239,7 @@ namespace com.lanvarel.utils.expert.tools
             Stlv098 tag1223 = new Stlv098(textBoxTag1075.Text, textBoxTag1044.Text, textBoxTag1073.Text,
                 textBoxTag1074.Text, textBoxTag1026.Text, textBoxTag1005.Text, textBoxTag1016.Text);
             Stlv099 tag1224 = new Stlv099(textBoxTag1225.Text, textBoxTag1171.Text);
-            byte tag1262 = ServiceStlvFfd120.VariatyStlv149.FirstOrDefault(c => c.Id == comboBoxTag1262.SelectedIndex).Value;
+            string tag1262 = ServiceStlvFfd120.VariatyStlv149.FirstOrDefault(c => c.Id == comboBoxTag1262.SelectedIndex).Value;
             Stlv102 tag1260 = new Stlv102(tag1262, maskedTextBoxTag1263.Text, textBoxTag1264.Text, textBoxTag1265.Text);
             Stlv150 tag1291 = new Stlv150(textBoxTag1292.Text, textBoxTag1293.Text, textBoxTag1294.Text);
 

@@ -281,11 +281,9 @@ namespace com.lanvarel.utils.expert.tools
 
             if (checkBoxTag1270.Checked)
             {
-                // The picker text is parsed with the fixed pattern "dd.MM.yy HH:mm", so the
-                // picker's custom format must produce exactly that shape, or ParseExact throws.
-                // The result is twelve digits in ddMMyyHHmmss form, and the seconds are always
-                // "00".
-                _serviceForm.ShowError(_service.SetTag1270(new Stlv119(numericUpDownTag1271.Text, textBox2.Text, DateTime.ParseExact(dateTimePicerTag1273.Text, "dd.MM.yy HH:mm", CultureInfo.InvariantCulture).ToString("ddMMyyHHmmss"))));
+                // The picker text goes as it is: SetTag1270 parses it with the fixed pattern
+                // "dd.MM.yy HH:mm", so the picker's custom format must produce exactly that shape.
+                _serviceForm.ShowError(_service.SetTag1270(new Stlv119(numericUpDownTag1271.Text, textBox2.Text, dateTimePicerTag1273.Text)));
                 text = CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru" ? "Тег 1270: присвоить значение" : "Set tag 1270";
                 ShowResult(text);
             }

@@ -78,13 +78,13 @@ namespace com.lanvarel.utils.expert.tools
 
             switch (receiptType)
             {
-                case ReceiptType.PayInReceipt:
+                case ReceiptType.PayIn:
                     // Only the two pay receipt types get a localized title; any other type keeps
                     // the title from resources.
                     Text = CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru" ? "Внесение денежных средств" : "Pay In";
                     break;
 
-                case ReceiptType.PayOutReceipt:
+                case ReceiptType.PayOut:
                     Text = CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru" ? "Выдача денежных средств" : "Pay Out";
                     break;
             }

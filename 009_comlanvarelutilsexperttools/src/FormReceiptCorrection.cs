@@ -157,7 +157,7 @@ namespace com.lanvarel.utils.expert.tools
         {
             switch (_ffdVersion)
             {
-                case FfdVersion.FFD_SERVICE:
+                case FfdVersion.FFD_1_05:
                 case FfdVersion.FFD_1_1:
                     var f4 = new FormOpenReceiptFfd110(_fiscalDevice, _cashierIsNotInstalled, _receiptType);
                     f4.ShowDialog(this);

@@ -226,11 +226,11 @@ namespace com.lanvarel.utils.expert.tools
             // There is no default case, so any other receipt type keeps the designer title.
             switch (receiptType)
             {
-                case ReceiptType.OutcomeCorrection:
+                case ReceiptType.ExpenseCorrection:
                     Text = CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru" ? "Коррекция расхода" : "Expense Correction";
                     break;
 
-                case ReceiptType.OutcomeReturnCorrection:
+                case ReceiptType.ExpenseRefundCorrection:
                     Text = CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru" ? "Коррекция возврата расхода" : "Expense Refund Correction";
                     break;
 
@@ -238,7 +238,7 @@ namespace com.lanvarel.utils.expert.tools
                     Text = CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru" ? "Коррекция прихода" : "Income Correction";
                     break;
                 
-                case ReceiptType.IncomeReturnCorrection:
+                case ReceiptType.IncomeRefundCorrection:
                     Text = CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru" ? "Коррекция возврата прихода" : "Income Refund Correction";
                     break;
             }

@@ -121,16 +121,16 @@ namespace com.lanvarel.utils.expert.tools
 
             switch (receiptType)
             {
-                case ReceiptType.ExpenseReceiptCorrection:
+                case ReceiptType.ExpenseCorrection:
                     Text = System.Globalization.CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru" ? "Коррекция расхода" : "Expense Correction";
                     break;
-                case ReceiptType.ExpenseRefundReceiptCorrection:
+                case ReceiptType.ExpenseRefundCorrection:
                     Text = System.Globalization.CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru" ? "Коррекция возврата расхода" : "Expense Refund Correction";
                     break;
-                case ReceiptType.IncomeReceiptCorrection:
+                case ReceiptType.IncomeCorrection:
                     Text = System.Globalization.CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru" ? "Коррекция прихода" : "Income Correction";
                     break;
-                case ReceiptType.IncomeRefundReceiptCorrection:
+                case ReceiptType.IncomeRefundCorrection:
                     Text = System.Globalization.CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru" ? "Коррекция возврата прихода" : "Income Refund Correction";
                     break;
             }

@@ -87,7 +87,7 @@ namespace com.lanvarel.utils.expert.tools
                     // Neutral "ru" and every other culture get English.
                     Text = (CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru") ? "Приход" : "Income";
                     break;
-                case ReceiptType.Expence:
+                case ReceiptType.Expense:
                     Text = (CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru") ? "Возврата расхода" : "Expense";
                     break;
             }

@@ -99,7 +99,7 @@ namespace com.lanvarel.utils.expert.tools
             decimal credit = 0;
             decimal exchange = 0;
             decimal totalExtCalc = 0;
-            ReceiptType recType = ReceiptType.Others;
+            ReceiptType recType = ReceiptType.Income;
 
             // Control values are read on the UI thread and copied into locals, which the loop then
             // uses.
@@ -194,7 +194,7 @@ namespace com.lanvarel.utils.expert.tools
 
                 // The receipt always opens as a sale. The chosen recType is used only for payments
                 // and closing.
-                _device.OpenReceipt(ReceiptType.Sale, department, taxationSystem);
+                _device.OpenReceipt(ReceiptType.Income, department, taxationSystem);
 
                 // Errors from the client address or agent tag are discarded, so the receipt goes
                 // on without them.

@@ -4,8 +4,6 @@ namespace com.lanvarel.utils.expert.tools
     using System.Linq;
     using System.Text;
     using System.Windows.Forms;
-    using com.lanvarel.utils.expert.props;
-    using Iface;
     using System;
 
     public static class Helper

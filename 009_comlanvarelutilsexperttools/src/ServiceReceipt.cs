@@ -140,7 +140,7 @@ namespace com.lanvarel.utils.expert.tools
                 // user entered. The validation report above still checks that entered value.
                 _fiscalDevice.SetCorrectionItem(useTag1173 ? tag1173 : Convert.ToByte(2), 
                                                 string.Empty, 
-                                                DateTime.Parse(tag1174.Tag1178), 
+                                                DateTime.ParseExact(tag1174.Tag1178, "dd.MM.yy", CultureInfo.InvariantCulture), 
                                                 tag1174.Tag1179);
             }
             catch (Exception e)
@@ -156,12 +156,12 @@ namespace com.lanvarel.utils.expert.tools
         /// </summary>
         public DtoErrorReturn ExecReceiptOldCorrection(ReceiptType opType, byte taxationSystem, byte tax, byte corrType, DateTime receiptCorrectionDate, string corrNum, byte department,  DtoOldCorrectionPayment dtoOldCorrectionPayment, DtoOldCorrectionVat dtoOldCorrectionVat)
         {
-            // Only Sell and Refund are accepted. Any other receipt type returns "Wrong operation"
+            // Only Income and Expense are accepted. Any other receipt type returns "Wrong operation"
             // without calling the device.
             switch (opType)
             {
-                case ReceiptType.Sell:
-                case ReceiptType.Refund:
+                case ReceiptType.Income:
+                case ReceiptType.Expense:
                     // VAT sums are sent before the correction receipt, and only when the user
                     // asked for them. If sending them fails, the method returns before the
                     // correction receipt is made.

@@ -40,7 +40,7 @@ namespace com.lanvarel.utils.expert.tools {
 		/// Checks every nested tag of an STLV structure and reports all of their failures together
 		/// under one description line.
 		/// </summary>
-		public static DtoReport ReportStlv(Int32 stlvNumber, IEnumerable<KeyValuePair<Int32, String>> tags) {
+		public static DtoReport ReportStlv(Int32 stlvNumber, params KeyValuePair<Int32, String>[] tags) {
 			var p = new List<String>();
 			foreach (var tag in tags) {
 				// Nested tags without a registered check are skipped silently.

@@ -80,7 +80,7 @@ CommodityItem(IFiscalDevice
                 tag1059.Tag1223.Tag1026,
                 tag1059.Tag1223.Tag1005,
                 tag1059.Tag1223.Tag1016,
-                (object)tag1059.Tag1199);
+                (object)tag1059.Tag1200);
 
         }
     }

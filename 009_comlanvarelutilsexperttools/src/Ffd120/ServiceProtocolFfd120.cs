@@ -20,7 +20,7 @@ namespace com.lanvarel.utils.expert.tools.Ffd120 {
             }
 
             // Arguments are positional, so the order must match the device method; the 1023
-            // quantity is cast from decimal to double, and Tag1199 is passed twice.
+            // quantity is cast from decimal to double; the last argument is the item VAT sum (1200).
             device.AddCommodity(
                 tag1059.Tag1079,
                 tag1059.Tag1199,
@@ -46,7 +46,7 @@ namespace com.lanvarel.utils.expert.tools.Ffd120 {
                 tag1059.Tag1223.Tag1026,
                 tag1059.Tag1223.Tag1005,
                 tag1059.Tag1223.Tag1016,
-                tag1059.Tag1199);
+                tag1059.Tag1200);
         }
     }
 }

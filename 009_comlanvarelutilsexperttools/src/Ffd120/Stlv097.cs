@@ -161,7 +161,7 @@ namespace com.lanvarel.utils.expert.tools.Ffd120
         /// <param name="printForm">Печатная форма</param>
         /// <param name="textRu">Текст (русский)</param>
         /// <param name="textEn">Текст (english)</param>
-        public DtoTable111(int id, byte value, string result, string printForm, string textRu, string textEn)
+        public DtoTable111(int id, byte value, string result, string printForm, string textRu, string textEn = "")
         {
             // Value is the code written to the tag; Id is only the row position in a table.
             this.Id = id;

@@ -12,7 +12,7 @@ namespace com.lanvarel.utils.expert.tools.Ffd120 {
 		public String NamePrintedForm { get; }
 		public String TextRu { get; }
 		public String TextEn { get; }
-		public DtoTable100(Int32 id, Byte value, String name, String namePrintedForm, String textRu, String textEn) {
+		public DtoTable100(Int32 id, Byte value, String name, String namePrintedForm, String textRu, String textEn = "") {
 			Id = id;
 			Value = value;
 			Name = name;
@@ -33,7 +33,7 @@ namespace com.lanvarel.utils.expert.tools.Ffd120 {
 		public String NamePrintedForm { get; }
 		public String TextRu { get; }
 		public String TextEn { get; }
-		public DtoTable101(Int32 id, Byte value, String name, String namePrintedForm, String textRu, String textEn) {
+		public DtoTable101(Int32 id, Byte value, String name, String namePrintedForm, String textRu, String textEn = "") {
 			Id = id;
 			Value = value;
 			Name = name;
@@ -53,7 +53,7 @@ namespace com.lanvarel.utils.expert.tools.Ffd120 {
 		public String TextRu { get; }
 		public String TextEn { get; }
 
-		public DtoTable105(Int32 id, Byte value, String description, String textRu, String textEn) {
+		public DtoTable105(Int32 id, Byte value, String description, String textRu, String textEn = "") {
 			Id = id;
 			Value = value;
 			Description = description;
