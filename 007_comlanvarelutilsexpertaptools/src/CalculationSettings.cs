@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using com.lanvarel.utils.expert.tools;
 
 namespace com.lanvarel.utils.expert.aptools
 {

@@ -14,7 +14,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Communic;
 using com.lanvarel.utils.expert.aptools.Properties;
 using com.lanvarel.utils.expert.tools;
 
@@ -278,12 +277,14 @@ namespace com.lanvarel.utils.expert.aptools
             {
                 serviceTab.Visible = false;
                 serviceTab.Enabled = false;
+                // By the tab's index, not the node's key: Mono restores the tree nodes from the
+                // resources without their Name.
+                mainTree.Nodes.RemoveAt(mainTabControl.TabPages.IndexOf(serviceTab));
                 mainTabControl.TabPages.Remove(serviceTab);
-                mainTree.Nodes.RemoveByKey("serviceNode");
                 dumpTab.Visible = false;
                 dumpTab.Enabled = false;
+                mainTree.Nodes.RemoveAt(mainTabControl.TabPages.IndexOf(dumpTab));
                 mainTabControl.TabPages.Remove(dumpTab);
-                mainTree.Nodes.RemoveByKey("dumpNode");
             }
 
             // ReadConfig must run after the tabs are removed and before UpdatePorts. It sets
@@ -661,14 +662,14 @@ namespace com.lanvarel.utils.expert.aptools
 
             try
             {
-                // Any failure to read the format version leaves the form in NotSupported mode
+                // Any failure to read the format version leaves the form in None mode
                 // rather than aborting the connect.
                 _ffdVersion = (FfdVersion)Program.GetDevice().GetFdFormatsVersion();
                 SetFFDMode(_ffdVersion);
             }
             catch(Exception)
             {
-                _ffdVersion = FfdVersion.NotSupported;
+                _ffdVersion = FfdVersion.None;
                 SetFFDMode(_ffdVersion);
             }
 
@@ -712,7 +713,7 @@ namespace com.lanvarel.utils.expert.aptools
             if(connectedStripLabel.Text == Resources.Caption_Yes)
             {
                 Program.GetDevice().Disconnect();
-                _ffdVersion = FfdVersion.NotSupported;
+                _ffdVersion = FfdVersion.None;
                 SetFFDMode(_ffdVersion);
             }
 
@@ -731,7 +732,7 @@ namespace com.lanvarel.utils.expert.aptools
             try
             {
                 Program.GetDevice().Disconnect();
-                _ffdVersion = FfdVersion.NotSupported;
+                _ffdVersion = FfdVersion.None;
                 SetFFDMode(_ffdVersion);
             }
             catch(Exception)
@@ -755,7 +756,7 @@ namespace com.lanvarel.utils.expert.aptools
             try
             {
                 Program.GetDevice().Disconnect();
-                _ffdVersion = FfdVersion.NotSupported;
+                _ffdVersion = FfdVersion.None;
                 SetFFDMode(_ffdVersion);
             }
             catch(Exception exception)

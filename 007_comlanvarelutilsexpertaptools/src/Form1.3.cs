@@ -6,8 +6,8 @@ using System.Text;
 using System.Windows.Forms;
 using com.lanvarel.utils.expert.aptools.Properties;
 using com.lanvarel.utils.expert.tools;
-using Crc32NET;
-using lanvarel.drivers.afp.fiscaldevice;
+using Force.Crc32;
+using com.lanvarel.drivers.afp.fiscaldevice;
 
 
 namespace com.lanvarel.utils.expert.aptools
@@ -207,7 +207,7 @@ namespace com.lanvarel.utils.expert.aptools
                 return;
             }
 
-            if (_ffdVersion == FfdVersion.NoFnNoFlash)
+            if (_ffdVersion == FfdVersion.None)
             {
                 var dialog = new ResponseForm(Resources.Error_msg_ffd_version_is_null);
                 dialog.ShowDialog(this);
@@ -252,7 +252,7 @@ namespace com.lanvarel.utils.expert.aptools
 
             // The reason index is only taken for FFD 1.05. For FFD 1.0 it stays 0, so the reason
             // check below always rejects FFD 1.0.
-            var reason = _ffdVersion == FfdVersion.Ffd105 ? reasonComboBox.SelectedIndex : 0;
+            var reason = _ffdVersion == FfdVersion.FFD_1_05 ? reasonComboBox.SelectedIndex : 0;
 
             var region = registrationTypeComboBox.SelectedIndex;
             var regNum = regNumTextBox.Text;
@@ -267,7 +267,7 @@ namespace com.lanvarel.utils.expert.aptools
 
             // FFD 1.1 and 1.2 use a numeric re-registration code instead of a reason index; other
             // versions get 0.
-            var reregCode = (_ffdVersion == FfdVersion.Ffd110 || _ffdVersion == FfdVersion.Ffd120)
+            var reregCode = (_ffdVersion == FfdVersion.FFD_1_1 || _ffdVersion == FfdVersion.FFD_1_2)
                 ? Helper.CheckUint(reregCodeTextBox.Text)
                 : 0;
 
@@ -284,7 +284,7 @@ namespace com.lanvarel.utils.expert.aptools
                 return;
             }
 
-            if (_ffdVersion == FfdVersion.Ffd100 || _ffdVersion == FfdVersion.Ffd105)
+            if (_ffdVersion == FfdVersion.FFD_1_0 || _ffdVersion == FfdVersion.FFD_1_05)
             {
                 if (reason == 0)
                 {
@@ -294,7 +294,7 @@ namespace com.lanvarel.utils.expert.aptools
                 }
             }
                 
-            if (_ffdVersion == FfdVersion.Ffd110 || _ffdVersion == FfdVersion.Ffd120)
+            if (_ffdVersion == FfdVersion.FFD_1_1 || _ffdVersion == FfdVersion.FFD_1_2)
             {
                 if (reregCode == 0)
                 {
@@ -305,9 +305,9 @@ namespace com.lanvarel.utils.expert.aptools
             }
                
             // Несоответствие кода причины перерегистрации используемой версии ФФД
-            if (kktFfdVersion != FfdVersion.Ffd110 &&
-                _ffdVersion == FfdVersion.Ffd110 &&
-                !Helper.NaturalNumericHasFlag(reregCode, EnumFlags.ffd))
+            if (kktFfdVersion != FfdVersion.FFD_1_1 &&
+                _ffdVersion == FfdVersion.FFD_1_1 &&
+                !Helper.NaturalNumericHasFlag(reregCode, EnumFlags.Flag21))
             {
                     ResponseForm dialog = new ResponseForm(Resources.Error_msg_reregistration_code_must_have_ffd);
                     dialog.ShowDialog(this);
@@ -317,10 +317,10 @@ namespace com.lanvarel.utils.expert.aptools
 
             // When switching to FFD 1.2, the code must carry either the agent flag or the
             // FFD-change flag.
-            if (kktFfdVersion != FfdVersion.Ffd120 &&
-                _ffdVersion == FfdVersion.Ffd120 &&
-                !Helper.NaturalNumericHasFlag(reregCode, EnumFlags.agent) &&
-                !Helper.NaturalNumericHasFlag(reregCode, EnumFlags.ffd))
+            if (kktFfdVersion != FfdVersion.FFD_1_2 &&
+                _ffdVersion == FfdVersion.FFD_1_2 &&
+                !Helper.NaturalNumericHasFlag(reregCode, EnumFlags.Flag15) &&
+                !Helper.NaturalNumericHasFlag(reregCode, EnumFlags.Flag21))
             {
                 ResponseForm dialog = new ResponseForm(Resources.Error_msg_reregistration_code_must_have_ffd_or_kkt);
                 dialog.ShowDialog(this);
@@ -332,7 +332,7 @@ namespace com.lanvarel.utils.expert.aptools
                 // Each FFD version uses its own device call. Only 1.2 sends the lombard,
                 // insurance, marked-goods and additional report fields, and only 1.1 and 1.2 send
                 // the re-registration code.
-                if (_ffdVersion == FfdVersion.Ffd120)
+                if (_ffdVersion == FfdVersion.FFD_1_2)
                 {
                     Program.GetDevice().RegistrationCorrectionFfd_1_2(
                         reason,
@@ -354,7 +354,7 @@ namespace com.lanvarel.utils.expert.aptools
                         registrationReportAdditionalDataTextBox.Text
                         );
                 }
-                else if (_ffdVersion == FfdVersion.Ffd110)
+                else if (_ffdVersion == FfdVersion.FFD_1_1)
                 {
                     Program.GetDevice().RegistrationCorrectionExt(
                         reason,
@@ -407,7 +407,7 @@ namespace com.lanvarel.utils.expert.aptools
             if (confirmationResult != DialogResult.Yes)
                 return;
 
-            if (_ffdVersion == FfdVersion.Ffd120)
+            if (_ffdVersion == FfdVersion.FFD_1_2)
             {
                 var dialog = new FormCloseFiscalMode(Program.GetDevice());
                 dialog.ShowDialog(this);
@@ -482,15 +482,15 @@ namespace com.lanvarel.utils.expert.aptools
         {
             switch (_ffdVersion)
             {
-                case FfdVersion.Ffd105:
-                case FfdVersion.Ffd110:
+                case FfdVersion.FFD_1_05:
+                case FfdVersion.FFD_1_1:
                     {
                         var formFfd110 = new FormOpenShiftFfd110(Program.GetDevice(), string.IsNullOrEmpty(_currentCashier));
                         formFfd110.ShowDialog(this);
                         formFfd110.Dispose();
                     }
                     break;
-                case FfdVersion.Ffd120:
+                case FfdVersion.FFD_1_2:
                     {
                         var form120 = new FormOpenShiftFfd120(Program.GetDevice(), string.IsNullOrEmpty(_currentCashier));
                         form120.ShowDialog(this);
@@ -516,15 +516,15 @@ namespace com.lanvarel.utils.expert.aptools
         {
             switch(_ffdVersion)
             {
-                case FfdVersion.Ffd105:
-                case FfdVersion.Ffd110:
+                case FfdVersion.FFD_1_05:
+                case FfdVersion.FFD_1_1:
                 {
                     var form = new FormCloseShiftFfd110(Program.GetDevice(), string.IsNullOrEmpty(_currentCashier));
                     form.ShowDialog(this);
                     form.Dispose();
                 }
                     break;
-                case FfdVersion.Ffd120:
+                case FfdVersion.FFD_1_2:
                 {
                     var form = new FormCloseShiftFfd120(Program.GetDevice(), string.IsNullOrEmpty(_currentCashier));
                     form.ShowDialog(this);
@@ -547,15 +547,15 @@ namespace com.lanvarel.utils.expert.aptools
         {
             switch (_ffdVersion)
             {
-                case FfdVersion.Ffd105:
-                case FfdVersion.Ffd110:
+                case FfdVersion.FFD_1_05:
+                case FfdVersion.FFD_1_1:
                 {
                     var form = new FormCurrentStatusOfCalculationsReportFdd110(Program.GetDevice());
                     form.ShowDialog(this);
                     form.Dispose();
                 }
                     break;
-                case FfdVersion.Ffd120:
+                case FfdVersion.FFD_1_2:
                 {
                     var form = new FormCurrentStatusOfCalculationsReportFdd120(Program.GetDevice());
                     form.ShowDialog(this);

@@ -19,7 +19,7 @@ namespace com.lanvarel.utils.expert.aptools
         {
             switch (_ffdVersion)
             {
-                case FfdVersion.FFD105:
+                case FfdVersion.FFD_1_05:
                     using (var form = new FormFfd105Fd03(Program.GetDevice(), receiptType,
                         string.IsNullOrEmpty(cashierTextBox.Text),
                         new DtoExtraTags(
@@ -37,7 +37,7 @@ namespace com.lanvarel.utils.expert.aptools
 
                     break;
 
-                case FfdVersion.FFD110:
+                case FfdVersion.FFD_1_1:
                     using (var form = new FormFfd110Fd03(Program.GetDevice(), receiptType,
                         string.IsNullOrEmpty(cashierTextBox.Text),
                         new DtoExtraTags(
@@ -55,7 +55,7 @@ namespace com.lanvarel.utils.expert.aptools
 
                     break;
                     
-                case FfdVersion.FFD120:
+                case FfdVersion.FFD_1_2:
                     using (var form = new FormFfd120Fd03(Program.GetDevice(), receiptType,
                         string.IsNullOrEmpty(cashierTextBox.Text)))
                     {
@@ -75,22 +75,22 @@ namespace com.lanvarel.utils.expert.aptools
 
         private void buttonReceiptIncome_Click(object sender, EventArgs e)
         {
-            SelectorFiscalDocument03(ReceiptType.Purchase);
+            SelectorFiscalDocument03(ReceiptType.Income);
         }
 
         private void buttonIncomeRefaund_Click(object sender, EventArgs e)
         {
-            SelectorFiscalDocument03(ReceiptType.PurchaseRefund);
+            SelectorFiscalDocument03(ReceiptType.IncomeRefund);
         }
 
         private void buttonExpense_Click(object sender, EventArgs e)
         {
-            SelectorFiscalDocument03(ReceiptType.Sell);
+            SelectorFiscalDocument03(ReceiptType.Expense);
         }
 
         private void buttonExpenseRefaund_Click(object sender, EventArgs e)
         {
-            SelectorFiscalDocument03(ReceiptType.SellRefund);
+            SelectorFiscalDocument03(ReceiptType.ExpenseRefund);
         }
 
         private void notificationExportButton_Click(object sender, EventArgs e)

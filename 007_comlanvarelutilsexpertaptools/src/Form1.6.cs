@@ -1,7 +1,7 @@
 using System.IO.Ports;
 using System.Management;
 using System.Windows.Forms;
-using lanvarel.iface;
+using com.lanvarel.iface;
 using com.lanvarel.utils.expert.aptools.Properties;
 using com.lanvarel.utils.expert.tools;
 namespace com.lanvarel.utils.expert.aptools

@@ -7,7 +7,6 @@ using com.lanvarel.iface;
 using com.lanvarel.utils.expert.aptools.Properties;
 using com.lanvarel.utils.expert.tools;
 using System.Text;
-using Tools = com.lanvarel.utils.expert.tools;
 
 namespace com.lanvarel.utils.expert.aptools
 {
@@ -129,8 +128,8 @@ namespace com.lanvarel.utils.expert.aptools
         /// </summary>
         private void shortControlTapeButton_Click(object sender, EventArgs e)
         {
-            int firstFnDocNumber = Tools.Helper.CheckInt(controlTapeFromTextBox.Text);
-            int secondFnDocNumber = Tools.Helper.CheckInt(controlTapeToTextBox.Text);
+            int firstFnDocNumber = Helper.CheckInt(controlTapeFromTextBox.Text);
+            int secondFnDocNumber = Helper.CheckInt(controlTapeToTextBox.Text);
             string fiscalDocsNumStr;
             Program.GetDevice().GetLastFiscalDocParams(out fiscalDocsNumStr);
             // Convert.ToInt32 throws if the device returns a number string that cannot be parsed,
@@ -153,8 +152,8 @@ namespace com.lanvarel.utils.expert.aptools
         /// </summary>
         private void controlTapeFullButton_Click(object sender, EventArgs e)
         {
-            int firstFnDocNumber = Tools.Helper.CheckInt(controlTapeFromTextBox.Text);
-            int secondFnDocNumber = Tools.Helper.CheckInt(controlTapeToTextBox.Text);
+            int firstFnDocNumber = Helper.CheckInt(controlTapeFromTextBox.Text);
+            int secondFnDocNumber = Helper.CheckInt(controlTapeToTextBox.Text);
             string fiscalDocsNumStr;
             Program.GetDevice().GetLastFiscalDocParams(out fiscalDocsNumStr);
             int fiscalDocNumUint = Convert.ToInt32(fiscalDocsNumStr);
@@ -193,7 +192,7 @@ namespace com.lanvarel.utils.expert.aptools
         {
             // An empty current cashier is passed as a flag, so the form can work without a cashier
             // name.
-            using (var form = new Tools.FormXReport(Program.GetDevice(), string.IsNullOrEmpty(_currentCashier)))
+            using (var form = new FormXReport(Program.GetDevice(), string.IsNullOrEmpty(_currentCashier)))
             {
                 form.ShowDialog(this);
             }
@@ -201,7 +200,7 @@ namespace com.lanvarel.utils.expert.aptools
 
         private void runTestButton_Click(object sender, EventArgs e)
         {
-            using (var form = new Tools.FormStressTesting(Program.GetDevice(), _ffdVersion))
+            using (var form = new FormStressTesting(Program.GetDevice(), _ffdVersion))
             {
                 form.ShowDialog(this);
             }
@@ -413,7 +412,7 @@ namespace com.lanvarel.utils.expert.aptools
         /// </summary>
         private void requestRegTlvButton_Click(object sender, EventArgs e)
         {
-            int regTlvId = Tools.Helper.CheckInt(requestRegTlvTextBox.Text);
+            int regTlvId = Helper.CheckInt(requestRegTlvTextBox.Text);
 
             archDataTextBox.Text = Program.GetDevice().GetRegistrationParameter(regTlvId);
             UpdateCommandState();
@@ -441,13 +440,13 @@ namespace com.lanvarel.utils.expert.aptools
         {
             // Versions older than 1.1 use the basic registration parameters. From 1.1 on, the
             // extended set is read, and its result is cast to RegistrationParams1_1 below.
-            var regData = _ffdVersion < FfdVersion.Version11 ? Program.GetDevice().GetRegistrationParams() : Program.GetDevice().GetRegistrationParams1_1();
+            var regData = _ffdVersion < FfdVersion.FFD_1_1 ? Program.GetDevice().GetRegistrationParams() : Program.GetDevice().GetRegistrationParams1_1();
             regNumTextBox.Text = regData.RegNum.Trim();
             taxIdTextBox.Text = regData.TaxId.Trim();
             operatingModeTextBox.Text = regData.OperatingMode;
             // The reason combo box is set for every version except 1.1, including 1.2. The change
             // code and the 1.1 check boxes are filled only for 1.1.
-            if (_ffdVersion != FfdVersion.Version11)
+            if (_ffdVersion != FfdVersion.FFD_1_1)
             {
                 // The registration reason is used directly as the combo box index, so the items
                 // must stay in the same order as the reason values.
@@ -462,12 +461,12 @@ namespace com.lanvarel.utils.expert.aptools
 
             taxationTextBox.Text = regData.TaxCode;
 
-            Tools.Helper.SetByteCheckboxes(opModeCheckedListBox, Tools.Helper.CheckByte(operatingModeTextBox.Text));
-            Tools.Helper.SetByteCheckboxes(taxationCheckedListBox, Tools.Helper.CheckByte(taxationTextBox.Text));
+            Helper.SetByteCheckboxes(opModeCheckedListBox, Helper.CheckByte(operatingModeTextBox.Text));
+            Helper.SetByteCheckboxes(taxationCheckedListBox, Helper.CheckByte(taxationTextBox.Text));
 
             // For 1.2, the extended mode check boxes are set after the general fields from the
             // same byte.
-            if (_ffdVersion == FfdVersion.Version120)
+            if (_ffdVersion == FfdVersion.FFD_1_2)
             {
                 SetExtendedOpModeCheckBoxes1_2(((RegistrationParams1_1)regData).ExtendedOperatingMode);
             }
@@ -509,7 +508,7 @@ namespace com.lanvarel.utils.expert.aptools
         /// </summary>
         private void getDocInTLVButton_Click(object sender, EventArgs e)
         {
-            int fiscalDocNum = Tools.Helper.CheckInt(archFdNumTextBox.Text);
+            int fiscalDocNum = Helper.CheckInt(archFdNumTextBox.Text);
             string res;
             try
             {
@@ -528,7 +527,7 @@ namespace com.lanvarel.utils.expert.aptools
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            _ffdVersion = FfdVersion.Version105;
+            _ffdVersion = FfdVersion.FFD_1_05;
             SetFFDMode(_ffdVersion);
         }
 
@@ -537,7 +536,7 @@ namespace com.lanvarel.utils.expert.aptools
         /// </summary>
         private void button2_Click(object sender, EventArgs e)
         {
-            _ffdVersion = FfdVersion.Version11;
+            _ffdVersion = FfdVersion.FFD_1_1;
             SetFFDMode(_ffdVersion);
         }
 
@@ -611,8 +610,8 @@ namespace com.lanvarel.utils.expert.aptools
                 return;
             }
 
-            var firstFnDocNumber = Tools.Helper.CheckInt(controlTapeFromTextBox.Text);
-            var secondFnDocNumber = Tools.Helper.CheckInt(controlTapeToTextBox.Text);
+            var firstFnDocNumber = Helper.CheckInt(controlTapeFromTextBox.Text);
+            var secondFnDocNumber = Helper.CheckInt(controlTapeToTextBox.Text);
             string fiscalDocsNumStr;
             Program.GetDevice().GetLastFiscalDocParams(out fiscalDocsNumStr);
             var fiscalDocNumUint = Convert.ToInt32(fiscalDocsNumStr);
@@ -629,7 +628,7 @@ namespace com.lanvarel.utils.expert.aptools
             // The export file begins with a 4-byte magic value. The bytes from BitConverter are
             // reversed, so on a little-endian machine they are written most significant byte
             // first. Next comes the document count as a 4-byte int in native byte order.
-            exportData.AddRange(BitConverter.GetBytes(0x43525054).Reverse());
+            exportData.AddRange(Enumerable.Reverse(BitConverter.GetBytes(0x43525054)));
             var totalDocs = 1 + secondFnDocNumber - firstFnDocNumber;
             exportData.AddRange(BitConverter.GetBytes(totalDocs));
 
@@ -727,13 +726,13 @@ namespace com.lanvarel.utils.expert.aptools
             switch (ffdNumComboBox.SelectedIndex)
             {
                 case 0:
-                    _ffdVersion = FfdVersion.Version105;
+                    _ffdVersion = FfdVersion.FFD_1_05;
                     break;
                 case 1:
-                    _ffdVersion = FfdVersion.Version11;
+                    _ffdVersion = FfdVersion.FFD_1_1;
                     break;
                 case 2:
-                    _ffdVersion = FfdVersion.Version120;
+                    _ffdVersion = FfdVersion.FFD_1_2;
                     break;
                 default:
                     break;
@@ -802,12 +801,12 @@ namespace com.lanvarel.utils.expert.aptools
         private void buttonCommodityItem_Click(object sender, EventArgs e)
         {
             // This form is opened only in 1.2 mode; in any other mode the click is ignored.
-            if (_ffdVersion != FfdVersion.Version120)
+            if (_ffdVersion != FfdVersion.FFD_1_2)
             {
                 return;
             }
 
-            using (var form = new Tools.FormFfd120Tag1059(Program.GetDevice()))
+            using (var form = new FormFfd120Tag1059(Program.GetDevice()))
             {
                 form.ShowDialog(this);
             }
@@ -817,7 +816,7 @@ namespace com.lanvarel.utils.expert.aptools
 
         private void buttonCheckCM_Click(object sender, EventArgs e)
         {
-            using (var form = new Tools.FormFfd120Tag2106(Program.GetDevice()))
+            using (var form = new FormFfd120Tag2106(Program.GetDevice()))
             {
                 form.ShowDialog(this);
             }
@@ -827,7 +826,7 @@ namespace com.lanvarel.utils.expert.aptools
         {
             // An empty cashier text box is passed as a flag to the form. Pay-in and pay-out use
             // the same form, with a different receipt type.
-            using (var form = new Tools.FormPayIn(Program.GetDevice(), ReceiptType.PayIn, _ffdVersion, string.IsNullOrEmpty(cashierTextBox.Text)))
+            using (var form = new FormPayIn(Program.GetDevice(), ReceiptType.PayIn, _ffdVersion, string.IsNullOrEmpty(cashierTextBox.Text)))
             {
                 form.ShowDialog(this);
             }
@@ -835,7 +834,7 @@ namespace com.lanvarel.utils.expert.aptools
 
         private void buttonPayOut_Click(object sender, EventArgs e)
         {
-            using (var form = new Tools.FormPayIn(Program.GetDevice(), ReceiptType.PayOut, _ffdVersion, string.IsNullOrEmpty(cashierTextBox.Text)))
+            using (var form = new FormPayIn(Program.GetDevice(), ReceiptType.PayOut, _ffdVersion, string.IsNullOrEmpty(cashierTextBox.Text)))
             {
                 form.ShowDialog(this);
             }
@@ -844,13 +843,13 @@ namespace com.lanvarel.utils.expert.aptools
         private void buttonOldCorrectionIncome_Click(object sender, EventArgs e)
         {
             // This form is not disposed after the dialog closes, unlike the other dialogs here.
-            var form = new Tools.FormReceiptOldCorrection(Program.GetDevice(), ReceiptType.Income, _ffdVersion, 1, 1);
+            var form = new FormReceiptOldCorrection(Program.GetDevice(), ReceiptType.Income, _ffdVersion, 1, 1);
             form.ShowDialog(this);
         }
 
         private void buttonOldCorrectionExpence_Click(object sender, EventArgs e)
         {
-            var form = new Tools.FormReceiptOldCorrection(Program.GetDevice(), ReceiptType.Expense, _ffdVersion, 1, 1);
+            var form = new FormReceiptOldCorrection(Program.GetDevice(), ReceiptType.Expense, _ffdVersion, 1, 1);
             form.ShowDialog(this);
         }
 
@@ -860,27 +859,27 @@ namespace com.lanvarel.utils.expert.aptools
             // message is shown instead of a form.
             switch (_ffdVersion)
             {
-                case FfdVersion.Version120:
+                case FfdVersion.FFD_1_2:
                     {
-                        using (var form = new Tools.FormReceiptCorrectionFfd120(Program.GetDevice(), receiptType, string.IsNullOrEmpty(cashierTextBox.Text)))
+                        using (var form = new FormReceiptCorrectionFfd120(Program.GetDevice(), receiptType, string.IsNullOrEmpty(cashierTextBox.Text)))
                         {
                             form.ShowDialog(this);
                         }
                         break;
                     }
-                case FfdVersion.Version11:
+                case FfdVersion.FFD_1_1:
                     {
                         // The 1.05 and 1.1 forms take the extra tags from the global settings as
                         // they stand when the form opens.
-                        using (var form = new Tools.FormReceiptCorrectionFfd110(Program.GetDevice(), receiptType, string.IsNullOrEmpty(cashierTextBox.Text), new Tools.DtoExtraTags(Settings.Instance.TransferOperatorAddress, Settings.Instance.TransferOperatorTaxId, Settings.Instance.TransferOperatorName, Settings.Instance.PayAgentOperation, Settings.Instance.PayAgentPhone, Settings.Instance.CommissionOperatorPhone, Settings.Instance.TransferOperatorPhone, Settings.Instance.SupplierPhone)))
+                        using (var form = new FormReceiptCorrectionFfd110(Program.GetDevice(), receiptType, string.IsNullOrEmpty(cashierTextBox.Text), new DtoExtraTags(Settings.Instance.TransferOperatorAddress, Settings.Instance.TransferOperatorTaxId, Settings.Instance.TransferOperatorName, Settings.Instance.PayAgentOperation, Settings.Instance.PayAgentPhone, Settings.Instance.CommissionOperatorPhone, Settings.Instance.TransferOperatorPhone, Settings.Instance.SupplierPhone)))
                         {
                             form.ShowDialog(this);
                         }
                         break;
                     }
-                case FfdVersion.Version105:
+                case FfdVersion.FFD_1_05:
                     {
-                        using (var form = new Tools.FormReceiptCorrectionFfd105(Program.GetDevice(), receiptType, string.IsNullOrEmpty(cashierTextBox.Text), new Tools.DtoExtraTags(Settings.Instance.TransferOperatorAddress, Settings.Instance.TransferOperatorTaxId, Settings.Instance.TransferOperatorName, Settings.Instance.PayAgentOperation, Settings.Instance.PayAgentPhone, Settings.Instance.CommissionOperatorPhone, Settings.Instance.TransferOperatorPhone, Settings.Instance.SupplierPhone)))
+                        using (var form = new FormReceiptCorrectionFfd105(Program.GetDevice(), receiptType, string.IsNullOrEmpty(cashierTextBox.Text), new DtoExtraTags(Settings.Instance.TransferOperatorAddress, Settings.Instance.TransferOperatorTaxId, Settings.Instance.TransferOperatorName, Settings.Instance.PayAgentOperation, Settings.Instance.PayAgentPhone, Settings.Instance.CommissionOperatorPhone, Settings.Instance.TransferOperatorPhone, Settings.Instance.SupplierPhone)))
                         {
                             form.ShowDialog(this);
                         }
@@ -902,7 +901,7 @@ namespace com.lanvarel.utils.expert.aptools
 
         private void buttonIncomRefaundCorrection_Click(object sender, EventArgs e)
         {
-            FormReceiptCorrectionSelector(ReceiptType.IncomeReturnCorrection);
+            FormReceiptCorrectionSelector(ReceiptType.IncomeRefundCorrection);
         }
 
         private void buttonOutcomeCorrection_Click(object sender, EventArgs e)
@@ -912,7 +911,7 @@ namespace com.lanvarel.utils.expert.aptools
 
         private void buttonOutcomeRefaund_Click(object sender, EventArgs e)
         {
-            FormReceiptCorrectionSelector(ReceiptType.ExpenseReturnCorrection);
+            FormReceiptCorrectionSelector(ReceiptType.ExpenseRefundCorrection);
         }
     }
 }

@@ -167,7 +167,7 @@ namespace com.lanvarel.utils.expert.aptools
                     {
                         Program.GetDevice().RemoveDevice();
 
-                        _ffdVersion = FfdVersion.UNDEFINED;
+                        _ffdVersion = FfdVersion.None;
                         //Set FFD compatibility mode
                         SetFFDMode(_ffdVersion);
 
@@ -271,14 +271,14 @@ namespace com.lanvarel.utils.expert.aptools
             {
                 // The device reports its fiscal data format version as a number that is cast
                 // straight to FfdVersion. If reading it fails, the screens fall back to the
-                // UNDEFINED layout instead of aborting the connection.
+                // None layout instead of aborting the connection.
                 _ffdVersion = (FfdVersion)Program.GetDevice().GetFdFormatsVersion();
                 //Set FFD compatibility mode
                 SetFFDMode(_ffdVersion);
             }
             catch (Exception)
             {
-                _ffdVersion = FfdVersion.UNDEFINED;
+                _ffdVersion = FfdVersion.None;
                 //Set FFD compatibility mode
                 SetFFDMode(_ffdVersion);
             }
@@ -424,28 +424,28 @@ namespace com.lanvarel.utils.expert.aptools
 
         /// <summary>
         /// Shows, hides and enables registration and receipt controls for the given format version.
-        /// UNDEFINED and VER_1_0 leave the version combo box with no selection.
+        /// None and FFD_1_0 leave the version combo box with no selection.
         /// </summary>
         private void SetFFDMode(FfdVersion ffdVersion)
         {
-            groupBoxOldReceiptCorrection.Visible = ffdVersion == FfdVersion.VER_1_05;
-            buttonCheckCM.Visible = ffdVersion == FfdVersion.VER_1_2;
-            agentTextBox.Visible = ffdVersion != FfdVersion.VER_1_2;
-            agentLabel.Visible = ffdVersion != FfdVersion.VER_1_2;
+            groupBoxOldReceiptCorrection.Visible = ffdVersion == FfdVersion.FFD_1_05;
+            buttonCheckCM.Visible = ffdVersion == FfdVersion.FFD_1_2;
+            agentTextBox.Visible = ffdVersion != FfdVersion.FFD_1_2;
+            agentLabel.Visible = ffdVersion != FfdVersion.FFD_1_2;
 
-            agentCheckedListBox.Visible = ffdVersion != FfdVersion.VER_1_2;
-            agentCheckedListBoxLabel.Visible = ffdVersion != FfdVersion.VER_1_2;
-            markedCommodityCheckBox.Visible = ffdVersion == FfdVersion.VER_1_2;
-            lombardBusinessCheckBox.Visible =  ffdVersion == FfdVersion.VER_1_2;
-            insuranceBusinessCheckBox.Visible =  ffdVersion == FfdVersion.VER_1_2;
-            RegistrationReportAdditionalItemLabel.Visible = ffdVersion == FfdVersion.VER_1_2;
-            RegistrationReportAdditionalDadaLabel.Visible = ffdVersion == FfdVersion.VER_1_2;
-            registrationReportAdditionalItemTextBox.Visible =  ffdVersion == FfdVersion.VER_1_2;
-            registrationReportAdditionalDataTextBox.Visible =  ffdVersion == FfdVersion.VER_1_2;
+            agentCheckedListBox.Visible = ffdVersion != FfdVersion.FFD_1_2;
+            agentCheckedListBoxLabel.Visible = ffdVersion != FfdVersion.FFD_1_2;
+            markedCommodityCheckBox.Visible = ffdVersion == FfdVersion.FFD_1_2;
+            lombardBusinessCheckBox.Visible =  ffdVersion == FfdVersion.FFD_1_2;
+            insuranceBusinessCheckBox.Visible =  ffdVersion == FfdVersion.FFD_1_2;
+            RegistrationReportAdditionalItemLabel.Visible = ffdVersion == FfdVersion.FFD_1_2;
+            RegistrationReportAdditionalDadaLabel.Visible = ffdVersion == FfdVersion.FFD_1_2;
+            registrationReportAdditionalItemTextBox.Visible =  ffdVersion == FfdVersion.FFD_1_2;
+            registrationReportAdditionalDataTextBox.Visible =  ffdVersion == FfdVersion.FFD_1_2;
             
             // Re-registration code and reason list apply only to 1.1 and 1.2. Older versions use
             // the single reason combo box instead.
-            bool isRereg = ffdVersion == FfdVersion.VER_1_1 || ffdVersion == FfdVersion.VER_1_2;
+            bool isRereg = ffdVersion == FfdVersion.FFD_1_1 || ffdVersion == FfdVersion.FFD_1_2;
             reregCodeTextBox.Enabled = isRereg;
             reregCodeTextBox.Visible = isRereg;
             reregCodeTextBox.ReadOnly = !isRereg;
@@ -468,19 +468,19 @@ namespace com.lanvarel.utils.expert.aptools
 
             switch (ffdVersion)
             {
-                case FfdVersion.UNDEFINED:
+                case FfdVersion.None:
                     ffdNumComboBox.SelectedIndex = -1;
                     break;
-                case FfdVersion.VER_1_0:
+                case FfdVersion.FFD_1_0:
                     ffdNumComboBox.SelectedIndex = -1;
                     break;
-                case FfdVersion.VER_1_05:
+                case FfdVersion.FFD_1_05:
                     ffdNumComboBox.SelectedIndex = 0;
                     break;
-                case FfdVersion.VER_1_1:
+                case FfdVersion.FFD_1_1:
                     ffdNumComboBox.SelectedIndex = 1;
                     break;
-                case FfdVersion.VER_1_2:
+                case FfdVersion.FFD_1_2:
                     ffdNumComboBox.SelectedIndex = 2;
                     break;
 
@@ -488,8 +488,8 @@ namespace com.lanvarel.utils.expert.aptools
 
             // These two lines read the field _ffdVersion, not the ffdVersion parameter, so they
             // follow the last stored version.
-            buttonIncomRefaundCorrection.Visible = _ffdVersion != FfdVersion.VER_1_05;
-            buttonOutcomeRefaund.Visible = _ffdVersion != FfdVersion.VER_1_05;
+            buttonIncomRefaundCorrection.Visible = _ffdVersion != FfdVersion.FFD_1_05;
+            buttonOutcomeRefaund.Visible = _ffdVersion != FfdVersion.FFD_1_05;
         }
 
        

@@ -1,7 +1,7 @@
 using System;
 using com.lanvarel.utils.expert.aptools.Properties;
 using com.lanvarel.utils.expert.tools;
-using lanvarel.iface;
+using com.lanvarel.iface;
 
 namespace com.lanvarel.utils.expert.aptools
 {
@@ -17,7 +17,7 @@ namespace com.lanvarel.utils.expert.aptools
             Action<DtoRegistrationFdd> act;
             // Only FFD 1.2 passes the lombard, insurance, trade-in and additional registration
             // fields; other versions use the shorter Register overload.
-            if (dtoRegistrationFdd.FfdVersion == Convert.ToByte(FfdVersion.Ffd1_2))
+            if (dtoRegistrationFdd.FfdVersion == Convert.ToByte(FfdVersion.FFD_1_2))
             {
                 act = p => Program.GetDevice().Register(
                     p.ReportType,

@@ -2,8 +2,9 @@ using System;
 using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
-using lanvarel.iface;
-using lanvarel.drivers.afp.fiscaldevice;
+using com.lanvarel.iface;
+using com.lanvarel.drivers.afp.fiscaldevice;
+using com.lanvarel.utils.expert.tools;
 
 namespace com.lanvarel.utils.expert.aptools
 {

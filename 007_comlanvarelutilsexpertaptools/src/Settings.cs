@@ -1,6 +1,4 @@
 using System;
-using com.lanvarel.fiscaldevice.utils;
-using Lanvarel.Security;
 
 namespace com.lanvarel.utils.expert.aptools {
     /// <summary>

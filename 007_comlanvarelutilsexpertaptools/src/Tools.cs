@@ -3,7 +3,6 @@ using com.lanvarel.utils.expert.tools;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 
-using lanvarel.drivers.afp.fiscaldevice.Tools;
 
 
 namespace com.lanvarel.utils.expert.aptools
