@@ -1,6 +1,6 @@
 // Stand-in for the WNJI fiscal printer: a console program that opens the serial port named on its
 // command line and answers the WNJI tool (008) like the device would. Run with a socat pty pair:
-//   gcc -shared -fPIC -o bin/ptymodem.so stubs/WnjiDevice/ptymodem.c -ldl
+//   gcc -shared -fPIC -o bin/ptymodem.so stubs/ptymodem/ptymodem.c -ldl
 //   socat pty,raw,echo=0,link=/tmp/wnji-host pty,raw,echo=0,link=/tmp/wnji-dev &
 //   LD_PRELOAD=$PWD/bin/ptymodem.so mono bin/WnjiDevice/WnjiDevice.exe /tmp/wnji-dev [settings.ini] [key=value ...]
 // and give the tool's port box /tmp/wnji-host (the tool also runs with LD_PRELOAD=.../ptymodem.so,
