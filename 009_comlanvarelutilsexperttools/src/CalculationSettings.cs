@@ -1,8 +1,7 @@
 using System;
 using System.ComponentModel;
-using com.lanvarel.utils.expert.tools;
 
-namespace com.lanvarel.utils.expert.aptools
+namespace com.lanvarel.utils.expert.tools
 {
     /// <summary>
     /// Holds one settings byte; subclasses expose single bits as bool properties for the property

@@ -146,6 +146,17 @@ namespace com.lanvarel.utils.expert.tools
             }
         }
 
+        /// <summary>
+        /// As CheckDouble: a parse failure shows a dialog and gives zero.
+        /// </summary>
+        public static decimal CheckDecimal(string str)
+        {
+            var isError = false;
+            var value = CheckDecimal(str, ref isError);
+            if (isError) new ResponseForm(Resources_Error_msg_wrong_float_format).ShowDialog();
+            return value;
+        }
+
         public static byte CheckByte(string str)
         {
             if (string.IsNullOrEmpty(str)) return 0;
@@ -196,7 +207,7 @@ namespace com.lanvarel.utils.expert.tools
         /// code does not write back into the text box. Item i maps to bit i, so only the first
         /// eight items fit in the byte.
         /// </summary>
-        public static void HandleCheckedListBoxEvent(CheckedListBox sender, FilteredTextBox textBox)
+        public static void HandleCheckedListBoxEvent(CheckedListBox sender, TextBox textBox)
         {
             if (!sender.Focused) return;
             var indices = sender.CheckedIndices;
@@ -212,8 +223,9 @@ namespace com.lanvarel.utils.expert.tools
         public static void SetByteCheckboxes(CheckedListBox checkedListBox, byte value)
         {
             // Every box is cleared first so that bits which are zero in the value end up
-            // unchecked.
-            foreach (int indice in checkedListBox.CheckedIndices)
+            // unchecked. The indices are copied first: Mono's collection is live and throws when
+            // changed under enumeration.
+            foreach (int indice in checkedListBox.CheckedIndices.Cast<int>().ToArray())
             {
                 checkedListBox.SetItemCheckState(indice, CheckState.Unchecked);
             }
@@ -225,7 +237,7 @@ namespace com.lanvarel.utils.expert.tools
             }
         }
 
-        public static void HandleTextBoxEvent(FilteredTextBox sender, CheckedListBox checkedListBox)
+        public static void HandleTextBoxEvent(TextBox sender, CheckedListBox checkedListBox)
         {
             // The focus check stops the two handlers from feeding changes back and forth.
             if (!sender.Focused) return;

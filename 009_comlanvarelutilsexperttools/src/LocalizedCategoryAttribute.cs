@@ -1,9 +1,16 @@
 using System.ComponentModel;
-using com.lanvarel.utils.expert.aptools.Properties;
-namespace com.lanvarel.utils.expert.aptools
+using System.Reflection;
+using System.Resources;
+namespace com.lanvarel.utils.expert.tools
 {
     public class LocalizedCategoryAttribute : CategoryAttribute
     {
+        /// <summary>
+        /// The running tool's Properties.Resources, which hold the Property_* keys of the Localized*
+        /// attributes (each tool names its resources after its assembly).
+        /// </summary>
+        public static ResourceManager Resources = new ResourceManager(Assembly.GetEntryAssembly()?.GetName().Name + ".Properties.Resources", Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly());
+
         public LocalizedCategoryAttribute(string resourceKey)
             : base(resourceKey)
         {
@@ -15,7 +22,7 @@ namespace com.lanvarel.utils.expert.aptools
         /// </summary>
         protected override string GetLocalizedString(string value)
         {
-            return Resources.ResourceManager.GetString(value);
+            return Resources.GetString(value);
         }
     }
 }

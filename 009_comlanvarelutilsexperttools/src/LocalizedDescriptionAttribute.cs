@@ -1,16 +1,15 @@
 using System.ComponentModel;
-using com.lanvarel.utils.expert.aptools.Properties;
 
-namespace com.lanvarel.utils.expert.aptools
+namespace com.lanvarel.utils.expert.tools
 {
-    internal class LocalizedDescriptionAttribute : DescriptionAttribute
+    public class LocalizedDescriptionAttribute : DescriptionAttribute
     {
         private readonly string _resourceName;
         public LocalizedDescriptionAttribute(string resourceName)
         {
             // DescriptionValue is filled once for the base class, while Description reads the
             // resource again on every call.
-            DescriptionValue = Resources.ResourceManager.GetString(resourceName);
+            DescriptionValue = LocalizedCategoryAttribute.Resources.GetString(resourceName);
             _resourceName = resourceName;
         }
 
@@ -18,7 +17,7 @@ namespace com.lanvarel.utils.expert.aptools
         {
             get
             {
-               return Resources.ResourceManager.GetString(_resourceName);
+               return LocalizedCategoryAttribute.Resources.GetString(_resourceName);
             }
         }
     }

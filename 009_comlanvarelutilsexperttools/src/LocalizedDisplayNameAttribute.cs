@@ -1,8 +1,7 @@
 using System.ComponentModel;
-using com.lanvarel.utils.expert.aptools.Properties;
-namespace com.lanvarel.utils.expert.aptools
+namespace com.lanvarel.utils.expert.tools
 {
-    internal class LocalizedDisplayNameAttribute : DisplayNameAttribute
+    public class LocalizedDisplayNameAttribute : DisplayNameAttribute
     {
         private readonly string _resourceName;
         public LocalizedDisplayNameAttribute(string resourceName)
@@ -18,7 +17,7 @@ namespace com.lanvarel.utils.expert.aptools
         {
             get
             {
-                return Resources.ResourceManager.GetString(_resourceName, System.Globalization.CultureInfo.CurrentUICulture);
+                return LocalizedCategoryAttribute.Resources.GetString(_resourceName, System.Globalization.CultureInfo.CurrentUICulture);
             }
         }
     }

@@ -53,6 +53,8 @@ namespace com.lanvarel.utils.expert.tools
             buttonOk.Size = new Size(75, 23);
             buttonOk.Text = "OK";
             buttonOk.UseVisualStyleBackColor = true;
+            // DialogResult closes only a modal dialog; the tools also show this one modeless.
+            buttonOk.Click += (s, e) => Close();
             textBoxDetails.Location = new Point(12, 122);
             textBoxDetails.Multiline = true;
             textBoxDetails.Name = "textBoxDetails";
