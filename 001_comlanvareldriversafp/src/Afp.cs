@@ -654,7 +654,7 @@ namespace com.lanvarel.drivers.afp
         };
 
         /// <summary>
-        /// Версия ФФД, передаваемая при регистрации (1 - 1.0, 2 - 1.05, 3 - 1.1, 4 - 1.2).
+        /// Версия ФФД, передаваемая при регистрации и возвращаемая QueryInfoNum.KktFfdVer (1 - 1.0, 2 - 1.05, 3 - 1.1, 4 - 1.2).
         /// </summary>
         public enum FiscalDocVersion
         {
@@ -662,13 +662,6 @@ namespace com.lanvarel.drivers.afp
             FFD_1_2 = 4
         };
 
-        /// <summary>
-        /// Версия ФФД ККТ, как ее возвращает QueryInfoNum.KktFfdVer.
-        /// </summary>
-        public enum FdVersions
-        {
-            Version_1_1 = 3
-        };
         #endregion
 
         #region Public fields

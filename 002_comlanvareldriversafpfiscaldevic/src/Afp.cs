@@ -1431,14 +1431,14 @@ namespace com.lanvarel.drivers.afp.fiscaldevice
             var request = new FnQueryDocFromArchiveRequest(_password, _token, docNum.ToString());
             var response = (FnQueryDocFromArchiveResponse) ExchangeData(request);
 
-            // Bytes 0..4 are the date and time, laid out as in GetDocApprovement. Bytes 8..11 are
-            // the number shown as the fiscal sign.
+            // Bytes 0..4 are the date and time, laid out as in GetDocApprovement, 5..8 the document
+            // number and 9..12 the fiscal sign (005 FDFormats).
             var buffer = Utils.HexStrToByteArray(response.GetData());
             var time = new DateTime(2000 + buffer[0], buffer[1], buffer[2], buffer[3], buffer[4], 0);
 
             var mem = new byte[4];
-            Array.Copy(buffer, 8, mem, 0, 4);
-            var fd = BitConverter.ToUInt32(mem, 0); // 8-11
+            Array.Copy(buffer, 9, mem, 0, 4);
+            var fd = BitConverter.ToUInt32(mem, 0); // 9-12
 
             return new List<string>
                        {
