@@ -272,8 +272,8 @@ namespace com.lanvarel.drivers.wnji.fiscaldevice
                     return Resources.Error_msg_unknown;
 
                 default:
-                    // A code without a case here makes ResponseException construction fail.
-                    throw new ArgumentOutOfRangeException("errorCode", errorCode, null);
+                    // A code without its own text gets the generic one, as in the AFP driver.
+                    return Resources.Error_msg_unknown;
             }
         }
     }
