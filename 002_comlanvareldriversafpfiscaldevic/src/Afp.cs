@@ -3417,6 +3417,8 @@ namespace com.lanvarel.drivers.afp.fiscaldevice
 
         public void Clone(string magic)
         {
+            var request = new FmSetCloneRequest(_password, _token, magic);
+            ExchangeData(request);
         }
 
         /// <summary>Печать контрольной ленты</summary>

@@ -480,8 +480,8 @@ namespace com.lanvarel.utils.expert.aptools
 
         private void SetReRegCodeCheckboxes(uint value)
         {
-            // Uncheck all checkboxes
-            foreach(int item in reregReasonListBox.CheckedIndices)
+            // Uncheck all checkboxes (a copy of the indices: Mono's collection is live)
+            foreach(int item in reregReasonListBox.CheckedIndices.Cast<int>().ToArray())
             {
                 reregReasonListBox.SetItemCheckState(item, CheckState.Unchecked);
             }
@@ -815,6 +815,7 @@ namespace com.lanvarel.utils.expert.aptools
             var form = new Form1(_serviceMode);
             Visible = false;
             form.ShowDialog();
+            _languageChange = true;
             Close();
         }
 

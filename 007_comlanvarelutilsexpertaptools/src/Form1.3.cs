@@ -734,11 +734,8 @@ namespace com.lanvarel.utils.expert.aptools
             Program.GetDevice().SetTransferOpTaxId(Settings.Instance.TransferOperatorTaxId);
             Program.GetDevice().SetContractorTelNum(Settings.Instance.SupplierPhone);
             Program.GetDevice().SetPrinterParams(Settings.Instance.PrinterParameters.GetValue());
-            // SetDocParams is called twice, first with receipt parameters and then with commodity
-            // item settings. Keep this order if the device merges the two values, since the later
-            // call is applied last.
             Program.GetDevice().SetDocParams(Settings.Instance.ReceiptParams.GetValue());
-            Program.GetDevice().SetDocParams(Settings.Instance.CommodityItemSettings.GetValue());
+            Program.GetDevice().SetCommodityItemSettings(Settings.Instance.CommodityItemSettings.GetValue());
             Program.GetDevice().SetOFD(Settings.Instance.OfdHostname, (int)Settings.Instance.OfdPort);
             Program.GetDevice().SetValidateTLV(Settings.Instance.ValidateTLV);
             Program.GetDevice().SetCharPerLine((int)Settings.Instance.CharPerLine);

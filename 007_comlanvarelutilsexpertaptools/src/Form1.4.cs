@@ -371,8 +371,8 @@ namespace com.lanvarel.utils.expert.aptools
             }
             requestDumpBtn.Enabled = true;
             cancelDumpButton.Enabled = false;
-            _readBw.RunWorkerCompleted -= bw_CheckWorkerCompleted;
-            _readBw.DoWork -= bw_CompareDump;
+            _readBw.RunWorkerCompleted -= bw_RunWorkerCompleted;
+            _readBw.DoWork -= bw_ReadData;
             _readBw.ProgressChanged -= bw_ProgressChanged;
             // A new worker is created so the next run starts with no handlers subscribed.
             _readBw = new BackgroundWorker
@@ -570,6 +570,21 @@ namespace com.lanvarel.utils.expert.aptools
 
         private void eraseButton_Click(object sender, EventArgs e)
         {
+            // The default button is No, so pressing Enter does not erase. The magic string is
+            // taken from the same box as Clone.
+            DialogResult res = MessageBox.Show( this, Resources.Info_msg_fp_erase, Resources.Title_fp_erase, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2 );
+            if ( res != DialogResult.Yes )
+                return;
+            try
+            {
+                Program.GetDevice().EraseFm(magicTextBox.Text);
+            }
+            catch ( Exception ex )
+            {
+                ResponseForm f = new ResponseForm(Resources.Error_msg_common + "\r\n" + ex.Message, ex.StackTrace);
+                f.ShowDialog(this);
+            }
+            UpdateCommandState();
         }
 
         private void setSerialButton_Click( object sender, EventArgs e )

@@ -106,9 +106,8 @@ namespace com.lanvarel.utils.expert.aptools
                 return;
             }
 
-            // The finally block re-enables the button and hides the progress bar whether the read
-            // succeeds or throws.
-            fdExportButton.Enabled = false;
+            // The finally block re-enables the button whether the read succeeds or throws.
+            notificationExportButton.Enabled = false;
 
             byte[] data = null;
             try
@@ -123,8 +122,7 @@ namespace com.lanvarel.utils.expert.aptools
             }
             finally
             {
-                crptProgressBar.Visible = false;
-                fdExportButton.Enabled = true;
+                notificationExportButton.Enabled = true;
             }
 
             // Only the digits of the second state field are kept, so "AB-123 45" becomes "12345".

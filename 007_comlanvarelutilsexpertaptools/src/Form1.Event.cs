@@ -444,9 +444,9 @@ namespace com.lanvarel.utils.expert.aptools
             regNumTextBox.Text = regData.RegNum.Trim();
             taxIdTextBox.Text = regData.TaxId.Trim();
             operatingModeTextBox.Text = regData.OperatingMode;
-            // The reason combo box is set for every version except 1.1, including 1.2. The change
-            // code and the 1.1 check boxes are filled only for 1.1.
-            if (_ffdVersion != FfdVersion.FFD_1_1)
+            // The reason combo box is set for versions before 1.1; from 1.1 on, the change code
+            // and the 1.1 check boxes are filled.
+            if (_ffdVersion < FfdVersion.FFD_1_1)
             {
                 // The registration reason is used directly as the combo box index, so the items
                 // must stay in the same order as the reason values.

@@ -73,7 +73,7 @@ namespace com.lanvarel.utils.expert.aptools
         /// The config file lives in the user profile folder, so each Windows user keeps separate
         /// connection settings.
         /// </summary>
-        private readonly string _configPath = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile) + "\\" + "ApToolsConfig.xml";
+        private readonly string _configPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "ApToolsConfig.xml");
 
         private ErrorProvider errorProvider = new ErrorProvider();
 
@@ -536,7 +536,7 @@ namespace com.lanvarel.utils.expert.aptools
             passwordTextBox.Text = "PIRI";
             cashierTextBox.Text = "Кассир №1";
             UpdatePorts();
-            portComboBox.SelectedIndex = 1;
+            portComboBox.SelectedIndex = Math.Min(1, portComboBox.Items.Count - 1);
             Settings.Instance.OfdHostname = "127.0.0.1";
             Settings.Instance.OfdPort = 7777;
             UpdateParams();

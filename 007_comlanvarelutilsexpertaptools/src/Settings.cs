@@ -1,4 +1,5 @@
 using System;
+using com.lanvarel.utils.expert.tools;
 
 namespace com.lanvarel.utils.expert.aptools {
     /// <summary>

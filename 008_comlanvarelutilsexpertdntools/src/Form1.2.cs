@@ -7,13 +7,14 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using lanvarel.drivers.wnji.fiscaldevice;
-using lanvarel.drivers.wnji.fiscaldevice.shared;
+using com.lanvarel.drivers.wnji.fiscaldevice;
+using com.lanvarel.utils.expert.tools;
+using Handlers = com.lanvarel.utils.expert.tools.Helper;
 using com.lanvarel.utils.expert.dntools.Properties;
 using System.Xml.Serialization;
 
 
-using lanvarel.iface;
+using com.lanvarel.iface;
 #endregion
 namespace com.lanvarel.utils.expert.dntools
 {
@@ -649,6 +650,7 @@ namespace com.lanvarel.utils.expert.dntools
             newForm.ShowDialog();
             // Closing after the new form relies on _languageChange to skip saving the settings a
             // second time.
+            _languageChange = true;
             Close();
         }
 
@@ -881,7 +883,7 @@ namespace com.lanvarel.utils.expert.dntools
             {
                 // Register receives the full 16-digit padded number and the unpadded tax id.
                 Program.GetDevice().Register(regisType, taxDepId, taxId, taxSystem, opMode, correctionType, vendingAddr,
-                    isGambling, isLottery, paymentAgent, exciseTag);
+                    isGambling, isLottery, paymentAgent, exciseTag, (byte)_ffdVersion);
             }
             catch (Exception ex)
             {

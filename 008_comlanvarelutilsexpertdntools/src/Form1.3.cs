@@ -5,7 +5,9 @@ using System.Globalization;
 using System.Windows.Forms;
 using com.lanvarel.iface;
 using com.lanvarel.utils.expert.dntools.Properties;
-using com.lanvarel.wnji.fiscaldevice;
+using com.lanvarel.utils.expert.tools;
+using Handlers = com.lanvarel.utils.expert.tools.Helper;
+using com.lanvarel.drivers.wnji.fiscaldevice;
 
 namespace com.lanvarel.utils.expert.dntools
 {
@@ -413,11 +415,17 @@ namespace com.lanvarel.utils.expert.dntools
                 // Otherwise that amount is read but not sent.
                 if (extReceipt)
                 {
-                    Program.GetDevice().CloseExtReceipt(opType, cash, emoney, prepay, credit, exchange, summ5);
+                    Program.GetDevice().CloseExtReceipt(opType, cash, emoney, prepay, credit, exchange, summ5, 0);
                 }
                 else
                 {
-                    Program.GetDevice().CloseReceipt(opType, cash, emoney, prepay, credit, exchange);
+                    // Payment indices as PayType: cash 0, e-money 1, prepayment 2, credit 3, exchange 4.
+                    Program.GetDevice().Payment(opType, 1, emoney);
+                    Program.GetDevice().Payment(opType, 2, prepay);
+                    Program.GetDevice().Payment(opType, 3, credit);
+                    Program.GetDevice().Payment(opType, 4, exchange);
+                    Program.GetDevice().Payment(opType, 0, cash);
+                    Program.GetDevice().CloseReceipt();
                 }
             }
             catch (Exception err)

@@ -5,6 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using com.lanvarel.iface;
 using com.lanvarel.utils.expert.dntools.Properties;
+using com.lanvarel.utils.expert.tools;
+using Handlers = com.lanvarel.utils.expert.tools.Helper;
 using System.Xml.Serialization;
 using com.lanvarel.drivers.wnji;
 using System.IO;
@@ -443,7 +445,7 @@ namespace com.lanvarel.utils.expert.dntools
         #region Event handlers
 
         /// <summary>
-        /// Sends the bitmap in pieces of up to 256 bytes, one SetLogo call per piece, in file
+        /// Sends the bitmap in pieces of up to 256 bytes, one UploadLogo call per piece, in file
         /// order.
         /// </summary>
         private void bw_SetLogo(object sender, DoWorkEventArgs e)
@@ -468,7 +470,7 @@ namespace com.lanvarel.utils.expert.dntools
                 int count = ((offset + 256) > data.Length) ? 
                     (data.Length - offset) : 256;
                 Array.Copy(data, offset, buffer, 0, count);
-                Program.GetDevice().SetLogo(buffer);
+                Program.GetDevice().UploadLogo(buffer);
                 offset += count;
                 bw.ReportProgress(0);
                 System.Threading.Thread.Sleep(1);
@@ -503,7 +505,7 @@ namespace com.lanvarel.utils.expert.dntools
             // The logo is printed after every outcome, including a cancelled or failed upload.
             try
             {
-                Program.GetDevice().PrintLogo();
+                Program.GetDevice().SetLogo(0);
             }
             catch (Exception ex)
             {
@@ -878,7 +880,8 @@ namespace com.lanvarel.utils.expert.dntools
                 decimal sum = docSum;
                 // The receipt is closed with the full computed sum even if fewer positions were
                 // added after a cancellation.
-                Program.GetDevice().CloseReceipt(ReceiptType.Income, sum, 0m, 0m, 0m, 0m, 0d);
+                Program.GetDevice().Payment(ReceiptType.Income, 0, sum);
+                Program.GetDevice().CloseReceipt();
                 UpdateCommandState();
                 // The state {1, 0} advances the document bar by one and resets the position bar;
                 // nothing ever sends {0, 1}, so the position bar is not advanced.

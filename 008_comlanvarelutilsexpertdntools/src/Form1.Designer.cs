@@ -4,6 +4,8 @@ using System.Globalization;
 using System.Windows.Forms;
 using com.lanvarel.iface;
 using com.lanvarel.utils.expert.dntools.Properties;
+using com.lanvarel.utils.expert.tools;
+using Handlers = com.lanvarel.utils.expert.tools.Helper;
 
 namespace com.lanvarel.utils.expert.dntools
 {
@@ -211,7 +213,7 @@ namespace com.lanvarel.utils.expert.dntools
             string docData;
             try
             {
-                docData = Program.GetDevice().GetDocInTLV(docNumber);
+                docData = Program.GetDevice().GetDocInTLVParsed(docNumber);
             }
             catch (Exception)
             {

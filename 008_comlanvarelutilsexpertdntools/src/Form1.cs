@@ -8,6 +8,8 @@ using System.Linq;
 using System.Management;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using com.lanvarel.utils.expert.tools;
+using Handlers = com.lanvarel.utils.expert.tools.Helper;
 
 namespace com.lanvarel.utils.expert.dntools
 {
@@ -37,6 +39,8 @@ namespace com.lanvarel.utils.expert.dntools
 		private bool firstRun = true;
 		private bool openingPort = false;
 		private MessageBoxForms messageBox;
+		// WMI polls every 2 seconds for new Win32_SerialPort instances, as in the AFP tool.
+		private static ManagementEventWatcher usbSerialCreatWatcher = new ManagementEventWatcher(@"SELECT * FROM __InstanceCreationEvent WITHIN 2 WHERE TargetInstance ISA 'Win32_SerialPort'");
 
 		private readonly ReceiptAdditionalForm _recParamsForm = new ReceiptAdditionalForm();
 		private readonly AgentSelectionForm _recAgentSelectionForm = new AgentSelectionForm();
@@ -356,8 +360,6 @@ namespace com.lanvarel.utils.expert.dntools
 
 			UpdateCommandState();
 
-			// usbSerialCreatWatcher is not created in this file; it must exist once
-			// InitializeComponent has run, or this line throws.
 			usbSerialCreatWatcher.EventArrived += UsbSerialDeviceCreateEvent;
 			usbSerialCreatWatcher.Start();
 		}
@@ -653,8 +655,8 @@ namespace com.lanvarel.utils.expert.dntools
         }
 
         /// <summary>
-        /// Fallback after a failed config load; SelectedIndex 1 requires at least two ports in the
-        /// list after UpdatePorts, otherwise this throws.
+        /// Fallback after a failed config load; picks the second port in the list after
+        /// UpdatePorts, or the only one, or none.
         /// </summary>
         private void SetFailsafeConfig() {
             baudRateComboBox.SelectedIndex = 6;
@@ -662,7 +664,7 @@ namespace com.lanvarel.utils.expert.dntools
             passwordTextBox.Text = "PIRI";
             cashierTextBox.Text = "Кассир №1";
             UpdatePorts();
-            portComboBox.SelectedIndex = 1;
+            portComboBox.SelectedIndex = Math.Min(1, portComboBox.Items.Count - 1);
 
             Settings.Instance.OfdHostname = @"127.0.0.1";
             Settings.Instance.OfdPort = 7777;

@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
 using com.lanvarel.iface;
+using com.lanvarel.utils.expert.tools;
 
 namespace com.lanvarel.utils.expert.dntools
 {

@@ -1,4 +1,5 @@
-using lanvarel.iface;
+using com.lanvarel.iface;
+using com.lanvarel.utils.expert.tools;
 using System.Windows.Forms;
 
 namespace com.lanvarel.utils.expert.dntools
@@ -116,10 +117,10 @@ namespace com.lanvarel.utils.expert.dntools
 			// The four nested objects are created here so they are never null after construction.
 			// The editor can then expand them, and callers can set their members without checking
 			// first. Strings start null, numbers zero and flags false.
-			CalculationSettings = new CalculationSettings();
-			PrinterParameters = new PrinterParameters();
-			ReceiptParams = new ReceiptParams();
-			PresenterSettings = new PresenterSettings();
+			CalculationSettings = new CalculationSettings(0);
+			PrinterParameters = new PrinterParameters(0);
+			ReceiptParams = new ReceiptParams(0);
+			PresenterSettings = new PresenterSettings(0);
 		}
 
 		/// <summary>

@@ -8,11 +8,11 @@ namespace com.lanvarel.utils.expert.tools
 
     public static class Helper
     {
-        private const string Resources_Error_msg_wrong_number_format =
-            @"var errorBox = new ResponseForm(Resources.Error_msg_wrong_number_format)";
+        private static string Resources_Error_msg_wrong_number_format =>
+            LocalizedCategoryAttribute.GetString("Error_msg_wrong_number_format");
 
-        private const string Resources_Error_msg_wrong_float_format =
-            @"var errorBox = new ResponseForm(Resources.Error_msg_wrong_float_format)";
+        private static string Resources_Error_msg_wrong_float_format =>
+            LocalizedCategoryAttribute.GetString("Error_msg_wrong_float_format");
 
         /// <summary>
         /// Returns true only when major.minor.micro is strictly below the dotted version string, so

@@ -1,15 +1,43 @@
+using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Reflection;
 using System.Resources;
 namespace com.lanvarel.utils.expert.tools
 {
     public class LocalizedCategoryAttribute : CategoryAttribute
     {
+        /// <summary>Resources read before all others when set (by a host that is not a tool).</summary>
+        public static ResourceManager Resources;
+
+        private static readonly Dictionary<Assembly, ResourceManager> Managers = new Dictionary<Assembly, ResourceManager>();
+
         /// <summary>
-        /// The running tool's Properties.Resources, which hold the Property_* keys of the Localized*
-        /// attributes (each tool names its resources after its assembly).
+        /// A text of the tools' resources, which hold the Property_* keys of the Localized*
+        /// attributes: each tool names them &lt;assembly&gt;.Properties.Resources. The running tool's
+        /// come first, then those of any other tool loaded.
         /// </summary>
-        public static ResourceManager Resources = new ResourceManager(Assembly.GetEntryAssembly()?.GetName().Name + ".Properties.Resources", Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly());
+        public static string GetString(string key)
+        {
+            lock (Managers)
+            {
+                var first = Resources?.GetString(key);
+                if (first != null) return first;
+                foreach (var a in new[] { Assembly.GetEntryAssembly() }.Concat(AppDomain.CurrentDomain.GetAssemblies()))
+                {
+                    if (a == null || a.IsDynamic) continue;
+                    if (!Managers.TryGetValue(a, out var manager))
+                    {
+                        var name = a.GetName().Name + ".Properties.Resources";
+                        Managers[a] = manager = a.GetManifestResourceInfo(name + ".resources") == null ? null : new ResourceManager(name, a);
+                    }
+                    var text = manager?.GetString(key);
+                    if (text != null) return text;
+                }
+                return null;
+            }
+        }
 
         public LocalizedCategoryAttribute(string resourceKey)
             : base(resourceKey)
@@ -22,7 +50,7 @@ namespace com.lanvarel.utils.expert.tools
         /// </summary>
         protected override string GetLocalizedString(string value)
         {
-            return Resources.GetString(value);
+            return GetString(value);
         }
     }
 }

@@ -9,7 +9,7 @@ namespace com.lanvarel.utils.expert.tools
         {
             // DescriptionValue is filled once for the base class, while Description reads the
             // resource again on every call.
-            DescriptionValue = LocalizedCategoryAttribute.Resources.GetString(resourceName);
+            DescriptionValue = LocalizedCategoryAttribute.GetString(resourceName);
             _resourceName = resourceName;
         }
 
@@ -17,7 +17,7 @@ namespace com.lanvarel.utils.expert.tools
         {
             get
             {
-               return LocalizedCategoryAttribute.Resources.GetString(_resourceName);
+               return LocalizedCategoryAttribute.GetString(_resourceName);
             }
         }
     }

@@ -17,7 +17,7 @@ namespace com.lanvarel.utils.expert.tools
         {
             get
             {
-                return LocalizedCategoryAttribute.Resources.GetString(_resourceName, System.Globalization.CultureInfo.CurrentUICulture);
+                return LocalizedCategoryAttribute.GetString(_resourceName);
             }
         }
     }

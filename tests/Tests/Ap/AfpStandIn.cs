@@ -1,0 +1,69 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using Xunit;
+
+namespace Tests.Ap
+{
+    /// <summary>The AFP tool's tests share one static device (Program) and the open-forms list: run them one at a time.</summary>
+    [CollectionDefinition("AfpTool", DisableParallelization = true)]
+    public class AfpToolCollection
+    {
+    }
+
+    /// <summary>
+    /// A fresh AFP stand-in (stubs/AfpDevice) behind a socat pty pair with unique links; the tool
+    /// opens HostPort. The device needs bin/ptymodem.so preloaded, as does the test runner.
+    /// </summary>
+    public sealed class AfpStandIn : IDisposable
+    {
+        private readonly string _link = "/tmp/afp-standin-" + Guid.NewGuid().ToString("N").Substring(0, 12);
+        private readonly Process _socat;
+        private readonly Process _device;
+        private readonly System.Text.StringBuilder _output = new System.Text.StringBuilder();
+
+        public string HostPort { get { return _link + "-host"; } }
+
+        /// <summary>What the stand-in has logged so far: requests, refusals and its printed lines.</summary>
+        public string Output { get { lock (_output) return _output.ToString(); } }
+
+        /// <param name="settings">key=value overrides of afp-device.ini, e.g. firmware=3.0.7.</param>
+        public AfpStandIn(params string[] settings)
+        {
+            var bin = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(bin, "AfpDevice", "AfpDevice.exe")))
+                bin = Path.GetDirectoryName(bin.TrimEnd('/'));
+            _socat = Process.Start(new ProcessStartInfo("socat", string.Format("pty,raw,echo=0,link={0}-host pty,raw,echo=0,link={0}-dev", _link)) { UseShellExecute = false });
+            for (var i = 0; i < 100 && !(File.Exists(_link + "-host") && File.Exists(_link + "-dev")); i++)
+                Thread.Sleep(50);
+            var start = new ProcessStartInfo("mono", Path.Combine(bin, "AfpDevice", "AfpDevice.exe") + " " + _link + "-dev " + string.Join(" ", settings))
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            };
+            start.EnvironmentVariables["LD_PRELOAD"] = Path.Combine(bin, "ptymodem.so");
+            var ready = new ManualResetEventSlim();
+            _device = new Process { StartInfo = start };
+            _device.OutputDataReceived += (s, e) => { lock (_output) _output.AppendLine(e.Data); ready.Set(); };
+            _device.Start();
+            _device.BeginOutputReadLine();
+            // The stand-in prints its identity once the port is open.
+            if (!ready.Wait(20000))
+            {
+                Dispose();
+                throw new InvalidOperationException("AFP stand-in did not start on " + _link + "-dev");
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (var p in new[] { _device, _socat })
+            {
+                try { p.Kill(); p.WaitForExit(5000); } catch (InvalidOperationException) { }
+            }
+            File.Delete(_link + "-host");
+            File.Delete(_link + "-dev");
+        }
+    }
+}
