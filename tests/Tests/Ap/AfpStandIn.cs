@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
+using System.Runtime.ExceptionServices;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Tests.Ap
@@ -54,6 +57,44 @@ namespace Tests.Ap
                 Dispose();
                 throw new InvalidOperationException("AFP stand-in did not start on " + _link + "-dev");
             }
+        }
+
+        private static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
+        private static Thread _ui;
+
+        /// <summary>
+        /// Runs body on the one UI thread of these tests: Mono's WindowsFormsSynchronizationContext
+        /// posts (await, BackgroundWorker completion) to the thread that first made one, so the
+        /// tool's forms must all live on that thread.
+        /// </summary>
+        public static void OnUiThread(Action body)
+        {
+            ExceptionDispatchInfo error = null;
+            lock (Work)
+            {
+                if (_ui == null)
+                {
+                    _ui = new Thread(() =>
+                    {
+                        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                        for (Action next; ; )
+                            if (Work.TryTake(out next, 10)) next(); else Application.DoEvents();
+                    }) { IsBackground = true };
+                    _ui.SetApartmentState(ApartmentState.STA);
+                    _ui.Start();
+                }
+            }
+            using (var done = new ManualResetEventSlim())
+            {
+                Work.Add(() =>
+                {
+                    try { body(); }
+                    catch (Exception e) { error = ExceptionDispatchInfo.Capture(e); }
+                    finally { done.Set(); }
+                });
+                done.Wait();
+            }
+            if (error != null) error.Throw();
         }
 
         public void Dispose()

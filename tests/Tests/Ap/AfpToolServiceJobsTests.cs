@@ -6,7 +6,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -74,7 +73,8 @@ namespace Tests.Ap
                     Application.DoEvents();
                     if (until()) return;
                 }
-                throw new TimeoutException("waited in vain; seen: " + string.Join(" | ", Seen));
+                throw new TimeoutException("waited in vain; seen: " + string.Join(" | ", Seen) + "; open: "
+                    + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Modal ? " modal" : "") + (f.Visible ? " visible" : ""))));
             }
 
             private bool _busy;
@@ -126,51 +126,47 @@ namespace Tests.Ap
             }
         }
 
-        /// <summary>Runs body on a UI thread of its own against a fresh stand-in, with the tool connected to it.</summary>
+        /// <summary>Runs body on the tests' UI thread against a fresh stand-in, with the tool connected to it.</summary>
         private static void Run(Action<Ui> body)
         {
             using (var standIn = new AfpStandIn())
             {
                 var ui = new Ui(standIn);
-                ExceptionDispatchInfo error = null;
-                var thread = new Thread(() =>
+                try
                 {
-                    var timer = new System.Windows.Forms.Timer { Interval = 50 };
-                    try
+                    AfpStandIn.OnUiThread(() =>
                     {
-                        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-                        Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo("ru-ru");
-                        Tool.GetType("com.lanvarel.utils.expert.aptools.Properties.Resources").GetProperty("Culture", Any).SetValue(null, null);
-                        // 009's attributes read the entry assembly's resources: here that is the tool.
-                        LocalizedCategoryAttribute.Resources = new System.Resources.ResourceManager("com.lanvarel.utils.expert.aptools.Properties.Resources", Tool);
-                        Tool.GetType("com.lanvarel.utils.expert.aptools.Program").GetField("Device", Any).SetValue(null, new com.lanvarel.drivers.afp.fiscaldevice.Afp());
-                        timer.Tick += ui.Answer;
-                        timer.Start();
-                        ui.Form = new Form1(true);
-                        typeof(Form1).GetField("_configPath", Any).SetValue(ui.Form, ui.Path("ApToolsConfig.xml"));
-                        ui.Form.Show();
-                        ui.Pump(() => ui.Form.Visible);
-                        ui.Set("portComboBox", standIn.HostPort);
-                        ui.Click("portOpenButton_Click");
-                        Assert.True(ui.Device.IsConnected());
-                        ui.Seen.Clear();
-                        body(ui);
-                    }
-                    catch (Exception e)
-                    {
-                        error = ExceptionDispatchInfo.Capture(e);
-                    }
-                    finally
-                    {
-                        if (ui.Form != null && !ui.Form.IsDisposed) ui.Form.Close();
-                        timer.Dispose();
-                    }
-                });
-                thread.SetApartmentState(ApartmentState.STA);
-                thread.Start();
-                thread.Join();
-                Directory.Delete(ui.Dir, true);
-                if (error != null) error.Throw();
+                        var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                        try
+                        {
+                            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo("ru-ru");
+                            Tool.GetType("com.lanvarel.utils.expert.aptools.Properties.Resources").GetProperty("Culture", Any).SetValue(null, null);
+                            // 009's attributes read the entry assembly's resources: here that is the tool.
+                            LocalizedCategoryAttribute.Resources = new System.Resources.ResourceManager("com.lanvarel.utils.expert.aptools.Properties.Resources", Tool);
+                            Tool.GetType("com.lanvarel.utils.expert.aptools.Program").GetField("Device", Any).SetValue(null, new com.lanvarel.drivers.afp.fiscaldevice.Afp());
+                            timer.Tick += ui.Answer;
+                            timer.Start();
+                            ui.Form = new Form1(true);
+                            typeof(Form1).GetField("_configPath", Any).SetValue(ui.Form, ui.Path("ApToolsConfig.xml"));
+                            ui.Form.Show();
+                            ui.Pump(() => ui.Form.Visible);
+                            ui.Set("portComboBox", standIn.HostPort);
+                            ui.Click("portOpenButton_Click");
+                            Assert.True(ui.Device.IsConnected());
+                            ui.Seen.Clear();
+                            body(ui);
+                        }
+                        finally
+                        {
+                            if (ui.Form != null && !ui.Form.IsDisposed) ui.Form.Close();
+                            timer.Dispose();
+                        }
+                    });
+                }
+                finally
+                {
+                    Directory.Delete(ui.Dir, true);
+                }
             }
         }
 
@@ -266,6 +262,7 @@ namespace Tests.Ap
         {
             Run(ui =>
             {
+                ui.Get<TabControl>("mainTabControl").SelectedTab = ui.Get<TabPage>("archiveTab");
                 // As while the archive export runs.
                 ui.Get<Button>("fdExportButton").Enabled = false;
                 ui.Get<ProgressBar>("crptProgressBar").Visible = true;

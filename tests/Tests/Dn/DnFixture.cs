@@ -31,7 +31,6 @@ namespace Tests.Dn
 
         /// <summary>The button a Yes/No question gets.</summary>
         public string Answer = "Yes";
-        public string Port => _link + "-host";
 
         public DnFixture()
         {
@@ -54,9 +53,7 @@ namespace Tests.Dn
                     .SetValue(null, new com.lanvarel.drivers.wnji.fiscaldevice.Wnji());
                 _sync = new Control();
                 _sync.CreateControl();
-                var timer = new System.Windows.Forms.Timer { Interval = 50 };
-                timer.Tick += (s, e) => AnswerDialogs();
-                timer.Start();
+                new System.Windows.Forms.Timer { Interval = 50, Enabled = true }.Tick += (s, e) => AnswerDialogs();
                 ready.Set();
                 Application.Run();
             });
@@ -121,6 +118,7 @@ namespace Tests.Dn
 
         private static IEnumerable<Control> Controls(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x)));
 
+        /// <summary>Where the stand-in log and the dialogs stand now (log count in the low 16 bits).</summary>
         public int Mark() { lock (_log) lock (_dialogs) return _log.Count + (_dialogs.Count << 16); }
 
         /// <summary>Waits for a stand-in log line (after mark) containing the text; returns that line.</summary>
@@ -153,7 +151,11 @@ namespace Tests.Dn
         /// <summary>Runs a Form1 handler on the UI thread as a click would.</summary>
         public void Click(string handler) { var f = Form; Ui(() => Call(f, handler, f, EventArgs.Empty)); }
 
-        public void Type(string control, string text) { var c = C<Control>(control); Ui(() => c.Text = text); }
+        /// <summary>Clicks and waits for the stand-in to log the text.</summary>
+        public string Do(string handler, string logText) { var mark = Mark(); Click(handler); return WaitLog(mark, logText); }
+
+        /// <summary>Types into the controls: name, text, name, text...</summary>
+        public void Type(params string[] pairs) { var f = Form; Ui(() => { for (var i = 0; i < pairs.Length; i += 2) ((Control)Get(f, pairs[i])).Text = pairs[i + 1]; }); }
 
         public void Select(string comboBox, int index) { var c = C<ComboBox>(comboBox); Ui(() => c.SelectedIndex = index); }
 
@@ -168,11 +170,9 @@ namespace Tests.Dn
 
         public void Connect()
         {
-            if (!Device.IsConnected())
-            {
-                Type("portComboBox", Port);
-                Click("portOpenButton_Click");
-            }
+            if (Device.IsConnected()) return;
+            Type("portComboBox", _link + "-host");
+            Click("portOpenButton_Click");
         }
 
         public com.lanvarel.iface.IFiscalDevice Device =>
@@ -184,19 +184,13 @@ namespace Tests.Dn
             {
                 Ui(() =>
                 {
-                    if (_form != null && !_form.IsDisposed)
-                    {
-                        Set(_form, "_languageChange", true);
-                        _form.Close();
-                    }
+                    if (_form != null && !_form.IsDisposed) Set(_form, "_languageChange", true);
+                    _form?.Close();
                     Device.Disconnect();
                     Application.ExitThread();
                 });
             }
-            finally
-            {
-                Stop();
-            }
+            finally { Stop(); }
         }
 
         private void Stop()
