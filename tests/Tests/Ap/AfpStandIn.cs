@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -60,12 +61,14 @@ namespace Tests.Ap
         }
 
         private static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
+        private static readonly FieldInfo Poster = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
         private static Thread _ui;
+        private static Control _poster;
 
         /// <summary>
-        /// Runs body on the one UI thread of these tests: Mono's WindowsFormsSynchronizationContext
-        /// posts (await, BackgroundWorker completion) to the thread that first made one, so the
-        /// tool's forms must all live on that thread.
+        /// Runs body on the one UI thread of these tests. Mono's WindowsFormsSynchronizationContext
+        /// posts (await, BackgroundWorker completion) through one static control, made on whichever
+        /// thread first needed it: during body that control is one of this thread.
         /// </summary>
         public static void OnUiThread(Action body)
         {
@@ -76,7 +79,8 @@ namespace Tests.Ap
                 {
                     _ui = new Thread(() =>
                     {
-                        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                        _poster = new Control();
+                        _poster.CreateControl();
                         for (Action next; ; )
                             if (Work.TryTake(out next, 10)) next(); else Application.DoEvents();
                     }) { IsBackground = true };
@@ -88,9 +92,11 @@ namespace Tests.Ap
             {
                 Work.Add(() =>
                 {
+                    var before = Poster.GetValue(null);
+                    Poster.SetValue(null, _poster);
                     try { body(); }
                     catch (Exception e) { error = ExceptionDispatchInfo.Capture(e); }
-                    finally { done.Set(); }
+                    finally { Poster.SetValue(null, before); done.Set(); }
                 });
                 done.Wait();
             }

@@ -30,7 +30,7 @@ namespace Tests.Ap
         private static object Get(object o, string name) => o.GetType().GetField(name, Any).GetValue(o);
         private static T Get<T>(object o, string name) => (T)Get(o, name);
         private static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Any).Invoke(o, args);
-        private static void Click(object o, string button) => Call(o, button + "_Click", null, EventArgs.Empty);
+        private static void Click(object o, params string[] buttons) { foreach (var button in buttons) Call(o, button + "_Click", null, EventArgs.Empty); }
         private static string R(string key) => (string)Tool.GetType("com.lanvarel.utils.expert.aptools.Properties.Resources").GetProperty(key, Any).GetValue(null);
         private static object Settings => Tool.GetType("com.lanvarel.utils.expert.aptools.Settings").GetProperty("Instance", Any).GetValue(null);
         private static int Count(string text, string part) => (text.Length - text.Replace(part, "").Length) / part.Length;
@@ -192,12 +192,12 @@ namespace Tests.Ap
         /// <summary>A grid edit of SupplierPhone, as PropertyGrid hands it to settingsGrid_PropertyValueChanged.</summary>
         private sealed class Edited : GridItem
         {
+            public override PropertyDescriptor PropertyDescriptor { get; } = TypeDescriptor.GetProperties(Settings)["SupplierPhone"];
+            public override object Value => PropertyDescriptor.GetValue(Settings);
             public override GridItemCollection GridItems => null;
             public override GridItemType GridItemType => GridItemType.Property;
             public override string Label => PropertyDescriptor.Name;
             public override GridItem Parent => null;
-            public override PropertyDescriptor PropertyDescriptor { get; } = TypeDescriptor.GetProperties(Settings)["SupplierPhone"];
-            public override object Value => PropertyDescriptor.GetValue(Settings);
             public override bool Select() => false;
         }
 
@@ -267,6 +267,9 @@ namespace Tests.Ap
                 s.Press("readRegDataButton");
                 Assert.Equal("2097154", s.C<TextBox>("reregCodeTextBox").Text);
                 Assert.Equal(new[] { 1, 21 }, s.C<CheckedListBox>("reregReasonListBox").CheckedIndices.Cast<int>());
+                // Bits 0-21 are the items of the same index, bit 31 the last item; the boxes checked before are cleared.
+                Call(s.Form, "SetReRegCodeCheckboxes", 0x80200005u);
+                Assert.Equal(new[] { 0, 2, 21, 22 }, s.C<CheckedListBox>("reregReasonListBox").CheckedIndices.Cast<int>());
                 s.Scripts["FormCloseFiscalMode"] = f => Click(f, "buttonExec");
                 s.Press("fiscalCloseButton");
                 var log = s.WaitLog("FiscalClose #5");
@@ -285,7 +288,7 @@ namespace Tests.Ap
             Run(s =>
             {
                 s.Register();
-                s.Scripts["FormOpenShiftFfd120"] = f => { Click(f, "buttonShiftOpen"); Click(f, "buttonShiftOpen"); };
+                s.Scripts["FormOpenShiftFfd120"] = f => Click(f, "buttonShiftOpen", "buttonShiftOpen");
                 s.Scripts["FormXReport"] = f => Click(f, "buttonXReport");
                 s.Scripts["FormCurrentStatusOfCalculationsReportFdd120"] = f => Click(f, "buttonExecReport");
                 s.Scripts["FormCloseShiftFfd120"] = f => Click(f, "buttonShiftClose");
@@ -314,7 +317,7 @@ namespace Tests.Ap
                 s.Scripts["FormFfd120Tag1059"] = s.Scripts["FormFfd110Tag1059"] = PlainItem;
                 s.Scripts["FormFfd120Fd03"] = s.Scripts["FormFfd110Fd03"] = s.Scripts["FormFfd105Fd03"] = f =>
                 {
-                    foreach (var button in new[] { "buttonReceiptOpen", "buttonAddPosition" }) Click(f, button);
+                    Click(f, "buttonReceiptOpen", "buttonAddPosition");
                     Call(f, f is FormFfd120Fd03 ? "SetPaymentTags" : "SetPaimentTags", new DtoReceiptPaymentAmount(0, 1.23m, 0, 0, 0));
                     Click(f, close ? "buttonReceiptClose" : "buttonReceiptCancel");
                 };
@@ -345,7 +348,7 @@ namespace Tests.Ap
                 {
                     Get<CheckBox>(f, "checkBoxTag1173").Checked = true;
                     Get<TextBox>(f, "textBoxTag1179").Text = "ABC123";
-                    foreach (var button in new[] { "buttonReceiptOpen", "buttonAddPosition" }) Click(f, button);
+                    Click(f, "buttonReceiptOpen", "buttonAddPosition");
                     Call(f, "SetPaimentTags", new DtoReceiptPaymentAmount(1.23m, 0, 0, 0, 0));
                     Click(f, "buttonReceiptClose");
                 };
@@ -353,26 +356,18 @@ namespace Tests.Ap
                 s.Scripts["FormReceiptOldCorrection"] = f =>
                 {
                     Get<ComboBox>(f, "comboBoxCorrectionType").SelectedIndex = Get<ComboBox>(f, "comboBoxTax").SelectedIndex = 0;
-                    foreach (var cash in new[] { "1x", "100" })
-                    {
-                        Get<TextBox>(f, "textBoxPaymentTypeCash").Text = cash;
-                        Click(f, "buttonSetCorrectionSettings");
-                    }
+                    foreach (var cash in new[] { "1x", "100" }) { Get<TextBox>(f, "textBoxPaymentTypeCash").Text = cash; Click(f, "buttonSetCorrectionSettings"); }
                 };
                 s.C<ComboBox>("ffdNumComboBox").SelectedIndex = 0;
                 s.Press("buttonOldCorrectionIncome");
-                s.Scripts["FormPayIn"] = f =>
-                {
-                    Get<NumericUpDown>(f, "numericUpDownSumOfMoneyRub").Value = 150;
-                    foreach (var button in new[] { "buttonReceiptOpen", "buttonExec", "buttonReceiptClose" }) Click(f, button);
-                };
+                s.Scripts["FormPayIn"] = f => { Get<NumericUpDown>(f, "numericUpDownSumOfMoneyRub").Value = 150; Click(f, "buttonReceiptOpen", "buttonExec", "buttonReceiptClose"); };
                 s.C<TextBox>("textForPrintTextBox").Text = "Hello";
                 foreach (var button in new[] { "buttonPayIn", "buttonPayOut", "printTextButton", "openDrawerButton" }) s.Press(button);
                 string fnAnswer = null;
                 s.Scripts["FormFfd120Tag2106"] = f =>
                 {
                     s.Try(() => Click(f, "buttonCheckFN"));
-                    foreach (var button in new[] { "buttonAddDefaultValues", "buttonCheckFN", "buttonCheckOism" }) Click(f, button);
+                    Click(f, "buttonAddDefaultValues", "buttonCheckFN", "buttonCheckOism");
                     fnAnswer = Get<TextBox>(f, "textBoxTag2106_FN_Code").Text;
                 };
                 s.Press("buttonCheckCM");
@@ -397,22 +392,6 @@ namespace Tests.Ap
             var args = new object[] { rnm.Substring(0, 10), inn.PadLeft(12, '0'), "1".PadLeft(20, '0'), rnm.Substring(10) };
             var validate = typeof(Form1).GetMethod("Validate", Any, null, args.Select(a => typeof(string)).ToArray(), null);
             Assert.Equal(valid, validate.Invoke(FormatterServices.GetUninitializedObject(typeof(Form1)), args));
-        }
-
-        [Fact]
-        public void ReRegistrationCodeBitsMapToTheReasonList()
-        {
-            Run(s =>
-            {
-                // Bits 0-21 are the items of the same index, bit 31 the last item; the boxes checked before are cleared.
-                foreach (var (code, items) in new[] { (0x80200005u, new[] { 0, 2, 21, 22 }), (2u, new[] { 1 }) })
-                {
-                    Call(s.Form, "SetReRegCodeCheckboxes", code);
-                    Assert.Equal(items, s.C<CheckedListBox>("reregReasonListBox").CheckedIndices.Cast<int>());
-                }
-                Assert.True(Helper.NaturalNumericHasFlag(2097154, EnumFlags.Flag21));
-                Assert.False(Helper.NaturalNumericHasFlag(2, EnumFlags.Flag21));
-            });
         }
 
         [Fact]
