@@ -30,7 +30,6 @@ namespace Tests.Ap
         private static object Field(object o, string name) { var t = o.GetType(); while (t.GetField(name, Any) == null) t = t.BaseType; return t.GetField(name, Any).GetValue(o); }
         private static object Call(object o, string name, params object[] args) { var t = o.GetType(); while (t.GetMethod(name, Any) == null) t = t.BaseType; return t.GetMethod(name, Any).Invoke(o, args); }
         private static string R(string key) { return (string)Tool.GetType("com.lanvarel.utils.expert.aptools.Properties.Resources").GetProperty(key, Any).GetValue(null); }
-        private static object Settings { get { return Tool.GetType("com.lanvarel.utils.expert.aptools.Settings").GetProperty("Instance", Any).GetValue(null); } }
 
         /// <summary>Form1 as Program.Main builds it. Modal windows are answered: file dialogs take the next of Files, message boxes Yes/OK (their text goes to Seen).</summary>
         private sealed class Ui
@@ -42,7 +41,13 @@ namespace Tests.Ap
             public Func<Form, bool> OnDialog = f => false;
             public Form1 Form;
 
-            public Ui(AfpStandIn standIn) { StandIn = standIn; Directory.CreateDirectory(Dir); }
+            public Ui(AfpStandIn standIn)
+            {
+                StandIn = standIn;
+                Directory.CreateDirectory(Dir);
+                // Mono's file dialogs open on the Desktop folder and refuse every name while it is missing.
+                Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+            }
             public IFiscalDevice Device { get { return (IFiscalDevice)Tool.GetType("com.lanvarel.utils.expert.aptools.Program").GetMethod("GetDevice", Any).Invoke(null, null); } }
             public string Config { get { return (string)Field(Form, "_configPath"); } }
             public T Get<T>(string name) { return (T)Field(Form, name); }
@@ -75,31 +80,33 @@ namespace Tests.Ap
                     Application.DoEvents();
                     if (until()) return;
                 }
-                throw new TimeoutException("waited in vain; seen: " + string.Join(" | ", Seen) + "; open: "
-                    + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Modal ? " modal" : "") + (f.Visible ? " visible" : ""))));
+                throw new TimeoutException("waited in vain; seen: " + string.Join(" | ", Seen) + "; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name)));
             }
 
-            private bool _busy;
+            private readonly HashSet<Form> _answering = new HashSet<Form>();
 
+            /// <summary>Each dialog is answered from the message queue, so the timer stays free for a dialog that the answer opens.</summary>
             public void Answer(object sender, EventArgs e)
             {
-                if (_busy) return;
-                _busy = true;
-                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f != Form && f.Modal && f.Visible && !OnDialog(f)).ToArray())
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f != Form && f.Modal && f.Visible && _answering.Add(f)).ToArray())
+                    f.BeginInvoke((Action)(() => { try { AnswerOne(f); } finally { _answering.Remove(f); } }));
+            }
+
+            private void AnswerOne(Form f)
+            {
+                if (OnDialog(f)) return;
+                if (f.GetType().Name == "DialogForm")
                 {
-                    if (f.GetType().Name == "DialogForm")
-                    {
-                        var file = Field(f, "owner");
-                        ((ComboBox)Field(file, "fileNameComboBox")).Text = Files.Dequeue();
-                        Call(file, "OnClickOpenSaveButton", null, EventArgs.Empty);
-                        continue;
-                    }
-                    var box = f.GetType().Name == "MessageBoxForm";
-                    Seen.Add(box ? (string)Field(f, "msgbox_text") : f is ResponseForm ? f.Controls.Find("textBoxMessage", false)[0].Text : f.Text);
-                    if (box) f.DialogResult = (MessageBoxButtons)Field(f, "msgbox_buttons") == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
-                    else f.Close();
+                    var file = Field(f, "owner");
+                    if (Files.Count == 0) { f.Close(); return; }
+                    ((ComboBox)Field(file, "fileNameComboBox")).Text = Files.Dequeue();
+                    Call(file, "OnClickOpenSaveButton", null, EventArgs.Empty);
+                    return;
                 }
-                _busy = false;
+                var box = f.GetType().Name == "MessageBoxForm";
+                Seen.Add(box ? (string)Field(f, "msgbox_text") : f is ResponseForm ? f.Controls.Find("textBoxMessage", false)[0].Text : f.Text);
+                if (box) f.DialogResult = (MessageBoxButtons)Field(f, "msgbox_buttons") == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
+                else f.Close();
             }
 
             /// <summary>Registration through the tool's own tab (RNM with its check code for this INN and the device serial), then a shift.</summary>
@@ -266,7 +273,7 @@ namespace Tests.Ap
             ui.Pump(() => ui.StandIn.Output.Contains("logo 0 stored, " + new FileInfo(ui.Path("200.bmp")).Length + " bytes"));
         });
 
-        [Fact(Skip = "hangs in the stress-test window under Xvfb in a full run")]
+        [Fact]
         public void ServiceOperations() => Run(ui =>
         {
             ui.RegisterAndOpenShift();
@@ -308,7 +315,7 @@ namespace Tests.Ap
         [Fact]
         public void ConfigRoundTripByMenuAndAtCloseAndStart() => Run(ui =>
         {
-            var settings = Settings;
+            var settings = Tool.GetType("com.lanvarel.utils.expert.aptools.Settings").GetProperty("Instance", Any).GetValue(null);
             var port = settings.GetType().GetProperty("OfdPort");
             var printer = (Bitmask)settings.GetType().GetProperty("PrinterParameters").GetValue(settings);
             port.SetValue(settings, (ushort)40000);
@@ -338,7 +345,7 @@ namespace Tests.Ap
         });
 
         /// <summary>The new form saves the config when it closes; the old one, closing after it, no longer saves its stale copy.</summary>
-        [Fact(Skip = "fails in a full run; passes alone")]
+        [Fact]
         public void LanguageSwitchShowsEnglishAndSavesOnce() => Run(ui =>
         {
             string menu = null;
@@ -357,7 +364,7 @@ namespace Tests.Ap
                 // The switch opens the English form modally; closing it ends the old one too.
                 ui.Click("englishToolStripMenuItem_Click", "timeoutTextBox", "2500");
                 Assert.Equal("Configuration", menu);
-                Assert.True(ui.Form.IsDisposed, string.Join(" | ", ui.Seen));
+                Assert.True(ui.Form.IsDisposed);
                 Assert.False(File.Exists(ui.Config));
                 Assert.Contains("<Timeout>3000</Timeout>", File.ReadAllText(home));
             }

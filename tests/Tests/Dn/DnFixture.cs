@@ -25,7 +25,9 @@ namespace Tests.Dn
         private readonly List<string> _log = new List<string>();
         private readonly List<string> _dialogs = new List<string>();
         private readonly Thread _ui;
+        private static readonly FieldInfo Poster = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
         private Control _sync;
+        private object _poster;
         private Form1 _form;
         private CultureInfo _culture = new CultureInfo("ru-ru");
 
@@ -53,6 +55,10 @@ namespace Tests.Dn
                     .SetValue(null, new com.lanvarel.drivers.wnji.fiscaldevice.Wnji());
                 _sync = new Control();
                 _sync.CreateControl();
+                // Mono posts await and BackgroundWorker completions through one static control, made on
+                // whichever thread first needed it: while this fixture lives, that is one of this thread.
+                _poster = Poster.GetValue(null);
+                Poster.SetValue(null, _sync);
                 new System.Windows.Forms.Timer { Interval = 50, Enabled = true }.Tick += (s, e) => AnswerDialogs();
                 ready.Set();
                 Application.Run();
@@ -187,6 +193,7 @@ namespace Tests.Dn
                     if (_form != null && !_form.IsDisposed) Set(_form, "_languageChange", true);
                     _form?.Close();
                     Device.Disconnect();
+                    Poster.SetValue(null, _poster);
                     Application.ExitThread();
                 });
             }
