@@ -81,8 +81,8 @@ namespace Tests.Ap
                     {
                         _poster = new Control();
                         _poster.CreateControl();
-                        for (Action next; ; )
-                            if (Work.TryTake(out next, 10)) next(); else Application.DoEvents();
+                        // Idle, it leaves X alone: another test's UI thread may be pumping (Xlib is not thread-safe).
+                        foreach (var next in Work.GetConsumingEnumerable()) next();
                     }) { IsBackground = true };
                     _ui.SetApartmentState(ApartmentState.STA);
                     _ui.Start();
