@@ -3092,7 +3092,7 @@ namespace com.lanvarel.drivers.afp.fiscaldevice
 
         public string GetEcrModel()
         {
-            return QueryInfo(AfpProtocol.QueryInfoNum.KktModelName);
+            return GetModel();
         }
 
         public string GetKktVersion()

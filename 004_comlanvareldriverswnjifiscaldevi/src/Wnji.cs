@@ -2105,7 +2105,7 @@ namespace com.lanvarel.drivers.wnji.fiscaldevice
         // for the model version or the application version.
         public string GetEcrModel()
         {
-            return QueryInfo(QueryInfoNum.KktModel);
+            return GetModel();
         }
 
         public string GetKktVersion()
