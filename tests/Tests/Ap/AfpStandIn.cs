@@ -22,12 +22,11 @@ namespace Tests.Ap
     /// </summary>
     public sealed class AfpStandIn : IDisposable
     {
-        private readonly string _link = "/tmp/afp-standin-" + Guid.NewGuid().ToString("N").Substring(0, 12);
-        private readonly Process _socat;
+        private readonly PtyPair _pty = new PtyPair("afp-standin");
         private readonly Process _device;
         private readonly System.Text.StringBuilder _output = new System.Text.StringBuilder();
 
-        public string HostPort { get { return _link + "-host"; } }
+        public string HostPort { get { return _pty.Host; } }
 
         /// <summary>What the stand-in has logged so far: requests, refusals and its printed lines.</summary>
         public string Output { get { lock (_output) return _output.ToString(); } }
@@ -38,10 +37,7 @@ namespace Tests.Ap
             var bin = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(bin, "AfpDevice", "AfpDevice.exe")))
                 bin = Path.GetDirectoryName(bin.TrimEnd('/'));
-            _socat = Process.Start(new ProcessStartInfo("socat", string.Format("pty,raw,echo=0,link={0}-host pty,raw,echo=0,link={0}-dev", _link)) { UseShellExecute = false });
-            for (var i = 0; i < 100 && !(File.Exists(_link + "-host") && File.Exists(_link + "-dev")); i++)
-                Thread.Sleep(50);
-            var start = new ProcessStartInfo("mono", Path.Combine(bin, "AfpDevice", "AfpDevice.exe") + " " + _link + "-dev " + string.Join(" ", settings))
+            var start = new ProcessStartInfo("mono", Path.Combine(bin, "AfpDevice", "AfpDevice.exe") + " " + _pty.Device + " " + string.Join(" ", settings))
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true
@@ -56,7 +52,7 @@ namespace Tests.Ap
             if (!ready.Wait(20000))
             {
                 Dispose();
-                throw new InvalidOperationException("AFP stand-in did not start on " + _link + "-dev");
+                throw new InvalidOperationException("AFP stand-in did not start on " + _pty.Device);
             }
         }
 
@@ -105,12 +101,8 @@ namespace Tests.Ap
 
         public void Dispose()
         {
-            foreach (var p in new[] { _device, _socat })
-            {
-                try { p.Kill(); p.WaitForExit(5000); } catch (InvalidOperationException) { }
-            }
-            File.Delete(_link + "-host");
-            File.Delete(_link + "-dev");
+            try { _device.Kill(); _device.WaitForExit(5000); } catch (InvalidOperationException) { }
+            _pty.Dispose();
         }
     }
 }

@@ -20,8 +20,8 @@ namespace Tests.Dn
     public sealed class DnFixture : IDisposable
     {
         private static readonly Assembly Tool = typeof(Form1).Assembly;
-        private readonly string _link = "/tmp/dn-tool-test-" + Guid.NewGuid().ToString("N");
-        private readonly Process _socat, _device;
+        private readonly PtyPair _pty = new PtyPair("dn-tool-test");
+        private readonly Process _device;
         private readonly List<string> _log = new List<string>();
         private readonly List<string> _dialogs = new List<string>();
         private readonly Thread _ui;
@@ -37,9 +37,7 @@ namespace Tests.Dn
         public DnFixture()
         {
             var root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", ".."));
-            _socat = Process.Start(new ProcessStartInfo("socat", string.Format("pty,raw,echo=0,link={0}-host pty,raw,echo=0,link={0}-dev", _link)) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-            for (var i = 0; i < 100 && !(File.Exists(_link + "-host") && File.Exists(_link + "-dev")); i++) Thread.Sleep(50);
-            var device = new ProcessStartInfo("mono", Path.Combine(root, "bin", "WnjiDevice", "WnjiDevice.exe") + " " + _link + "-dev") { UseShellExecute = false, RedirectStandardOutput = true };
+            var device = new ProcessStartInfo("mono", Path.Combine(root, "bin", "WnjiDevice", "WnjiDevice.exe") + " " + _pty.Device) { UseShellExecute = false, RedirectStandardOutput = true };
             device.EnvironmentVariables["LD_PRELOAD"] = Path.Combine(root, "bin", "ptymodem.so");
             _device = Process.Start(device);
             _device.OutputDataReceived += (s, e) => { if (e.Data != null) lock (_log) _log.Add(e.Data); };
@@ -177,7 +175,7 @@ namespace Tests.Dn
         public void Connect()
         {
             if (Device.IsConnected()) return;
-            Type("portComboBox", _link + "-host");
+            Type("portComboBox", _pty.Host);
             Click("portOpenButton_Click");
         }
 
@@ -203,8 +201,7 @@ namespace Tests.Dn
         private void Stop()
         {
             if (!_device.HasExited) _device.Kill();
-            _socat.Kill();
-            _socat.WaitForExit();
+            _pty.Dispose();
         }
     }
 }

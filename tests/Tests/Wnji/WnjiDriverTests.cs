@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
-using System.Threading;
 using com.lanvarel.drivers.wnji;
 using com.lanvarel.drivers.wnji.fiscaldevice;
 using com.lanvarel.iface;
@@ -17,16 +15,6 @@ namespace Tests.Wnji
     /// <summary>The PC driver over a socat pty pair; the far end is a device built on 003's WnjiIoParser.</summary>
     public class WnjiDriverTests : IDisposable
     {
-        /// <summary>The device's side of the line: a read timeout reads as "no data yet".</summary>
-        private class Line : MemoryStream
-        {
-            private readonly SerialPort _port;
-            public Line(SerialPort port) { _port = port; }
-            public override int Read(byte[] b, int o, int c) { try { return _port.Read(b, o, c); } catch (TimeoutException) { return 0; } }
-            public override void Write(byte[] b, int o, int c) { _port.Write(b, o, c); }
-            public override void WriteByte(byte v) { _port.Write(new[] { v }, 0, 1); }
-        }
-
         /// <summary>Keeps every framed request and answers with what Answer builds (null: stays silent).</summary>
         private class Device : WnjiIoParser
         {
@@ -43,8 +31,7 @@ namespace Tests.Wnji
             }
         }
 
-        private readonly string _link = "/tmp/wnji-driver-test-" + Guid.NewGuid().ToString("N");
-        private readonly Process _socat;
+        private readonly PtyPair _pty = new PtyPair("wnji-driver-test");
         private readonly SerialPort _devPort;
         private readonly Device _device;
         private readonly Driver _driver = new Driver();
@@ -52,13 +39,11 @@ namespace Tests.Wnji
         /// <summary>Mono opens a pty as a serial port only with stubs/ptymodem preloaded (as .ci/run does).</summary>
         public WnjiDriverTests()
         {
-            _socat = Process.Start(new ProcessStartInfo("socat", string.Format("pty,raw,echo=0,link={0}-host pty,raw,echo=0,link={0}-dev", _link)) { UseShellExecute = false });
-            for (var i = 0; i < 100 && !(File.Exists(_link + "-host") && File.Exists(_link + "-dev")); i++) Thread.Sleep(50);
-            _devPort = new SerialPort(_link + "-dev", 115200) { ReadTimeout = 20 };
+            _devPort = new SerialPort(_pty.Device, 115200) { ReadTimeout = 20 };
             _devPort.Open();
             _device = new Device(new Line(_devPort));
             _device.Start();
-            _driver.Initialize(new SerialPort(_link + "-host", 115200) { ReadTimeout = 2000, WriteTimeout = 2000 }, "PIRI", "Cashier");
+            _driver.Initialize(new SerialPort(_pty.Host, 115200) { ReadTimeout = 2000, WriteTimeout = 2000 }, "PIRI", "Cashier");
             _driver.Connect();
             _driver.SetLanguage("ru-ru");
         }
@@ -68,8 +53,7 @@ namespace Tests.Wnji
             _driver.Disconnect();
             _device.Stop();
             _devPort.Close();
-            _socat.Kill();
-            _socat.WaitForExit();
+            _pty.Dispose();
         }
 
         [Fact]
