@@ -23,14 +23,7 @@ namespace stubs.afp
                 Console.Error.WriteLine("usage: AfpDevice.exe PORT [settings.ini] [key=value ...]");
                 return 2;
             }
-            var settings = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-            var files = new[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "afp-device.ini") }.Concat(args.Skip(1).Where(a => !a.Contains("=")));
-            foreach (var line in files.SelectMany(File.ReadAllLines).Concat(args.Skip(1).Where(a => a.Contains("="))))
-            {
-                var pair = line.Split(new[] { '=' }, 2);
-                if (pair.Length == 2 && !line.TrimStart().StartsWith("#"))
-                    settings[pair[0].Trim()] = pair[1].Trim();
-            }
+            var settings = DeviceSettings.Read("afp-device.ini", args.Skip(1));
 
             var port = new SerialPort(args[0], int.Parse(settings["baud"]));
             port.Open();

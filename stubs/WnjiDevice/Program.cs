@@ -24,15 +24,7 @@ namespace stubs.wnji
                 Console.Error.WriteLine("usage: WnjiDevice.exe PORT [settings.ini] [key=value ...]");
                 return 2;
             }
-            var settings = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-            // wnji-device.ini beside the program first, then the files named, then key=value arguments.
-            var files = new[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wnji-device.ini") }.Concat(args.Skip(1).Where(a => !a.Contains("=")));
-            foreach (var line in files.SelectMany(File.ReadAllLines).Concat(args.Skip(1).Where(a => a.Contains("="))))
-            {
-                var pair = line.Split(new[] { '=' }, 2);
-                if (pair.Length == 2 && !line.TrimStart().StartsWith("#"))
-                    settings[pair[0].Trim()] = pair[1].Trim();
-            }
+            var settings = DeviceSettings.Read("wnji-device.ini", args.Skip(1));
 
             var port = new SerialPort(args[0], int.Parse(settings["baud"]));
             try
