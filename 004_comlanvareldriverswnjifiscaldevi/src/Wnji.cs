@@ -1985,7 +1985,9 @@ namespace com.lanvarel.drivers.wnji.fiscaldevice
         }
 
         public void Clone(string magic)
-        {            
+        {
+            var request = new FmSetCloneRequest(_password, _token, magic, 0);
+            ExchangeData(request);
         }
 
         public void PrintContolTape(bool full, int start, int stop)

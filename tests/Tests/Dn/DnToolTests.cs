@@ -217,6 +217,7 @@ namespace Tests.Dn
             _fx.Type("serialTextBox", "9999078900001234");
             _fx.Do("emergensyFNClose_Click", "FmEmergencyClosing 9999078900001234");
             _fx.Type("magicTextBox", "MAGIC");
+            _fx.Do("cloneButton_Click", "FmSetClone MAGIC");
             _fx.Do("eraseButton_Click", "FmResetState MAGIC");
             _fx.Do("fnResetButton_Click", "FnResetState");
         }
