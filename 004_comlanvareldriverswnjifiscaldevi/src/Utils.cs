@@ -213,8 +213,8 @@ namespace com.lanvarel.drivers.wnji.fiscaldevice
         }
 
         /// <summary>
-        /// Maps device error codes to text from the resources. Callers such as ResponseException
-        /// rely on every reported code having a case.
+        /// Maps device error codes to text from the resources; a code without its own text gets
+        /// the generic unknown-error text.
         /// </summary>
         internal static string GetLocalizedErrorCode(DriverWnji.ErrorCode errorCode)
         {

@@ -8,9 +8,6 @@ namespace com.lanvarel.utils.expert.tools
 {
     public class LocalizedCategoryAttribute : CategoryAttribute
     {
-        /// <summary>Resources read before all others when set (by a host that is not a tool).</summary>
-        public static ResourceManager Resources;
-
         private static readonly Dictionary<Assembly, ResourceManager> Managers = new Dictionary<Assembly, ResourceManager>();
 
         /// <summary>
@@ -22,8 +19,6 @@ namespace com.lanvarel.utils.expert.tools
         {
             lock (Managers)
             {
-                var first = Resources?.GetString(key);
-                if (first != null) return first;
                 foreach (var a in new[] { Assembly.GetEntryAssembly() }.Concat(AppDomain.CurrentDomain.GetAssemblies()))
                 {
                     if (a == null || a.IsDynamic) continue;

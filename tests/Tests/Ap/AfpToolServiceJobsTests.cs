@@ -134,8 +134,6 @@ namespace Tests.Ap
                     {
                         Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo("ru-ru");
                         Tool.GetType("com.lanvarel.utils.expert.aptools.Properties.Resources").GetProperty("Culture", Any).SetValue(null, null);
-                        // 009's attributes read the entry assembly's resources: here that is the tool.
-                        LocalizedCategoryAttribute.Resources = new System.Resources.ResourceManager("com.lanvarel.utils.expert.aptools.Properties.Resources", Tool);
                         Tool.GetType("com.lanvarel.utils.expert.aptools.Program").GetField("Device", Any).SetValue(null, new com.lanvarel.drivers.afp.fiscaldevice.Afp());
                         timer.Tick += ui.Answer;
                         timer.Start();
@@ -344,7 +342,7 @@ namespace Tests.Ap
             Assert.Equal(ui.StandIn.HostPort, ui.Text("portComboBox"));
         });
 
-        /// <summary>The new form saves the config when it closes; the old one, closing after it, no longer saves its stale copy.</summary>
+        /// <summary>The new form saves the config when it closes; the old one, closing after it under the language-change flag, does not save.</summary>
         [Fact]
         public void LanguageSwitchShowsEnglishAndSavesOnce() => Run(ui =>
         {
