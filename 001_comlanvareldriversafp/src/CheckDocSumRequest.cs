@@ -1,11 +1,10 @@
 using System;
-using com.lanvarel.math;
 
 namespace com.lanvarel.drivers.afp
 {
     /// <summary>
     /// Итоги текущего чека.
-    /// 
+    ///
     /// Message struct:
     /// [0] Total(BigDecimal) - Стоимость товарной позиции
     /// </summary>
@@ -16,18 +15,9 @@ namespace com.lanvarel.drivers.afp
         public CheckDocSumRequest(byte[] buffer) : base(buffer) { }
 
         public CheckDocSumRequest(string password, byte token, string total, int paramCount = 0) :
-            base(password, token, Afp.CmdCode.CheckDocSum, paramCount + 1) 
+            base(password, token, Afp.CmdCode.CheckDocSum, paramCount + 1)
         {
             Params[Total] = total;
-        }
-                
-        /// <summary>
-        /// There is no empty check, so a missing or non-numeric total fails while the BigDecimal is
-        /// being parsed.
-        /// </summary>
-        public BigDecimal GetTotal()
-        {
-            return new BigDecimal(Params[Total]);
         }
 
         public override Response GetResponse(IAfpIO parser)
@@ -39,6 +29,5 @@ namespace com.lanvarel.drivers.afp
         {
             return typeof(CheckDocSumResponse);
         }
-    
     }
 }

@@ -4,7 +4,7 @@ namespace com.lanvarel.drivers.afp
 {
     /// <summary>
     /// Закрытие чека.
-    /// 
+    ///
     /// Message struct:
     /// [0] CutType(ULONG) - 0 – полная отсечка, 1 – нет отсечки
     /// </summary>
@@ -15,18 +15,9 @@ namespace com.lanvarel.drivers.afp
         public CloseDocRequest(byte[] buffer) : base(buffer) { }
 
         public CloseDocRequest(string password, byte token, string cutType, int paramCount = 0) :
-            base(password, token, Afp.CmdCode.CloseDoc, paramCount + 1) 
+            base(password, token, Afp.CmdCode.CloseDoc, paramCount + 1)
         {
             Params[CutType] = cutType;
-        }
-                
-        /// <summary>
-        /// Only the value 1 disables the cut. Every other number, including an out-of-range one,
-        /// maps to a full cut.
-        /// </summary>
-        public Afp.CutType GetCutType()
-        {
-            return Convert.ToInt32(Params[CutType]) == 1 ? Afp.CutType.Off : Afp.CutType.Cut;
         }
 
         public override Response GetResponse(IAfpIO parser)

@@ -34,15 +34,10 @@ namespace com.lanvarel.drivers.afp
             Params[Num] = num;
             Params[SectionNum] = dptNum;
         }
-                
+
         public string GetName()
         {
             return Params[Name];
-        }
-
-        public string GetArticle()
-        {
-            return Params[Article];
         }
 
         /// <summary>
@@ -67,19 +62,14 @@ namespace com.lanvarel.drivers.afp
             return Params[TaxNum].IsNullOrEmpty() ? 0 : Convert.ToInt32(Params[TaxNum]);
         }
 
-        public string GetNum()
-        {
-            return Params[Num];
-        }
-
         /// <summary>
         /// An empty section or "0" is treated as section 1. For example, "" becomes 1 and "5"
         /// becomes 5.
         /// </summary>
         public int GetSectionNum()
         {
-            return Params[SectionNum].IsNullOrEmpty() || Params[SectionNum] == "0" 
-                ? 1 
+            return Params[SectionNum].IsNullOrEmpty() || Params[SectionNum] == "0"
+                ? 1
                 : Convert.ToInt32(Params[SectionNum]);
         }
 
@@ -94,11 +84,6 @@ namespace com.lanvarel.drivers.afp
             {
                 throw new AfpException(Afp.ErrorCode.WrongFormatOrParam);
             }
-        }
-
-        public override Type GetExpectedResponseType()
-        {
-            return typeof(Response);
         }
 
         public abstract bool IsStorno();

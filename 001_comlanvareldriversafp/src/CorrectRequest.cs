@@ -5,7 +5,7 @@ namespace com.lanvarel.drivers.afp
 {
     /// <summary>
     /// Корректировка итога процентом или на сумму.
-    /// 
+    ///
     /// Message struct:
     /// [0] Type: 0 - Процент, 1 - Сумма
     /// [1] Name(LPSTR:19) - Наименование корректировки
@@ -29,7 +29,7 @@ namespace com.lanvarel.drivers.afp
             Params[Name] = name;
             Params[Value] = value;
         }
-                
+
         /// <summary>
         /// Only 0 means percent. Any other number is treated as a sum.
         /// </summary>
@@ -38,19 +38,9 @@ namespace com.lanvarel.drivers.afp
             return Convert.ToInt32(Params[Type]) == 0 ? Afp.AdjType.Percent : Afp.AdjType.Sum;
         }
 
-        public string GetAdjName()
-        {
-            return Params[Name];
-        }
-
         public BigDecimal GetAdjValue()
         {
             return new BigDecimal(Params[Value]);
-        }
-
-        public override Type GetExpectedResponseType()
-        {
-            return typeof(Response);
         }
 
         public abstract bool IsDiscount();

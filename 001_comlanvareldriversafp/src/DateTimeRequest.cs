@@ -9,13 +9,13 @@ namespace com.lanvarel.drivers.afp
 
         protected DateTimeRequest(byte[] buffer) : base(buffer) { }
 
-        protected DateTimeRequest(string password, byte token, Afp.CmdCode cmd, string date, string time, int paramCount = 0) : 
-            base(password, token, cmd, paramCount + 2) 
+        protected DateTimeRequest(string password, byte token, Afp.CmdCode cmd, string date, string time, int paramCount = 0) :
+            base(password, token, cmd, paramCount + 2)
         {
             Params[Date] = date;
             Params[Time] = time;
         }
-                
+
         /// <summary>
         /// Date and time are stored as separate strings in slots 0 and 1 and combined only when
         /// read.
@@ -23,11 +23,6 @@ namespace com.lanvarel.drivers.afp
         public DateTime GetDateTime()
         {
             return Afp.StrToDateTime(Params[Date], Params[Time]);
-        }
-        
-        public override Type GetExpectedResponseType()
-        {
-            return typeof(DateTimeResponse);
         }
     }
 }

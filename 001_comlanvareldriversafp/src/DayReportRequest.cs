@@ -1,10 +1,8 @@
-using System;
-
 namespace com.lanvarel.drivers.afp
 {
     /// <summary>
     /// Запросы печати ожидающего дневного отчета (с гашением и без).
-    /// 
+    ///
     /// Message struct:
     /// [0] UserName(LPSTR:17) - Имя пользователя
     /// </summary>
@@ -17,20 +15,15 @@ namespace com.lanvarel.drivers.afp
         /// <summary>
         /// The user name is the only field of its own and sits in slot 0.
         /// </summary>
-        protected DayReportRequest(string password, byte token, Afp.CmdCode cmd, string userName, int paramCount = 0) : 
-            base(password, token, cmd, paramCount + 1) 
+        protected DayReportRequest(string password, byte token, Afp.CmdCode cmd, string userName, int paramCount = 0) :
+            base(password, token, cmd, paramCount + 1)
         {
             Params[UserName] = userName;
         }
-                
+
         public string GetUserName()
         {
             return Params[UserName];
-        }
-
-        public override Type GetExpectedResponseType()
-        {
-            return typeof(Response);
         }
     }
 }

@@ -4,7 +4,7 @@ namespace com.lanvarel.drivers.afp
 {
     /// <summary>
     /// Отложенная печать.
-    /// 
+    ///
     /// Message struct:
     /// [0] Text(LSTR) - Отложенный текст
     /// </summary>
@@ -18,14 +18,9 @@ namespace com.lanvarel.drivers.afp
         /// The deferred text is stored as given. No length check applies to it.
         /// </summary>
         public DelayDocRequest(string password, byte token, string text, int paramCount = 0) :
-            base(password, token, Afp.CmdCode.DelayDoc, paramCount + 1) 
+            base(password, token, Afp.CmdCode.DelayDoc, paramCount + 1)
         {
             Params[Text] = text;
-        }
-                
-        public string GetText()
-        {
-            return Params[Text];
         }
 
         public override Response GetResponse(IAfpIO parser)

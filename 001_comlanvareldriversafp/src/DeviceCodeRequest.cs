@@ -1,5 +1,3 @@
-using System;
-
 namespace com.lanvarel.drivers.afp
 {
     public abstract class DeviceCodeRequest : Request
@@ -9,24 +7,9 @@ namespace com.lanvarel.drivers.afp
         protected DeviceCodeRequest(byte[] buffer) : base(buffer) { }
 
         protected DeviceCodeRequest(string password, byte token, Afp.CmdCode cmd, string deviceCode, int paramCount = 0) :
-            base(password, token, cmd, paramCount + 1) 
+            base(password, token, cmd, paramCount + 1)
         {
             Params[DeviceCode] = deviceCode;
         }
-                
-        /// <summary>
-        /// The numeric code is cast to the enum without a range check, so an unknown code produces
-        /// an undefined enum value instead of an error.
-        /// </summary>
-        public Afp.DeviceType GetDeviceType()
-        {
-            return (Afp.DeviceType)Convert.ToInt32(Params[DeviceCode]);
-        }
-        
-        public override Type GetExpectedResponseType()
-        {
-            return typeof(Response);
-        }
-
     }
 }

@@ -4,7 +4,7 @@ namespace com.lanvarel.drivers.afp
 {
     /// <summary>
     /// Вывод текста на дисплей.
-    /// 
+    ///
     /// Message struct:
     /// [0] StrNum(ULONG) – Номер строки дисплея оператора (1..2)
     /// [1] Text(LPSTR: 20) – Выводимый текст
@@ -17,24 +17,11 @@ namespace com.lanvarel.drivers.afp
 
         public DisplayTextRequest(byte[] buffer) : base(buffer) { }
 
-        public DisplayTextRequest(string password, byte token, string strNum, string text, int paramCount = 0) : 
-            base(password, token, Afp.CmdCode.DisplayText, paramCount + 2) 
+        public DisplayTextRequest(string password, byte token, string strNum, string text, int paramCount = 0) :
+            base(password, token, Afp.CmdCode.DisplayText, paramCount + 2)
         {
             Params[StrNum] = strNum;
             Params[Text] = text;
-        }
-                
-        public int GetStrNum()
-        {
-            return Convert.ToInt32(Params[StrNum]);
-        }
-
-        /// <summary>
-        /// The display text is parsed as an integer, so any non-numeric text throws here.
-        /// </summary>
-        public int GetText()
-        {
-            return Convert.ToInt32(Params[Text]);
         }
 
         /// <summary>
@@ -59,6 +46,5 @@ namespace com.lanvarel.drivers.afp
         {
             return typeof(DisplayTextResponse);
         }
-        
     }
 }

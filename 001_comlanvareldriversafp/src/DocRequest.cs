@@ -4,7 +4,7 @@ namespace com.lanvarel.drivers.afp
 {
     /// <summary>
     /// Не фискальный документ с номером документа.
-    /// 
+    ///
     /// Message struct:
     /// [0] DocType(ULONG)
     /// [1] DptNum(ULONG) - Номер отдела, 1..16, 0 – не печатать
@@ -19,47 +19,27 @@ namespace com.lanvarel.drivers.afp
         private const int DocNum = 3;
 
         protected DocRequest(byte[] buffer) : base(buffer) { }
-        
+
         /// <summary>
         /// Four fields occupy slots 0 to 3. Subclasses append after slot 3.
         /// </summary>
         protected DocRequest(string password, byte token, Afp.CmdCode cmd, string docType, string dptNum, string userName, string docNum, int paramCount = 0) :
-            base(password, token, cmd, paramCount + 4) 
+            base(password, token, cmd, paramCount + 4)
         {
             Params[DocType] = docType;
             Params[DptNum] = dptNum;
             Params[UserName] = userName;
             Params[DocNum] = docNum;
         }
-                
+
         public int GetDocType()
         {
             return Convert.ToInt32(Params[DocType]);
-        }
-
-        /// <summary>
-        /// A department number of 0 means "do not print", so callers must not treat 0 as a
-        /// department.
-        /// </summary>
-        public int GetDptNum()
-        {
-            return Convert.ToInt32(Params[DptNum]);
         }
 
         public string GetUserName()
         {
             return Params[UserName];
         }
-        
-        public string GetDocNum()
-        {
-            return Params[DocNum];
-        }
-
-        public override Type GetExpectedResponseType()
-        {
-            return typeof(Response);
-        }
-        
     }
 }

@@ -4,7 +4,7 @@ namespace com.lanvarel.drivers.afp
 {
     /// <summary>
     /// Фискализация.
-    /// 
+    ///
     /// Message struct:
     /// [0] CurrentPsw(LSTR:10) - Текущий пароль
     /// [1] RegNum(LPSTR:20) - Регистрационный номер
@@ -21,29 +21,12 @@ namespace com.lanvarel.drivers.afp
         public FiscalizeRequest(byte[] buffer) : base(buffer) { }
 
         public FiscalizeRequest(string password, byte token, string currentPsw, string regNum, string inn, string newPsw, int paramCount = 0) :
-            base(password, token, Afp.CmdCode.Fiscalize, paramCount + 4) 
+            base(password, token, Afp.CmdCode.Fiscalize, paramCount + 4)
         {
             Params[CurrentPsw] = currentPsw;
             Params[RegNum] = regNum;
             Params[Inn] = inn;
             Params[NewPsw] = newPsw;
-        }
-                
-        public string GetCurrentPsw()
-        {
-            return Params[CurrentPsw];
-        }
-        public string GetRegNum()
-        {
-            return Params[RegNum];
-        }
-        public string GetInn()
-        {
-            return Params[Inn];
-        }
-        public string GetNewPsw()
-        {
-            return Params[NewPsw];
         }
 
         /// <summary>
@@ -55,7 +38,7 @@ namespace com.lanvarel.drivers.afp
         {
             int c = Params[NewPsw].Length;
             base.OnCheck(parser);
-            if (Params[CurrentPsw].Length > 10 || Params[RegNum].Length > 20 || Params[Inn].Length > 12 || c == 0 || c > 10 )
+            if (Params[CurrentPsw].Length > 10 || Params[RegNum].Length > 20 || Params[Inn].Length > 12 || c == 0 || c > 10)
             {
                 throw new AfpException(Afp.ErrorCode.WrongFormatOrParam);
             }
@@ -70,6 +53,5 @@ namespace com.lanvarel.drivers.afp
         {
             return typeof(FiscalizeResponse);
         }
-
     }
 }

@@ -4,7 +4,7 @@ namespace com.lanvarel.drivers.afp
 {
     /// <summary>
     /// Отправка отчетов из памяти ФН по дням.
-    /// 
+    ///
     /// Message struct:
     /// [3] TaxOfficerPsw(LSTR:10) - Пароль налогового инспектора
     /// </summary>
@@ -19,14 +19,9 @@ namespace com.lanvarel.drivers.afp
         public FmReportByDaysRequest(byte[] buffer) : base(buffer) { }
 
         public FmReportByDaysRequest(string password, byte token, string type, string firstDate, string lastDate, string taxOfficerPsw, int paramCount = 0) :
-            base(password, token, Afp.CmdCode.PrintFmReportByDays, type, firstDate, lastDate, paramCount + 1) 
+            base(password, token, Afp.CmdCode.PrintFmReportByDays, type, firstDate, lastDate, paramCount + 1)
         {
             Params[TaxOfficerPsw] = taxOfficerPsw;
-        }
-
-        public string GetTaxOfficerPsw()
-        {
-            return Params[TaxOfficerPsw];
         }
 
         /// <summary>
@@ -46,7 +41,7 @@ namespace com.lanvarel.drivers.afp
         {
             return parser.FmReportByDays(this);
         }
-        
+
         public override Type GetExpectedResponseType()
         {
             return typeof(FmReportByDaysResponse);

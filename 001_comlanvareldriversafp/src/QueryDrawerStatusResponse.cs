@@ -1,24 +1,15 @@
 namespace com.lanvarel.drivers.afp
 {
-	/// <summary>
-	/// Drawer status reply holding the enum name as text.
-	/// </summary>
-	public class QueryDrawerStatusResponse : Response
-	{
-		private const int DrawerStatus = 0;
+    /// <summary>
+    /// Drawer status reply holding the enum name as text.
+    /// </summary>
+    public class QueryDrawerStatusResponse : Response
+    {
+        private const int DrawerStatus = 0;
 
-		public QueryDrawerStatusResponse( byte[] buffer ) : base( buffer )
-		{
-		}
-
-		public QueryDrawerStatusResponse( byte token, Afp.DrawerStatus drawerStatus, int paramCount = 0) : base( token, Afp.CmdCode.QueryDrawerStatus, paramCount + 1 )
-		{
-			Params[ DrawerStatus ] = ( ( int )drawerStatus ).ToString();
-		}
-
-		public string GetDrawerStatus()
-		{
-			return Params[ DrawerStatus ];
-		}
-	}
+        public QueryDrawerStatusResponse(byte token, Afp.DrawerStatus drawerStatus, int paramCount = 0) : base(token, Afp.CmdCode.QueryDrawerStatus, paramCount + 1)
+        {
+            Params[DrawerStatus] = ((int)drawerStatus).ToString();
+        }
+    }
 }

@@ -1,17 +1,13 @@
 namespace com.lanvarel.drivers.afp
 {
-	/// <summary>
-	/// Fiscal memory block reply; all of its handling is in ReadFmDataResponse.
-	/// </summary>
-	public class ReadFmBlockResponse : ReadFmDataResponse
-	{
-		public ReadFmBlockResponse( byte[] buffer ) : base( buffer )
-		{
-		}
-
-		public ReadFmBlockResponse( byte token, int dataCount, byte[] data )
-			: base( token, Afp.CmdCode.ReadFmBlock, dataCount, data )
-		{
-		}
-	}
+    /// <summary>
+    /// Fiscal memory block reply; all of its handling is in ReadFmDataResponse.
+    /// </summary>
+    public class ReadFmBlockResponse : ReadFmDataResponse
+    {
+        public ReadFmBlockResponse(byte token, int dataCount, byte[] data)
+            : base(token, Afp.CmdCode.ReadFmBlock, dataCount, data)
+        {
+        }
+    }
 }

@@ -1,6 +1,3 @@
-using com.lanvarel.drivers.afp.response;
-using Microsoft.SPOT;
-
 namespace com.lanvarel.drivers.afp
 {
     /// <summary>
@@ -10,26 +7,11 @@ namespace com.lanvarel.drivers.afp
     public abstract class ReadFmDataResponse : Response
     {
         /// <summary>
-        /// Index of the data field within the reply parameters.
-        /// </summary>
-        private const int Data = 0;
-
-        protected ReadFmDataResponse(byte[] buffer)
-            : base(buffer)
-        {
-        }
-
-        /// <summary>
         /// Reserves one parameter slot beyond paramCount for the data field.
         /// </summary>
         protected ReadFmDataResponse(byte token, Afp.CmdCode cmd, int dataCount, byte[] data, int paramCount = 0)
             : base(token, cmd, paramCount + 1)
         {
-        }
-
-        public byte[] GetFmData()
-        {
-            return new byte[0];
         }
     }
 }

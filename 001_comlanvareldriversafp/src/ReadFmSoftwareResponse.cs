@@ -1,5 +1,3 @@
-using Microsoft.SPOT;
-
 namespace com.lanvarel.drivers.afp
 {
     /// <summary>
@@ -7,11 +5,6 @@ namespace com.lanvarel.drivers.afp
     /// </summary>
     public class ReadFmSoftwareResponse : ReadFmDataResponse
     {
-        public ReadFmSoftwareResponse(byte[] buffer)
-            : base(buffer)
-        {
-        }
-
         public ReadFmSoftwareResponse(byte token, int dataCount, byte[] data)
             : base(token, Afp.CmdCode.ReadFmSoftware, dataCount, data)
         {

@@ -5,11 +5,6 @@ namespace com.lanvarel.drivers.afp
     /// </summary>
     public class RegisterSumBySectionResponse : Response
     {
-        public RegisterSumBySectionResponse(byte[] buffer)
-            : base(buffer)
-        {
-        }
-
         public RegisterSumBySectionResponse(byte token)
             : base(token, Afp.CmdCode.RegisterSumBySection)
         {

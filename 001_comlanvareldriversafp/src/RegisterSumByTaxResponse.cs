@@ -5,11 +5,6 @@ namespace com.lanvarel.drivers.afp
     /// </summary>
     public class RegisterSumByTaxResponse : Response
     {
-        public RegisterSumByTaxResponse(byte[] buffer)
-            : base(buffer)
-        {
-        }
-
         public RegisterSumByTaxResponse(byte token)
             : base(token, Afp.CmdCode.RegisterSumByTax)
         {

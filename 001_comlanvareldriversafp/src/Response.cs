@@ -26,9 +26,6 @@ namespace com.lanvarel.drivers.afp
         private readonly Afp.ErrorCode _error;
         protected readonly string[] Params;
 
-        protected const string True = "1";
-        protected const string False = "0";
-
         /// <summary>
         /// Parses a raw reply. The buffer must hold at least HeaderLength bytes, or BitConverter
         /// and GetChars throw.

@@ -1,5 +1,3 @@
-using Microsoft.SPOT;
-
 namespace com.lanvarel.drivers.afp
 {
     /// <summary>
@@ -7,11 +5,6 @@ namespace com.lanvarel.drivers.afp
     /// </summary>
     public class SetSpeedResponse : Response
     {
-        public SetSpeedResponse(byte[] buffer)
-            : base(buffer)
-        {
-        }
-
         public SetSpeedResponse(byte token)
             : base(token, Afp.CmdCode.SetSpeed)
         {

@@ -1,5 +1,3 @@
-using Microsoft.SPOT;
-
 namespace com.lanvarel.drivers.afp
 {
     /// <summary>
@@ -7,11 +5,6 @@ namespace com.lanvarel.drivers.afp
     /// </summary>
     public class StornoCommodityItemResponse : Response
     {
-        public StornoCommodityItemResponse(byte[] buffer)
-            : base(buffer)
-        {
-        }
-
         public StornoCommodityItemResponse(byte token)
             : base(token, Afp.CmdCode.StornoItem)
         {

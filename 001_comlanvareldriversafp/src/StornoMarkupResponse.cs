@@ -5,11 +5,6 @@ namespace com.lanvarel.drivers.afp
     /// </summary>
     public class StornoMarkupResponse : Response
     {
-        public StornoMarkupResponse(byte[] buffer)
-            : base(buffer)
-        {
-        }
-
         public StornoMarkupResponse(byte token)
             : base(token, Afp.CmdCode.StornoMarkup)
         {

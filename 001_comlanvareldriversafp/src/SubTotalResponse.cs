@@ -1,5 +1,3 @@
-using Microsoft.SPOT;
-
 namespace com.lanvarel.drivers.afp
 {
     /// <summary>
@@ -7,10 +5,6 @@ namespace com.lanvarel.drivers.afp
     /// </summary>
     public class SubTotalResponse : Response
     {
-        public SubTotalResponse(byte[] buffer) : base(buffer)
-        {
-        }
-
         public SubTotalResponse(byte token) : base(token, Afp.CmdCode.SubTotal)
         {
         }

@@ -5,11 +5,6 @@ namespace com.lanvarel.drivers.afp
     /// </summary>
     public class WorkBeginResponse : Response
     {
-        public WorkBeginResponse(byte[] buffer)
-            : base(buffer)
-        {
-        }
-
         public WorkBeginResponse(byte token)
             : base(token, Afp.CmdCode.WorkBegin)
         {

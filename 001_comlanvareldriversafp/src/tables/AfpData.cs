@@ -5,7 +5,6 @@ namespace com.lanvarel.drivers.afp.tables
     [Serializable]
     public abstract class AfpData
     {
-        public abstract ReadOptionsTableResponse GetDataResponse(byte token, int row);
         public abstract object GetData(int row);
         public abstract void SetData(int row, string data, int maxLength);
         public abstract void SetData(int row, int data, int minValue, int maxValue);
@@ -48,18 +47,6 @@ namespace com.lanvarel.drivers.afp.tables
         public override int GetLength()
         {
             return _data.Length;
-        }
-
-        /// <summary>
-        /// Rows are 1-based here, unlike GetData and SetData. row == Length + 1 passes the check
-        /// and then throws an index error.
-        /// </summary>
-        public override ReadOptionsTableResponse GetDataResponse(byte token, int row)
-        {
-            if (row > _data.Length || row == 0)
-                throw new AfpException(Afp.ErrorCode.WrongFormatOrParam);
-
-            return new ReadOptionsTableResponse(token, _data[row - 1], 0);
         }
     }
 
