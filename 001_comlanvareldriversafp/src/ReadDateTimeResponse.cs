@@ -2,32 +2,32 @@ using System;
 
 namespace com.lanvarel.drivers.afp
 {
-	/// <summary>
-	/// Date and time reply, split from a single DateTime.
-	/// </summary>
-	public class ReadDateTimeResponse : Response
-	{
-		private const int	Date = 0;
-		private const int	Time = 1;
+    /// <summary>
+    /// Date and time reply, split from a single DateTime.
+    /// </summary>
+    public class ReadDateTimeResponse : Response
+    {
+        private const int Date = 0;
+        private const int Time = 1;
 
-		public ReadDateTimeResponse( byte[] buffer ) : base( buffer )
-		{
-		}
+        public ReadDateTimeResponse(byte[] buffer) : base(buffer)
+        {
+        }
 
-		public ReadDateTimeResponse( byte token, DateTime dateTime, int paramCount = 0 ) : base( token, Afp.CmdCode.ReadDateTime, paramCount + 2 )
-		{
-			Params[ Date ] = Afp.DateToStr( dateTime );
-			Params[ Time ] = Afp.TimeToStr( dateTime );
-		}
+        public ReadDateTimeResponse(byte token, DateTime dateTime, int paramCount = 0) : base(token, Afp.CmdCode.ReadDateTime, paramCount + 2)
+        {
+            Params[Date] = Afp.DateToStr(dateTime);
+            Params[Time] = Afp.TimeToStr(dateTime);
+        }
 
-		public string GetDate()
-		{
-			return Params[ Date ];
-		}
+        public string GetDate()
+        {
+            return Params[Date];
+        }
 
-		public string GetTime()
-		{
-			return Params[ Time ];
-		}
-	}
+        public string GetTime()
+        {
+            return Params[Time];
+        }
+    }
 }
