@@ -1,7 +1,7 @@
 namespace com.lanvarel.drivers.afp
 {
     /// <summary>
-    /// Drawer status reply holding the enum name as text.
+    /// Drawer status reply holding the status number as text.
     /// </summary>
     public class QueryDrawerStatusResponse : Response
     {

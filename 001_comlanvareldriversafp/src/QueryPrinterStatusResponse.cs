@@ -1,7 +1,7 @@
 namespace com.lanvarel.drivers.afp
 {
     /// <summary>
-    /// Printer status reply holding the enum name as text.
+    /// Printer status reply holding the status number as text.
     /// </summary>
     public class QueryPrinterStatusResponse : Response
     {
