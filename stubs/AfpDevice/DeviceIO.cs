@@ -1,30 +1,28 @@
 // Stand-in for the AFP fiscal printer's firmware and its fiscal storage (FN): the AfpIO that 001's
 // requests call. It keeps what the AFP tool reads back (options table, clock, shift, documents and
 // the archive, FN state after registration and closing, logo, dump, marking checks) in memory, and
-// "prints" to the console.
+// "prints" to the console. The bookkeeping it shares with the WNJI stand-in is in stubs/DeviceIO.cs.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Serialization.Formatters.Binary;
-using System.Text;
 using com.lanvarel.drivers.afp;
 using com.lanvarel.fn7;
 using com.lanvarel.fn7.dto;
 using com.lanvarel.math;
+using stubs.afp;
 using AfpDoc = com.lanvarel.drivers.afp.Afp.DocType;
 using DocType = com.lanvarel.fn7.DocType;
 
-namespace stubs.afp
+namespace stubs
 {
-    public class DeviceIO : AfpIO
+    public partial class DeviceIO : AfpIO
     {
         /// <summary>A dump block goes out as hex; 1 KiB keeps the reply inside the driver's 4096-byte read buffer.</summary>
         private const int DumpBlockSize = 1024;
         private static readonly FieldInfo ParamsField = typeof(Request).GetField("Params", BindingFlags.NonPublic | BindingFlags.Instance);
-        private static readonly Encoding Cp866 = Encoding.GetEncoding(Afp.CodePage);
+        private const Afp.ErrorCode WrongNum = Afp.ErrorCode.WrongNum;
         /// <summary>Tags whose TLV value is a number (4 bytes, little-endian); the others are text.</summary>
         private static readonly int[] NumberTags = { 1040, 1038, 1042, 1054, 1055, 1057, 1062, 1173, 1209 };
 
@@ -36,24 +34,6 @@ namespace stubs.afp
             { AfpDoc.BuyCorrection, OperationType.Buy }, { AfpDoc.BuyRefundCorrection, OperationType.BuyRefund }
         };
 
-        private class Doc
-        {
-            public int Num;
-            public DocType Type;
-            public DateTime Time;
-            public uint Sign;
-            public byte[] Fd;
-            public Dictionary<int, object> Tags;
-        }
-
-        private class Registration
-        {
-            public Doc Doc;
-            public string Inn, RegNum;
-            public byte Tax, Mode, ExtMode, Reason;
-            public uint Change;
-        }
-
         private class Receipt
         {
             public AfpDoc Type;
@@ -62,21 +42,10 @@ namespace stubs.afp
             public OperationType? Correction;
         }
 
-        private readonly Dictionary<string, string> _id;
         private readonly OptionsTable _table;
-        private TimeSpan _clockOffset;
-        private FNState _fnState = FNState.ReadyToFiscalization;
         private int _ffd;
-        private readonly List<Registration> _regs = new List<Registration>();
-        private readonly List<Doc> _docs = new List<Doc>();
-        private readonly Dictionary<int, object> _tags = new Dictionary<int, object>();
         private Receipt _receipt;
-        private bool _dayOpen;
-        private int _dayNum, _recNum, _xReports, _verbosity;
-        private long _cash, _gross;
-        private readonly List<byte> _logo = new List<byte>();
         private readonly Dictionary<byte, byte[]> _logos = new Dictionary<byte, byte[]>();
-        private byte[] _dump = new byte[0];
         /// <summary>Marking: the code last checked, its OISM request time, codes saved for the receipt and codes sold (notifications).</summary>
         private string _mark;
         private DateTime? _oismAsked;
@@ -93,54 +62,16 @@ namespace stubs.afp
         }
 
         public string Password { get { return (string)_table.GetOptionsTableFieldValue(OptionsTable.PasswordField, 0); } }
-        private DateTime Now { get { return DateTime.Now + _clockOffset; } }
-        private Registration Reg { get { return _regs.LastOrDefault() ?? new Registration { Inn = "", RegNum = "" }; } }
 
         /// <summary>The request's text parameters (001 keeps them protected; several requests have no getters for them).</summary>
         public static string[] Params(Request request) { return (string[])ParamsField.GetValue(request); }
         private static string P(Request request, int i) { return i < Params(request).Length ? Params(request)[i] : string.Empty; }
         private static int N(Request request, int i) { int n; return int.TryParse(P(request, i), out n) ? n : 0; }
 
-        private static long Kop(BigDecimal value) { return BigDecimal.ToLong(value, 2); }
-        private static BigDecimal Rub(long kop) { return new BigDecimal(kop, 2); }
         private static void Deny(bool condition, Afp.ErrorCode code = Afp.ErrorCode.DenyByStatus) { if (condition) throw new AfpException(code); }
-        private static void Print(string text) { Console.WriteLine("  [print] " + text); }
-        private static byte[] Text(string s, int size) { return Cp866.GetBytes((s ?? "").PadRight(size).Substring(0, size)); }
-        private static byte[] U32(long v) { return BitConverter.GetBytes((uint)v); }
 
-        /// <summary>A new fiscal document: FD layout of 005 FDFormats (time, number, fiscal sign) plus the type's own fields.</summary>
-        private Doc AddDoc(DocType type, params byte[][] fields)
-        {
-            var doc = new Doc { Num = _docs.Count + 1, Type = type, Time = Now, Tags = new Dictionary<int, object>(_tags) };
-            doc.Sign = (uint)new Random(doc.Num * 7919 + _id["serial"].GetHashCode()).Next();
-            doc.Fd = new[] { new FNDateTime(doc.Time).GetBuffer(), U32(doc.Num), U32(doc.Sign) }.Concat(fields).SelectMany(f => f).ToArray();
-            doc.Tags[1040] = doc.Num; doc.Tags[1012] = doc.Time; doc.Tags[1077] = doc.Sign; doc.Tags[1209] = _ffd;
-            doc.Tags[1041] = _id["fn"]; doc.Tags[1018] = Reg.Inn; doc.Tags[1037] = Reg.RegNum; doc.Tags[1013] = _id["serial"];
-            _tags.Clear();
-            _docs.Add(doc);
-            Print(type + " #" + doc.Num + ", fiscal sign " + doc.Sign);
-            return doc;
-        }
-
-        private Doc FindDoc(int num)
-        {
-            Deny(num < 1 || num > _docs.Count, Afp.ErrorCode.WrongNum);
-            return _docs[num - 1];
-        }
-
-        private byte[] Tlv(Doc doc)
-        {
-            var tlv = new List<byte>();
-            foreach (var tag in doc.Tags)
-            {
-                var value = tag.Value is DateTime ? U32((long)((DateTime)tag.Value - new DateTime(1970, 1, 1)).TotalSeconds)
-                    : tag.Value is long ? BitConverter.GetBytes((long)tag.Value).Take(5).ToArray()
-                    : tag.Key == 1077 ? new byte[2].Concat(U32(doc.Sign)).ToArray()
-                    : NumberTags.Contains(tag.Key) ? U32(Convert.ToInt64(tag.Value)) : Cp866.GetBytes(tag.Value.ToString());
-                tlv.AddRange(BitConverter.GetBytes((ushort)tag.Key).Concat(BitConverter.GetBytes((ushort)value.Length)).Concat(value));
-            }
-            return tlv.ToArray();
-        }
+        partial void StampDoc(Doc doc) { doc.Tags[1209] = _ffd; }
+        partial void ResetDevice() { _ffd = Convert.ToInt32(_id["ffd"]); _savedMarks.Clear(); _soldMarks.Clear(); }
 
         /// <summary>Registration (B3) or re-registration (B4); g, e and f are the indices of the gambling, excise and FFD flags in 001's request layouts.</summary>
         private Registration Register(FnRegistrationRequest request, DocType type, int g, int e, int f, byte reason, uint change)
@@ -149,31 +80,7 @@ namespace stubs.afp
             var ext = (N(request, e) != 0 ? 1 : 0) | (N(request, g) != 0 ? 2 : 0) | (N(request, g + 1) != 0 ? 4 : 0)
                 | (N(request, f + 1) != 0 ? 0x20 : 0) | (N(request, f + 2) != 0 ? 0x40 : 0) | (N(request, f + 3) != 0 ? 0x10 : 0);
             var reg = new Registration { Inn = request.GetTaxId(), RegNum = request.GetRegNum(), Tax = request.GetTaxCode(), Mode = request.GetMode(), ExtMode = (byte)ext, Reason = reason, Change = change };
-            _regs.Add(reg);
-            _tags[1062] = reg.Tax; _tags[1021] = P(request, g + 3);
-            reg.Doc = AddDoc(type, Text(reg.Inn, 12), Text(reg.RegNum, 20), type == DocType.ReRegistration ? new[] { reg.Tax, reg.Mode, reason } : new[] { reg.Tax, reg.Mode });
-            return reg;
-        }
-
-        private Registration FindReg(string reportNum)
-        {
-            var n = string.IsNullOrEmpty(reportNum) ? 0 : Convert.ToInt32(reportNum);
-            Deny(_regs.Count == 0 || n > _regs.Count, Afp.ErrorCode.WrongNum);
-            return n < 1 ? _regs.Last() : _regs[n - 1];
-        }
-
-        /// <summary>Everything the device holds: state, options table, archive and logos, padded to whole 4 KiB pages.</summary>
-        private byte[] BuildDump()
-        {
-            var ms = new MemoryStream();
-            var head = Cp866.GetBytes(string.Format("{0} {1} fw {2} ({3}) fn {4} state {5} ffd {6} day {7} open {8} docs {9} cash {10} log {11} logo {12}\n",
-                _id["model"], _id["serial"], _id["firmware"], _id["released"], _id["fn"], _fnState, _ffd, _dayNum, _dayOpen, _docs.Count, _cash, _verbosity, _logo.Count));
-            ms.Write(head, 0, head.Length);
-            new BinaryFormatter().Serialize(ms, _table.GetData());
-            foreach (var fd in _docs.Select(d => d.Fd).Concat(_logos.Values).Concat(new[] { _logo.ToArray() }))
-                ms.Write(fd, 0, fd.Length);
-            while (ms.Length % 4096 != 0) ms.WriteByte(0xFF);
-            return ms.ToArray();
+            return Register(reg, type, P(request, g + 3));
         }
 
         private void Item(CommodityItemRequest request)
@@ -197,14 +104,6 @@ namespace stubs.afp
             _receipt.Paying = true;
             _receipt.Paid += Kop(request.GetTotal());
             if (request.GetPaymentType() == (int)Afp.PayType.Cash) _receipt.Cash += Kop(request.GetTotal());
-        }
-
-        private void ResetFn()
-        {
-            _fnState = FNState.ReadyToFiscalization;
-            _ffd = Convert.ToInt32(_id["ffd"]);
-            _regs.Clear(); _docs.Clear(); _tags.Clear(); _savedMarks.Clear(); _soldMarks.Clear();
-            _receipt = null; _dayOpen = false; _dayNum = _recNum = 0; _gross = 0;
         }
 
         // Shift and reports
@@ -456,19 +355,8 @@ namespace stubs.afp
         public override FiscalizeResponse Fiscalize(FiscalizeRequest request) { throw new AfpException(Afp.ErrorCode.DenyByStatus); }
         public override CrashSystemClosingResponse CrashSystemClosing(CrashSystemClosingRequest request) { throw new AfpException(Afp.ErrorCode.DenyByStatus); }
 
-        public override FnRegistrationParamsResponse FnRegistrationParams(FnRegistrationParamsRequest request)
-        {
-            var reg = FindReg(P(request, 0));
-            return new FnRegistrationParamsResponse(request.GetToken(), new ReRegistrationSummaryOut(reg.Doc.Time, reg.Inn, reg.RegNum, (TaxCode)reg.Tax, (OperatingMode)reg.Mode, (ReRegistrationReason)reg.Reason, (uint)reg.Doc.Num, reg.Doc.Sign));
-        }
-
-        public override FnRegistrationParams_1_1_Response FnRegistrationParams_1_1(FnRegistrationParams_1_1_Request request)
-        {
-            var reg = FindReg(P(request, 0));
-            return new FnRegistrationParams_1_1_Response(request.GetToken(), new ReRegistrationSummaryOut1_1(reg.Doc.Time, reg.Inn, reg.RegNum, (TaxCode)reg.Tax, (OperatingMode)reg.Mode,
-                (ExtendedOperatingMode)reg.ExtMode, (string)_table.GetOptionsTableFieldValue(62, 0), (RegParamsChangeCode)reg.Change, (uint)reg.Doc.Num, reg.Doc.Sign));
-        }
-
+        public override FnRegistrationParamsResponse FnRegistrationParams(FnRegistrationParamsRequest request) { return new FnRegistrationParamsResponse(request.GetToken(), RegParams(P(request, 0))); }
+        public override FnRegistrationParams_1_1_Response FnRegistrationParams_1_1(FnRegistrationParams_1_1_Request request) { return new FnRegistrationParams_1_1_Response(request.GetToken(), RegParams1_1(P(request, 0))); }
         public override FnQueryRegParamFromArchiveResponse FnQueryRegParamFromArchive(FnQueryRegParamFromArchiveRequest request)
         {
             Deny(_regs.Count == 0);
@@ -481,28 +369,9 @@ namespace stubs.afp
 
         public override FnQueryDocFromArchiveResponse FnQueryDocFromArchive(FnQueryDocFromArchiveRequest request) { var doc = FindDoc(request.GetDocNum()); return new FnQueryDocFromArchiveResponse(request.GetToken(), new FDByNumOut((byte)doc.Type, 1, doc.Fd)); }
         public override FnQueryDocTlvFromArchiveResponse FnQueryDocTlvFromArchive(FnQueryDocTlvFromArchiveRequest request) { return new FnQueryDocTlvFromArchiveResponse(request.GetToken(), Tlv(FindDoc(request.GetDocNum()))); }
-        public override FnQueryDocTlvFromArchiveByStringResponse FnQueryDocTlvFromArchiveByString(FnQueryDocTlvFromArchiveByStringRequest request)
-        {
-            var doc = FindDoc(request.GetDocNum());
-            return new FnQueryDocTlvFromArchiveByStringResponse(request.GetToken(), doc.Type + "\r\n" + string.Join("\r\n", doc.Tags.Select(t => t.Key + ": "
-                + (t.Value is DateTime ? ((DateTime)t.Value).ToString("dd.MM.yyyy HH:mm") : t.Value is long ? Rub((long)t.Value).ToString() : t.Value))));
-        }
-
-        public override FnQueryOfdReceiptFromArchiveResponse FnQueryOfdReceiptFromArchive(FnQueryOfdReceiptFromArchiveRequest request)
-        {
-            var doc = FindDoc(request.GetDocNum());
-            var sign = new byte[18];
-            new Random((int)doc.Sign).NextBytes(sign);
-            return new FnQueryOfdReceiptFromArchiveResponse(request.GetToken(), new OFDReceiptByNumOut(new FNDateTime(doc.Time).GetBuffer().Concat(sign).Concat(U32(doc.Num)).ToArray()));
-        }
-
-        public override FnPrintDocFromArchiveResponse FnPrintDocFromArchive(FnPrintDocFromArchiveRequest request)
-        {
-            var num = N(request, 0);
-            if (num >= 1 && num <= _docs.Count) Print("from archive: " + _docs[num - 1].Type + " #" + num);
-            return new FnPrintDocFromArchiveResponse(request.GetToken(), num >= 1 && num <= _docs.Count);
-        }
-
+        public override FnQueryDocTlvFromArchiveByStringResponse FnQueryDocTlvFromArchiveByString(FnQueryDocTlvFromArchiveByStringRequest request) { return new FnQueryDocTlvFromArchiveByStringResponse(request.GetToken(), TlvText(FindDoc(request.GetDocNum()))); }
+        public override FnQueryOfdReceiptFromArchiveResponse FnQueryOfdReceiptFromArchive(FnQueryOfdReceiptFromArchiveRequest request) { return new FnQueryOfdReceiptFromArchiveResponse(request.GetToken(), OfdReceipt(FindDoc(request.GetDocNum()))); }
+        public override FnPrintDocFromArchiveResponse FnPrintDocFromArchive(FnPrintDocFromArchiveRequest request) { return new FnPrintDocFromArchiveResponse(request.GetToken(), PrintFromArchive(N(request, 0))); }
         public override FnPrintControlTapeResponse FnPrintControlTape(FnPrintControlTapeRequest request)
         {
             Deny(request.GetFirstDocNum() > request.GetLastDocNum(), Afp.ErrorCode.WrongNum);
@@ -598,18 +467,8 @@ namespace stubs.afp
         public override ReadFmSoftwareResponse ReadFmSoftware(ReadFmSoftwareRequest request) { return new ReadFmSoftwareResponse(request.GetToken(), 0, new byte[0]); }
 
         // Memory dump: QueryDataDump takes a snapshot, ReadDataDump hands it out block by block
-        public override QueryDataDumpResponse QueryDataDump(QueryDataDumpRequest request)
-        {
-            _dump = BuildDump();
-            return new QueryDataDumpResponse(request.GetToken(), ((_dump.Length + DumpBlockSize - 1) / DumpBlockSize).ToString(), DumpBlockSize.ToString());
-        }
-
-        public override ReadDataDumpResponse ReadDataDump(ReadDataDumpRequest request)
-        {
-            var block = request.GetBlockNum();
-            Deny(block < 0 || block * DumpBlockSize >= _dump.Length, Afp.ErrorCode.WrongNum);
-            return new ReadDataDumpResponse(request.GetToken(), _dump.Skip(block * DumpBlockSize).Take(DumpBlockSize).ToArray());
-        }
+        public override QueryDataDumpResponse QueryDataDump(QueryDataDumpRequest request) { return new QueryDataDumpResponse(request.GetToken(), TakeDump(" ffd " + _ffd, _logos.Values).ToString(), DumpBlockSize.ToString()); }
+        public override ReadDataDumpResponse ReadDataDump(ReadDataDumpRequest request) { return new ReadDataDumpResponse(request.GetToken(), DumpBlock(request.GetBlockNum())); }
 
         public override void CheckRequest(Request request)
         {

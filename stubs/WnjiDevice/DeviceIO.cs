@@ -1,29 +1,28 @@
 // Stand-in for the WNJI fiscal printer's firmware and its fiscal storage (FN): the WnjiIO that 003's
 // requests call. It keeps what the WNJI tool reads back (options table, clock, shift, documents and
 // the archive, FN state after registration and closing, logo, dump) in memory, and "prints" to the console.
+// The bookkeeping it shares with the AFP stand-in is in stubs/DeviceIO.cs.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Serialization.Formatters.Binary;
-using System.Text;
 using com.lanvarel.drivers.wnji;
 using com.lanvarel.drivers.wnji.tables;
 using com.lanvarel.fn7;
 using com.lanvarel.fn7.dto;
 using com.lanvarel.math;
+using stubs.wnji;
 using DocType = com.lanvarel.fn7.DocType;
 using WnjiDoc = com.lanvarel.drivers.wnji.Wnji.DocType;
 
-namespace stubs.wnji
+namespace stubs
 {
-    public class DeviceIO : WnjiIO
+    public partial class DeviceIO : WnjiIO
     {
         private const int DumpBlockSize = 512;
         private static readonly FieldInfo ParamsField = typeof(Request).GetField("Params", BindingFlags.NonPublic | BindingFlags.Instance);
-        private static readonly Encoding Cp866 = Encoding.GetEncoding(Wnji.CodePage);
+        private const Wnji.ErrorCode WrongNum = Wnji.ErrorCode.WrongNum;
         /// <summary>Tags whose TLV value is a 4-byte number; amounts (kopecks) take 5 bytes, times the Unix time, the rest is text.</summary>
         private static readonly int[] NumberTags = { 1040, 1038, 1042, 1054, 1055, 1057, 1062, 1209 };
 
@@ -35,24 +34,6 @@ namespace stubs.wnji
             { WnjiDoc.BuyCorrection, OperationType.Buy }, { WnjiDoc.BuyRefundCorrection, OperationType.BuyRefund }
         };
 
-        private class Doc
-        {
-            public int Num;
-            public DocType Type;
-            public DateTime Time;
-            public uint Sign;
-            public byte[] Fd;
-            public Dictionary<int, object> Tags;
-        }
-
-        private class Registration
-        {
-            public Doc Doc;
-            public string Inn, RegNum;
-            public byte Tax, Mode, ExtMode;
-            public uint Change;
-        }
-
         private class Receipt
         {
             public WnjiDoc Type;
@@ -60,20 +41,9 @@ namespace stubs.wnji
             public OperationType? Correction;
         }
 
-        private readonly Dictionary<string, string> _id;
         private readonly OptionsTable _table;
-        private TimeSpan _clockOffset;
-        private FNState _fnState = FNState.ReadyToFiscalization;
-        private readonly List<Registration> _regs = new List<Registration>();
-        private readonly List<Doc> _docs = new List<Doc>();
-        private readonly Dictionary<int, object> _tags = new Dictionary<int, object>();
         private Receipt _receipt;
-        private bool _dayOpen;
-        private int _dayNum, _recNum, _xReports, _verbosity;
-        private long _cash, _gross;
-        private readonly List<byte> _logo = new List<byte>();
         private bool _logoDone;
-        private byte[] _dump = new byte[0];
 
         /// <param name="identity">model, serial, firmware, released, fn, fnversion, ffd, password (see wnji-device.ini).</param>
         public DeviceIO(Dictionary<string, string> identity)
@@ -83,82 +53,17 @@ namespace stubs.wnji
         }
 
         public string Password { get { return (string)_table.GetOptionsTableFieldValue((int)WnjiTableConstants.TableOptionsFieldName.ConnectionPassword, 0); } }
-        private DateTime Now { get { return DateTime.Now + _clockOffset; } }
-        private Registration Reg { get { return _regs.LastOrDefault() ?? new Registration { Inn = "", RegNum = "" }; } }
 
         /// <summary>The request's text parameters (003 keeps them protected; most requests have no getters for them).</summary>
         public static string[] Params(Request request) { return (string[])ParamsField.GetValue(request); }
         private static string P(Request request, int i) { return i < Params(request).Length ? Params(request)[i] : string.Empty; }
 
-        private static long Kop(BigDecimal value) { return BigDecimal.ToLong(value, 2); }
-        private static BigDecimal Rub(long kop) { return new BigDecimal(kop, 2); }
         private static void Deny(bool condition, Wnji.ErrorCode code = Wnji.ErrorCode.DenyByStatus) { if (condition) throw new WnjiException(code); }
-        private static void Print(string text) { Console.WriteLine("  [print] " + text); }
-        private static byte[] Text(string s, int size) { return Cp866.GetBytes((s ?? "").PadRight(size).Substring(0, size)); }
-        private static byte[] U32(long v) { return BitConverter.GetBytes((uint)v); }
-
-        /// <summary>A new fiscal document: FD layout of 005 FDFormats (time, number, fiscal sign) plus the type's own fields.</summary>
-        private Doc AddDoc(DocType type, params byte[][] fields)
-        {
-            var doc = new Doc { Num = _docs.Count + 1, Type = type, Time = Now, Tags = new Dictionary<int, object>(_tags) };
-            doc.Sign = (uint)new Random(doc.Num * 7919 + _id["serial"].GetHashCode()).Next();
-            doc.Fd = new[] { new FNDateTime(doc.Time).GetBuffer(), U32(doc.Num), U32(doc.Sign) }.Concat(fields).SelectMany(f => f).ToArray();
-            doc.Tags[1040] = doc.Num; doc.Tags[1012] = doc.Time; doc.Tags[1077] = doc.Sign;
-            doc.Tags[1041] = _id["fn"]; doc.Tags[1018] = Reg.Inn; doc.Tags[1037] = Reg.RegNum; doc.Tags[1013] = _id["serial"];
-            _tags.Clear();
-            _docs.Add(doc);
-            Print(type + " #" + doc.Num + ", fiscal sign " + doc.Sign);
-            return doc;
-        }
-
-        private Doc FindDoc(int num)
-        {
-            Deny(num < 1 || num > _docs.Count, Wnji.ErrorCode.WrongNum);
-            return _docs[num - 1];
-        }
-
-        private byte[] Tlv(Doc doc)
-        {
-            var tlv = new List<byte>();
-            foreach (var tag in doc.Tags)
-            {
-                var value = tag.Value is DateTime ? U32((long)((DateTime)tag.Value - new DateTime(1970, 1, 1)).TotalSeconds)
-                    : tag.Value is long ? BitConverter.GetBytes((long)tag.Value).Take(5).ToArray()
-                    : tag.Key == 1077 ? new byte[2].Concat(U32(doc.Sign)).ToArray()
-                    : NumberTags.Contains(tag.Key) ? U32(Convert.ToInt64(tag.Value)) : Cp866.GetBytes(tag.Value.ToString());
-                tlv.AddRange(BitConverter.GetBytes((ushort)tag.Key).Concat(BitConverter.GetBytes((ushort)value.Length)).Concat(value));
-            }
-            return tlv.ToArray();
-        }
 
         private Registration Register(FnRegistrationRequest request, DocType type, byte ext, uint change)
         {
-            var reg = new Registration { Inn = request.GetTaxId(), RegNum = request.GetRegNum(), Tax = request.GetTaxCode(), Mode = request.GetMode(), ExtMode = ext, Change = change };
-            _regs.Add(reg);
-            _tags[1062] = reg.Tax;
-            reg.Doc = AddDoc(type, Text(reg.Inn, 12), Text(reg.RegNum, 20), type == DocType.ReRegistration ? new[] { reg.Tax, reg.Mode, (byte)change } : new[] { reg.Tax, reg.Mode });
-            return reg;
-        }
-
-        private Registration FindReg(string reportNum)
-        {
-            var n = string.IsNullOrEmpty(reportNum) ? 0 : Convert.ToInt32(reportNum);
-            Deny(_regs.Count == 0 || n > _regs.Count, Wnji.ErrorCode.WrongNum);
-            return n < 1 ? _regs.Last() : _regs[n - 1];
-        }
-
-        /// <summary>Everything the device holds: state, options table, archive and logo, padded to whole 4 KiB pages.</summary>
-        private byte[] BuildDump()
-        {
-            var ms = new MemoryStream();
-            var head = Cp866.GetBytes(string.Format("{0} {1} fw {2} ({3}) fn {4} state {5} day {6} open {7} docs {8} cash {9} log {10} logo {11}\n",
-                _id["model"], _id["serial"], _id["firmware"], _id["released"], _id["fn"], _fnState, _dayNum, _dayOpen, _docs.Count, _cash, _verbosity, _logo.Count));
-            ms.Write(head, 0, head.Length);
-            new BinaryFormatter().Serialize(ms, _table.GetData());
-            foreach (var fd in _docs.Select(d => d.Fd).Concat(new[] { _logo.ToArray() }))
-                ms.Write(fd, 0, fd.Length);
-            while (ms.Length % 4096 != 0) ms.WriteByte(0xFF);
-            return ms.ToArray();
+            var reg = new Registration { Inn = request.GetTaxId(), RegNum = request.GetRegNum(), Tax = request.GetTaxCode(), Mode = request.GetMode(), ExtMode = ext, Reason = (byte)change, Change = change };
+            return Register(reg, type, null);
         }
 
         private void Item(CommodityItemRequest request)
@@ -181,13 +86,6 @@ namespace stubs.wnji
             Deny(_receipt == null);
             _receipt.Paid += Kop(request.GetTotal());
             if (_table.GetPayTypeSign(request.GetPaymentType()) == (int)WnjiTableConstants.PayTypeSign.Cash) _receipt.Cash += Kop(request.GetTotal());
-        }
-
-        private void ResetFn()
-        {
-            _fnState = FNState.ReadyToFiscalization;
-            _regs.Clear(); _docs.Clear(); _tags.Clear();
-            _receipt = null; _dayOpen = false; _dayNum = _recNum = 0; _gross = 0;
         }
 
         // Shift and reports
@@ -398,19 +296,8 @@ namespace stubs.wnji
         public override FmEmergencyClosingResponse FmEmergencyClosing(FmEmergencyClosingRequest request) { _receipt = null; _dayOpen = false; _fnState = FNState.FiscalClosed; return new FmEmergencyClosingResponse(request.GetToken()); }
         public override FiscalizeResponse Fiscalize(FiscalizeRequest request) { throw new WnjiException(Wnji.ErrorCode.DenyByStatus); }
 
-        public override FnRegistrationParamsResponse FnRegistrationParams(FnRegistrationParamsRequest request)
-        {
-            var reg = FindReg(P(request, 0));
-            return new FnRegistrationParamsResponse(request.GetToken(), new ReRegistrationSummaryOut(reg.Doc.Time, reg.Inn, reg.RegNum, (TaxCode)reg.Tax, (OperatingMode)reg.Mode, (ReRegistrationReason)reg.Change, (uint)reg.Doc.Num, reg.Doc.Sign));
-        }
-
-        public override FnRegistrationParams_1_1_Response FnRegistrationParams_1_1(FnRegistrationParams_1_1_Request request)
-        {
-            var reg = FindReg(P(request, 0));
-            return new FnRegistrationParams_1_1_Response(request.GetToken(), new ReRegistrationSummaryOut1_1(reg.Doc.Time, reg.Inn, reg.RegNum, (TaxCode)reg.Tax, (OperatingMode)reg.Mode,
-                (ExtendedOperatingMode)reg.ExtMode, (string)_table.GetOptionsTableFieldValue(62, 0), (RegParamsChangeCode)reg.Change, (uint)reg.Doc.Num, reg.Doc.Sign));
-        }
-
+        public override FnRegistrationParamsResponse FnRegistrationParams(FnRegistrationParamsRequest request) { return new FnRegistrationParamsResponse(request.GetToken(), RegParams(P(request, 0))); }
+        public override FnRegistrationParams_1_1_Response FnRegistrationParams_1_1(FnRegistrationParams_1_1_Request request) { return new FnRegistrationParams_1_1_Response(request.GetToken(), RegParams1_1(P(request, 0))); }
         public override FnQueryRegParamFromArchiveResponse FnQueryRegParamFromArchive(FnQueryRegParamFromArchiveRequest request)
         {
             Deny(_regs.Count == 0);
@@ -423,28 +310,9 @@ namespace stubs.wnji
 
         public override FnQueryDocFromArchiveResponse FnQueryDocFromArchive(FnQueryDocFromArchiveRequest request) { var doc = FindDoc(request.GetDocNum()); return new FnQueryDocFromArchiveResponse(request.GetToken(), new FDByNumOut((byte)doc.Type, 1, doc.Fd)); }
         public override FnQueryDocTlvFromArchiveResponse FnQueryDocTlvFromArchive(FnQueryDocTlvFromArchiveRequest request) { return new FnQueryDocTlvFromArchiveResponse(request.GetToken(), Tlv(FindDoc(request.GetDocNum()))); }
-        public override FnQueryDocTlvFromArchiveByStringResponse FnQueryDocTlvFromArchiveByString(FnQueryDocTlvFromArchiveByStringRequest request)
-        {
-            var doc = FindDoc(request.GetDocNum());
-            return new FnQueryDocTlvFromArchiveByStringResponse(request.GetToken(), doc.Type + "\r\n" + string.Join("\r\n", doc.Tags.Select(t => t.Key + ": "
-                + (t.Value is DateTime ? ((DateTime)t.Value).ToString("dd.MM.yyyy HH:mm") : t.Value is long ? Rub((long)t.Value).ToString() : t.Value))));
-        }
-
-        public override FnQueryOfdReceiptFromArchiveResponse FnQueryOfdReceiptFromArchive(FnQueryOfdReceiptFromArchiveRequest request)
-        {
-            var doc = FindDoc(request.GetDocNum());
-            var sign = new byte[18];
-            new Random((int)doc.Sign).NextBytes(sign);
-            return new FnQueryOfdReceiptFromArchiveResponse(request.GetToken(), new OFDReceiptByNumOut(new FNDateTime(doc.Time).GetBuffer().Concat(sign).Concat(U32(doc.Num)).ToArray()));
-        }
-
-        public override FnPrintDocFromArchiveResponse FnPrintDocFromArchive(FnPrintDocFromArchiveRequest request)
-        {
-            var num = request.GetDocNum();
-            if (num >= 1 && num <= _docs.Count) Print("from archive: " + _docs[num - 1].Type + " #" + num);
-            return new FnPrintDocFromArchiveResponse(request.GetToken(), num >= 1 && num <= _docs.Count);
-        }
-
+        public override FnQueryDocTlvFromArchiveByStringResponse FnQueryDocTlvFromArchiveByString(FnQueryDocTlvFromArchiveByStringRequest request) { return new FnQueryDocTlvFromArchiveByStringResponse(request.GetToken(), TlvText(FindDoc(request.GetDocNum()))); }
+        public override FnQueryOfdReceiptFromArchiveResponse FnQueryOfdReceiptFromArchive(FnQueryOfdReceiptFromArchiveRequest request) { return new FnQueryOfdReceiptFromArchiveResponse(request.GetToken(), OfdReceipt(FindDoc(request.GetDocNum()))); }
+        public override FnPrintDocFromArchiveResponse FnPrintDocFromArchive(FnPrintDocFromArchiveRequest request) { return new FnPrintDocFromArchiveResponse(request.GetToken(), PrintFromArchive(request.GetDocNum())); }
         public override FnQueryLastFiscalDocParamsResponse FnQueryLastFiscalDocParams(FnQueryLastFiscalDocParamsRequest request)
         {
             var doc = _docs.LastOrDefault();
@@ -481,18 +349,8 @@ namespace stubs.wnji
         public override ReadFmSoftwareResponse ReadFmSoftware(ReadFmSoftwareRequest request) { return new ReadFmSoftwareResponse(request.GetToken(), 0, new byte[0]); }
 
         // Memory dump: QueryDataDump takes a snapshot, ReadDataDump hands it out block by block
-        public override QueryDataDumpResponse QueryDataDump(QueryDataDumpRequest request)
-        {
-            _dump = BuildDump();
-            return new QueryDataDumpResponse(request.GetToken(), ((_dump.Length + DumpBlockSize - 1) / DumpBlockSize).ToString(), DumpBlockSize.ToString());
-        }
-
-        public override ReadDataDumpResponse ReadDataDump(ReadDataDumpRequest request)
-        {
-            var block = request.GetBlockNum();
-            Deny(block < 0 || block * DumpBlockSize >= _dump.Length, Wnji.ErrorCode.WrongNum);
-            return new ReadDataDumpResponse(request.GetToken(), _dump.Skip(block * DumpBlockSize).Take(DumpBlockSize).ToArray());
-        }
+        public override QueryDataDumpResponse QueryDataDump(QueryDataDumpRequest request) { return new QueryDataDumpResponse(request.GetToken(), TakeDump("", new byte[0][]).ToString(), DumpBlockSize.ToString()); }
+        public override ReadDataDumpResponse ReadDataDump(ReadDataDumpRequest request) { return new ReadDataDumpResponse(request.GetToken(), DumpBlock(request.GetBlockNum())); }
 
         public override void CheckRequest(Request request)
         {
