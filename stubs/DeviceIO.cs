@@ -113,8 +113,9 @@ namespace stubs
 
         private bool PrintFromArchive(int num)
         {
-            if (num >= 1 && num <= _docs.Count) Print("from archive: " + _docs[num - 1].Type + " #" + num);
-            return num >= 1 && num <= _docs.Count;
+            var found = num >= 1 && num <= _docs.Count;
+            if (found) Print("from archive: " + _docs[num - 1].Type + " #" + num);
+            return found;
         }
 
         /// <summary>Registration or re-registration: its report document; user, if the request has one, is the cashier (tag 1021).</summary>
