@@ -132,7 +132,7 @@ namespace com.lanvarel.drivers.afp
         /// </summary>
         public byte GetExciseTag()
         {
-            return Params[indexExciseTag].IsNullOrEmpty() ? (byte) 0 : Convert.ToByte(Params[indexExciseTag]);
+            return Params.Length <= indexExciseTag || Params[indexExciseTag].IsNullOrEmpty() ? (byte) 0 : Convert.ToByte(Params[indexExciseTag]);
         }
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace com.lanvarel.drivers.afp
         /// </summary>
         public byte GetFfdVersion()
         {
-            return Params[indexFfdVersion].IsNullOrEmpty() ? (byte)2 : Convert.ToByte(Params[indexFfdVersion]);
+            return Params.Length <= indexFfdVersion || Params[indexFfdVersion].IsNullOrEmpty() ? (byte)2 : Convert.ToByte(Params[indexFfdVersion]);
         }
 
         public byte GetAgentTag()
