@@ -14,21 +14,21 @@ namespace com.lanvarel.drivers.afp
         }
 
         public FnQueryCountersResponse(byte token, int data, int paramCount = 0) :
-            base(token, Afp.CmdCode.FnQueryCounters, paramCount + 1)
+            base(token, Afp.CmdCode.FnQueryCounters, paramCount + Data + 1)
         {
             Params[Data] = data.ToString();
         }
 
 
         public FnQueryCountersResponse(byte token, int[] data, int paramCount = 0) :
-            base(token, Afp.CmdCode.FnQueryCounters, paramCount + data.Length)
+            base(token, Afp.CmdCode.FnQueryCounters, paramCount + Data + data.Length)
         {
             for (int c = data.Length, i = 0; i < c; i++)
                 Params[i+Data] = data[i].ToString();
         }
 
         public FnQueryCountersResponse(byte token, BigDecimal[] data, int paramCount = 0) :
-            base(token, Afp.CmdCode.FnQueryCounters, paramCount + data.Length)
+            base(token, Afp.CmdCode.FnQueryCounters, paramCount + Data + data.Length)
         {
             for (int c = data.Length, i = 0; i < c; i++)
                 Params[i + Data] = data[i].ToString();
