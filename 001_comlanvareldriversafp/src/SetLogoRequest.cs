@@ -38,8 +38,8 @@ namespace com.lanvarel.drivers.afp
 
         public byte GetLogoId()
         {
-            // Params must be longer than 1 before the id is read, otherwise 0 is returned.
-            if (Params.Length > MaxCountParams && !Params[LogoId].IsNullOrEmpty())
+            // Params must hold at least 1 entry before the id is read, otherwise 0 is returned.
+            if (Params.Length >= MaxCountParams && !Params[LogoId].IsNullOrEmpty())
                 return Convert.ToByte(Params[LogoId]);
             return 0;
         }
