@@ -167,12 +167,12 @@ namespace com.lanvarel.drivers.wnji
         }
 
         /// <summary>
-        /// The guard is Length &gt; 9, so a message with exactly 9 slots, as built by the two-field
-        /// overload, yields an empty string here even though slot 8 was filled.
+        /// The guard is Length &gt; 8, so a message with exactly 9 slots, as built by the two-field
+        /// overload, returns the value held in slot 8.
         /// </summary>
         public string GetNomenclatureCode()
         {
-            return Params.Length > 9 ? Params[NomenclatureCode] : string.Empty;
+            return Params.Length > 8 ? Params[NomenclatureCode] : string.Empty;
         }
 
         public string GetSupplierTaxId()
