@@ -104,12 +104,12 @@ namespace com.lanvarel.drivers.wnji
         }
 
         /// <summary>
-        /// The guard is Length &gt; 8, so a message built with only the nomenclature code has 8
-        /// slots and yields an empty string here.
+        /// The guard is Length &gt; 7, so a message built with only the nomenclature code has 8
+        /// slots and yields that code here.
         /// </summary>
         public string GetNomenclatureCode()
         {
-            return Params.Length > 8 ? Params[NomenclatureCode] : string.Empty;
+            return Params.Length > 7 ? Params[NomenclatureCode] : string.Empty;
         }
 
         public string GetSupplierTaxId()
