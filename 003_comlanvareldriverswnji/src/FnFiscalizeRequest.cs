@@ -86,7 +86,7 @@ namespace com.lanvarel.drivers.wnji
         /// </summary>
         public byte GetExciseTag()
         {
-    		return Params[ExciseTag].IsNullOrEmpty() ? (byte) 0 : Convert.ToByte(Params[ExciseTag]);
+    		return Params.Length <= ExciseTag || Params[ExciseTag].IsNullOrEmpty() ? (byte) 0 : Convert.ToByte(Params[ExciseTag]);
         }
 
         public override Response GetResponse(IWnjiIO parser)
