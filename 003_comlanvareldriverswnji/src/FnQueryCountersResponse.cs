@@ -17,7 +17,7 @@ namespace com.lanvarel.drivers.wnji
 		/// <summary>
 		/// Stores a single counter value at position 1.
 		/// </summary>
-		public FnQueryCountersResponse( byte token, int data, int paramCount = 0 ) : base( token, Wnji.CmdCode.FnQueryCounters, paramCount + 1 )
+		public FnQueryCountersResponse( byte token, int data, int paramCount = 0 ) : base( token, Wnji.CmdCode.FnQueryCounters, paramCount + Data + 1 )
 		{
 			Params[ Data ] = data.ToString();
 		}
@@ -26,7 +26,7 @@ namespace com.lanvarel.drivers.wnji
 		/// Stores one counter per array element, in array order, starting at position 1; an empty
 		/// array adds no values.
 		/// </summary>
-		public FnQueryCountersResponse( byte token, int[] data, int paramCount = 0 ) : base( token, Wnji.CmdCode.FnQueryCounters, paramCount + data.Length )
+		public FnQueryCountersResponse( byte token, int[] data, int paramCount = 0 ) : base( token, Wnji.CmdCode.FnQueryCounters, paramCount + data.Length + Data )
 		{
 			for( int i = 0, length = data.Length; i < length; i++ )
 			{
@@ -38,7 +38,7 @@ namespace com.lanvarel.drivers.wnji
 		/// Stores decimal counters the same way, from position 1, each in its BigDecimal text form.
 		/// </summary>
 		public FnQueryCountersResponse( byte token, BigDecimal[] data, int paramCount = 0 )
-			: base( token, Wnji.CmdCode.FnQueryCounters, paramCount + data.Length )
+			: base( token, Wnji.CmdCode.FnQueryCounters, paramCount + data.Length + Data )
 		{
 			for( int i = 0, length = data.Length; i < length; i++ )
 			{
