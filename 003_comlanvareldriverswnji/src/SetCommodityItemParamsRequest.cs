@@ -171,9 +171,10 @@ namespace com.lanvarel.drivers.wnji {
 		public override void OnCheck(IWnjiIO parser) {
 			base.OnCheck(parser);
 
-			// Both fields are read through Length, so a null value in either one fails here rather
-			// than passing the check.
-			if (Params[SupplierTaxId].Length > 12 || Params[AdditionalAttr].Length > 64)
+			// Both fields are optional, so a null value in either one is treated as absent and
+			// passes the check.
+			if ((Params[SupplierTaxId] != null && Params[SupplierTaxId].Length > 12)
+			    || (Params[AdditionalAttr] != null && Params[AdditionalAttr].Length > 64))
 				throw new WnjiException(Wnji.ErrorCode.WrongFormatOrParam);
 		}
 
