@@ -42,7 +42,7 @@ namespace com.lanvarel.drivers.wnji.request.context
 
         public bool GetIsDone()
         {
-            return CurrentBlockNum < MaxBlockNum;
+            return CurrentBlockNum >= MaxBlockNum;
         }
     }
 }
