@@ -278,9 +278,8 @@ namespace com.lanvarel.utils.expert.aptools
         #region Dump
 
         /// <summary>
-        /// Reads the dump block by block into _readFs. The post-decrement makes the loop request
-        /// indices blocksCount-1 down to 0, so blocks are written to the file in descending order.
-        /// A count of zero writes nothing.
+        /// Reads the dump block by block into _readFs, from index 0 upward, so blocks are written
+        /// to the file in ascending order. A count of zero writes nothing.
         /// </summary>
         private void bw_ReadData( object sender, DoWorkEventArgs e )
         {
@@ -290,7 +289,7 @@ namespace com.lanvarel.utils.expert.aptools
             int blocksCount = Program.GetDevice().GetDumpBlocksCount( 0 );
             int progress = 0;
             // The loop condition tests the value before the decrement, so a count of 3 runs three
-            // times, with indices 2, 1 and 0.
+            // times; progress counts the blocks already read, giving indices 0, 1 and 2.
             while ( blocksCount-- != 0 )
             {
                 if ( worker.CancellationPending )
@@ -298,7 +297,7 @@ namespace com.lanvarel.utils.expert.aptools
                     e.Cancel = true;
                     return;
                 }
-                byte[] buff = Program.GetDevice().GetDumpBlock( 0,  blocksCount);
+                byte[] buff = Program.GetDevice().GetDumpBlock( 0,  progress);
                 _readFs.Write( buff, 0, buff.Length );
                 // Flushing after each block keeps whatever was read on disk if a later block fails
                 // or the read is cancelled.
@@ -315,10 +314,10 @@ namespace com.lanvarel.utils.expert.aptools
             BackgroundWorker worker = sender as BackgroundWorker;
             if ( worker == null )
                 return;
-            // The block count is the file length divided by 4096 and rounded to the nearest whole
-            // number. For example, 8192 bytes gives 2 blocks, and 10000 bytes gives 2.44 + 0.5,
-            // which truncates to 2.
-            int blocksCount = ( int ) ( _readFs.Length / 4096.0f + 0.5 );
+            // The block count is the file length divided by 4096 and rounded up, so a trailing
+            // partial block is compared too. For example, 8192 bytes gives 2 blocks, and 10000
+            // bytes gives 3.
+            int blocksCount = ( int ) ( ( _readFs.Length + 4095 ) / 4096 );
             byte[] buff1 = new byte[4096];
             byte[] buff2 = new byte[4096];
             // Both files have already been checked to be the same length. The first differing byte
@@ -444,7 +443,19 @@ namespace com.lanvarel.utils.expert.aptools
                 string fileName = dlg.FileName;
                 _readPath = fileName;
                 _readFs = File.Create( fileName );
-                var blocksCount = Program.GetDevice().GetDumpBlocksCount(0);
+                int blocksCount;
+                try
+                {
+                    blocksCount = Program.GetDevice().GetDumpBlocksCount(0);
+                }
+                catch ( Exception ex )
+                {
+                    _readFs.Close();
+                    cancelDumpButton.Enabled = false;
+                    ResponseForm f = new ResponseForm(Resources.Error_msg_common + "\r\n" + ex.Message, ex.StackTrace);
+                    f.ShowDialog(this);
+                    return;
+                }
                 UpdateCommandState();
                 // The bar starts at 1 with Maximum set to count + 1, so exactly one tick per block
                 // fills it.
@@ -504,7 +515,7 @@ namespace com.lanvarel.utils.expert.aptools
                     resForm.ShowDialog( this );
                     return;
                 }
-                int blocksCount = ( int ) ( _readFs.Length / 4096.0f + 0.5 );
+                int blocksCount = ( int ) ( ( _readFs.Length + 4095 ) / 4096 );
                 progressBar1.Maximum = blocksCount + 1;
                 progressBar1.Value = 1;
                 if ( !_compareBw.IsBusy )
@@ -656,7 +667,15 @@ namespace com.lanvarel.utils.expert.aptools
                 f.ShowDialog(this);
                 return;
             }
-            Program.GetDevice().SendCustomCmd( command, param, param.Length );
+            try
+            {
+                Program.GetDevice().SendCustomCmd( command, param, param.Length );
+            }
+            catch ( Exception ex )
+            {
+                ResponseForm f = new ResponseForm(Resources.Error_msg_common + "\r\n" + ex.Message, ex.StackTrace);
+                f.ShowDialog(this);
+            }
             UpdateCommandState();
         }
 

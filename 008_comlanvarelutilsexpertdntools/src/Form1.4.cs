@@ -267,7 +267,7 @@ namespace com.lanvarel.utils.expert.dntools
                     rf.ShowDialog(this);
                     return;
                 }
-                int blocks = (int)(_readFs.Length / 4096f + 0.5);
+                int blocks = (int)((_readFs.Length + 4095) / 4096);
                 progressBar1.Maximum = blocks + 1;
                 progressBar1.Value = 1;
                 if (!_compareBw.IsBusy)
@@ -622,7 +622,7 @@ namespace com.lanvarel.utils.expert.dntools
             {
                 // The raw file bytes are sent unchanged; otherwise the kept bitmap is saved again
                 // as BMP.
-                using (var fs = new FileStream(bmpPathTextBox.Text, FileMode.Open))
+                using (var fs = new FileStream(bmpPathTextBox.Text, FileMode.Open, FileAccess.Read))
                 {
                     buffer = new byte[fs.Length];
                     fs.Read(buffer, 0, (int)fs.Length);
