@@ -85,7 +85,7 @@ namespace com.lanvarel.utils.expert.aptools
                 default:
                     // Any other model sends the file at the path in the text box unchanged, rather
                     // than the loaded bitmap, so that path must point at a readable file.
-                    using (var fs = new System.IO.FileStream(bmpPathTextBox.Text, System.IO.FileMode.Open))
+                    using (var fs = new System.IO.FileStream(bmpPathTextBox.Text, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                     {
                         logoData = new byte[fs.Length];
                         // A single Read is assumed to return the whole file, and the cast to int
