@@ -71,9 +71,10 @@ namespace com.lanvarel.utils.expert.aptools
                 return new DtoErrorReturn(Resources.Error_msg_common + Environment.NewLine + ex.Message, ex.StackTrace);
             }
             // RegNum must hold at least 16 characters: the first 10 go to fn and the next 6 to fp;
-            // a shorter value makes Substring throw here, outside any try.
-            var fn = dtoRegistrationFdd.RegNum.Substring(0, 10);
-            var fp = dtoRegistrationFdd.RegNum.Substring(10, 6);
+            // a shorter value leaves both null and is reported as a wrong registration number below.
+            var regNumLongEnough = dtoRegistrationFdd.RegNum.Length >= 16;
+            var fn = regNumLongEnough ? dtoRegistrationFdd.RegNum.Substring(0, 10) : null;
+            var fp = regNumLongEnough ? dtoRegistrationFdd.RegNum.Substring(10, 6) : null;
             var taxId = dtoRegistrationFdd.TaxId;
             // A taxpayer number is accepted only with 10 or 12 characters.
             if (taxId.Length != 10 && taxId.Length != 12)
@@ -93,7 +94,7 @@ namespace com.lanvarel.utils.expert.aptools
             }
             // Widened to 20 characters before the check against the registration number.
             kktReg = Helper.NormalizeByLength(kktReg, 20);
-            if (!Helper.Validate(fn, inn, kktReg, fp))
+            if (!regNumLongEnough || !Helper.Validate(fn, inn, kktReg, fp))
             {
                 return new DtoErrorReturn(Resources.Error_msg_wrong_reg_num, "");
             }
