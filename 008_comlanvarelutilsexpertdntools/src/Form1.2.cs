@@ -725,10 +725,13 @@ namespace com.lanvarel.utils.expert.dntools
             var encoding = Encoding.GetEncoding(866);
             var bytesToCheck = encoding.GetBytes(stringToCheck);
             //Вычисление контрольной суммы
-            var needToCheck = Convert.ToUInt32(checkCode);
+            uint needToCheck;
+            if (!uint.TryParse(checkCode, out needToCheck))
+            {
+                return false;
+            }
             // Only the low 16 bits of the CRC are compared, so a check code with a larger value
-            // never matches. Convert.ToUInt32 throws on an empty or non-numeric code instead of
-            // returning false.
+            // never matches. An empty or non-numeric code returns false.
             return (ushort)CRC16.GetCrc(bytesToCheck) == needToCheck;
         }
 
@@ -770,24 +773,24 @@ namespace com.lanvarel.utils.expert.dntools
 
         private void opModeCheckedListBox_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            // ItemCheck fires before CheckedIndices reflects the new state, so the mask computed
-            // here can lag the click by one item.
-            opModeCheckedListBox_SelectedIndexChanged(sender, e);
+            // ItemCheck fires before CheckedIndices reflects the new state, so the mask is
+            // computed once the new state has been applied.
+            BeginInvoke(new Action(() => opModeCheckedListBox_SelectedIndexChanged(sender, e)));
         }
 
         private void taxationCheckedListBox_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            taxationCheckedListBox_SelectedIndexChanged(sender, e);
+            BeginInvoke(new Action(() => taxationCheckedListBox_SelectedIndexChanged(sender, e)));
         }
 
         private void agentCheckedListBox_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            agentCheckedListBox_SelectedIndexChanged(sender, e);
+            BeginInvoke(new Action(() => agentCheckedListBox_SelectedIndexChanged(sender, e)));
         }
 
         private void reregReasonListBox_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            reregReasonListBox_SelectedIndexChanged(sender, e);
+            BeginInvoke(new Action(() => reregReasonListBox_SelectedIndexChanged(sender, e)));
         }
 
         private void fiscalizeButton_Click(object sender, EventArgs e)
