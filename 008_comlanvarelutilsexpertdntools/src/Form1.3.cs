@@ -222,10 +222,10 @@ namespace com.lanvarel.utils.expert.dntools
                 form.ShowDialog(this);
                 return;
             }
-            byte taxCode = TaxationSystemToTaxCode((byte)taxationSystemComboBox.SelectedIndex);
 
             try
             {
+                byte taxCode = TaxationSystemToTaxCode((byte)taxationSystemComboBox.SelectedIndex);
                 // The agent tag is set only after the receipt opens. If OpenReceipt throws, the
                 // tag call is skipped.
                 Program.GetDevice().OpenReceipt((ReceiptType)opTypeComboBox.SelectedIndex, department, taxCode);
@@ -273,9 +273,6 @@ namespace com.lanvarel.utils.expert.dntools
             string transferOpStr = _recParamsForm.transferOpTextBox.Text;
             string transferOpAddr = _recParamsForm.transferOpAddrTextBox.Text;
             string transferOpTaxId = _recParamsForm.transferOpTaxIdTextBox.Text;
-            // An empty VAT field gives null, meaning no item VAT is sent. This is different from
-            // zero.
-            decimal? itemVat = itemVatTextBox.Text == String.Empty ? (decimal?)null : Convert.ToDecimal(itemVatTextBox.Text);
             // Under FFD 1.1 both the payment property and the calculation subject must be chosen;
             // index 0 means nothing is selected.
             if (_ffdVersion == FfdVersion.FFD_1_1)
@@ -293,6 +290,9 @@ namespace com.lanvarel.utils.expert.dntools
             }
             try
             {
+                // An empty VAT field gives null, meaning no item VAT is sent. This is different from
+                // zero.
+                decimal? itemVat = itemVatTextBox.Text == String.Empty ? (decimal?)null : Convert.ToDecimal(itemVatTextBox.Text);
                 // SetCommodityCode must come before AddCommodity so that the code is attached to
                 // this item.
                 if (binCommCodeCheckBox.Checked)
@@ -468,7 +468,15 @@ namespace com.lanvarel.utils.expert.dntools
         {
             string paymentType = commodityTextBox.Text;
             decimal summ = Handlers.CheckDecimal(priceTextBox.Text);
-            Program.GetDevice().PayInOut(paymentType, summ);
+            try
+            {
+                Program.GetDevice().PayInOut(paymentType, summ);
+            }
+            catch (Exception err)
+            {
+                var form = new ResponseForm(Resources.Error_msg_common + "\r\n" + err.Message, err.StackTrace);
+                form.ShowDialog(this);
+            }
             UpdateCommandState();
         }   
         #endregion
@@ -476,7 +484,15 @@ namespace com.lanvarel.utils.expert.dntools
         #region Print
         private void printTextButton_Click(object sender, EventArgs e)
         {
-            Program.GetDevice().PrintString(textForPrintTextBox.Text);
+            try
+            {
+                Program.GetDevice().PrintString(textForPrintTextBox.Text);
+            }
+            catch (Exception err)
+            {
+                var form = new ResponseForm(Resources.Error_msg_common + "\r\n" + err.Message, err.StackTrace);
+                form.ShowDialog(this);
+            }
             UpdateCommandState();
         }
         #endregion
@@ -558,13 +574,23 @@ namespace com.lanvarel.utils.expert.dntools
         /// </summary>
         private void applyParametersButton_Click(object sender, EventArgs e)
         {
-            if (changedParamsCheckBox.Checked)
+            try
             {
-                SetOnlyChangedParams();
+                if (changedParamsCheckBox.Checked)
+                {
+                    SetOnlyChangedParams();
+                }
+                else
+                {
+                    SetAllParams();
+                }
             }
-            else
+            catch (Exception err)
             {
-                SetAllParams();
+                var form = new ResponseForm(Resources.Error_msg_common + "\r\n" + err.Message, err.StackTrace);
+                form.ShowDialog(this);
+                // The changes stay queued, so that they can be applied again.
+                return;
             }
             // The list of changes is cleared after every apply, whichever path ran. The next
             // "changed only" apply starts empty.
