@@ -37,9 +37,9 @@ namespace com.lanvarel.utils.expert.dntools
                     e.Cancel = true;
                     return;
                 }
-                // Blocks are requested from the highest index down to zero, because the counter is
-                // post-decremented before use: with 3 blocks the indices are 2, 1, 0.
-                byte[] block = Program.GetDevice().GetDumpBlock(0, blocksLeft);
+                // Blocks are requested from index zero upward; progress counts the blocks already
+                // fetched, so with 3 blocks the indices are 0, 1, 2.
+                byte[] block = Program.GetDevice().GetDumpBlock(0, progress);
                 // Each block is flushed right away so that a cancelled or failed read still leaves
                 // every block fetched so far on disk.
                 _readFs.Write(block, 0, block.Length);
@@ -58,10 +58,9 @@ namespace com.lanvarel.utils.expert.dntools
             {
                 return;
             }
-            // The block count is the file length divided by 4096 and rounded to nearest, so a
-            // trailing partial block under half a block is never compared: 10000 bytes gives 2.44,
-            // rounded to 2 blocks, and the last 1808 bytes are skipped.
-            int blocks = (int)(_readFs.Length / 4096f + 0.5);
+            // The block count is the file length divided by 4096 and rounded up, so a trailing
+            // partial block is compared too: 10000 bytes gives 3 blocks.
+            int blocks = (int)((_readFs.Length + 4095) / 4096);
             var readBuf = new byte[4096];
             var compBuf = new byte[4096];
             while (blocks-- != 0)
@@ -712,18 +711,21 @@ namespace com.lanvarel.utils.expert.dntools
                 MessageBox.Show(this, Resources.Error_msg_no_connection, Resources.Caption_Debug, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            // Handlers are attached only when the worker is idle, but RunWorkerAsync is called
-            // either way, so pressing the button during a run throws InvalidOperationException.
+            // Handlers are attached and the run is started only when the worker is idle.
             if (!_testBw.IsBusy)
             {
                 _testBw.DoWork += bw_Test;
                 _testBw.ProgressChanged += bw_TestProgressChanged;
                 _testBw.RunWorkerCompleted += bw_TestProgressCompleted;
+                var args = new int[2];
+                args[0] = testDocsCount;
+                args[1] = testPosCount;
+                _testBw.RunWorkerAsync(args);
             }
-            var args = new int[2];
-            args[0] = testDocsCount;
-            args[1] = testPosCount;
-            _testBw.RunWorkerAsync(args);
+            else
+            {
+                MessageBox.Show(this, Resources.Error_msg_busy);
+            }
         }
 
         private void testCancelButton_Click(object sender, EventArgs e)
@@ -766,6 +768,7 @@ namespace com.lanvarel.utils.expert.dntools
             string transferOpTaxId = string.Empty;
             decimal? itemVat = null;
             byte taxationSystem = 0;
+            string clientAddr = string.Empty;
             bool invalidInput = false;
             // All control values are read through Invoke on the UI thread, because WinForms
             // controls may not be touched from the worker thread.
@@ -775,6 +778,7 @@ namespace com.lanvarel.utils.expert.dntools
                 tax = (byte)taxComboBox.SelectedIndex;
                 quantity = Handlers.CheckDouble(countTextBox.Text);
                 commodityName = commodityTextBox.Text;
+                clientAddr = clientAddrTextBox.Text;
                 department = Handlers.CheckByte(departmentTextBox.Text);
                 payProp = (byte)paymentPropertyComboBox.SelectedIndex;
                 commParam = (byte)commodityParamComboBox.SelectedIndex;
@@ -843,9 +847,9 @@ namespace com.lanvarel.utils.expert.dntools
             }
             var docsCount = args[0];
             var posCount = args[1];
-            // The receipt total is the position count times the price; quantity is not included.
-            // For example, 3 positions at 10.00 give 30.00.
-            var docSum = (decimal)posCount * price;
+            // The receipt total is the position count times the price times the quantity.
+            // For example, 3 positions of quantity 2 at 10.00 give 60.00.
+            var docSum = (decimal)posCount * price * (decimal)quantity;
             for (int i = 0; i < docsCount; ++i )
             {
                 if (bw.CancellationPending)
@@ -858,12 +862,15 @@ namespace com.lanvarel.utils.expert.dntools
                 {
                     // A failure to set the client address is reported, but the receipt is still
                     // filled and closed.
-                    Program.GetDevice().SetClientAddress(clientAddrTextBox.Text);
+                    Program.GetDevice().SetClientAddress(clientAddr);
                 }
                 catch (Exception ex)
                 {
-                    var rf = new ResponseForm(Resources.Error_msg_common + "\r\n" + ex.Message, ex.StackTrace);
-                    rf.ShowDialog(this);
+                    Invoke(new Action(() =>
+                    {
+                        var rf = new ResponseForm(Resources.Error_msg_common + "\r\n" + ex.Message, ex.StackTrace);
+                        rf.ShowDialog(this);
+                    }));
                 }
                 for(int j = 0; j< posCount; ++j)
                 {
