@@ -39,9 +39,9 @@ namespace com.lanvarel.utils.expert.tools.Ffd120
 
         private Dictionary<int, string> Table106 = new Dictionary<int, string>
         {
-            {0, "1 - Планируемый статус товара корректен"},
-            {1, "2 - Планируемый статус товара некорректен"},
-            {2, "3 - Оборот товара приостановлен"},
+            {1, "1 - Планируемый статус товара корректен"},
+            {2, "2 - Планируемый статус товара некорректен"},
+            {3, "3 - Оборот товара приостановлен"},
         };
 
         private Dictionary<int, string> Table109 = new Dictionary<int, string>
