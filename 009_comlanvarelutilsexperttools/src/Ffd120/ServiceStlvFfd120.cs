@@ -71,7 +71,7 @@ namespace com.lanvarel.utils.expert.tools.Ffd120
 
         /// <summary>
         /// Marked-goods status rows. The first argument runs 0 to 4 and matches the position. The
-        /// second values are not in ascending order and the last one is 255, so they cannot be
+        /// second values run 1 to 4 and the last one is 255, so they cannot be
         /// computed from the position and must be read from the row.
         /// </summary>
         public static DtoTable105[] Table105 =
@@ -79,7 +79,7 @@ namespace com.lanvarel.utils.expert.tools.Ffd120
             new DtoTable105(0, 1, "Штучный товар, подлежащий обязательной маркировке средством идентификации, реализован", "Штучный товар реализован"),
             new DtoTable105(1, 2, "Мерный товар, подлежащий обязательной маркировке средством идентификации, в стадии реализации", "Мерный товар в стадии реализации"),
             new DtoTable105(2, 3, "Штучный товар, подлежащий обязательной маркировке средством идентификации, возвращен", "Штучный товар возвращён"),
-            new DtoTable105(3, 2, "Часть товара, подлежащего обязательной маркировке средством идентификации, возвращена", "Часть товара возвращена"),
+            new DtoTable105(3, 4, "Часть товара, подлежащего обязательной маркировке средством идентификации, возвращена", "Часть товара возвращена"),
             new DtoTable105(4, 255, "Статус товара, подлежащего обязательной маркировке средством идентификации, не изменился", "Статус не изменился")
         };
 
