@@ -346,6 +346,8 @@ namespace com.lanvarel.utils.expert.tools
                 var res = _service.OpenReceipt(_receiptType, 1,
                     ServiceFfd000.Table006.FirstOrDefault(c => c.Id == comboBoxTag1055.SelectedIndex).BitNumber);
 
+                _total = 0;
+
                 // The next step gets focus even when opening failed: open, item, payment, close,
                 // then Exit.
                 _currentButton = buttonAddPosition;
