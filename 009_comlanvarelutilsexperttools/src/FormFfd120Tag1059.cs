@@ -216,7 +216,10 @@ namespace com.lanvarel.utils.expert.tools
             bool error = false;
             decimal tag1023 = Helper.CheckDecimal(textBoxTag1023.Text, ref error);
             string tag1030 = textBoxTag1030.Text;
-            decimal tag1043 = Helper.CheckDecimal(textBoxTag1043.Text, ref error);
+            // The 1043 box is read-only and shows the total as currency text, which does not parse,
+            // so it is kept out of the error flag and reads as zero.
+            bool totalNotParsed = false;
+            decimal tag1043 = Helper.CheckDecimal(textBoxTag1043.Text, ref totalNotParsed);
             decimal tag1079 = Helper.CheckDecimal(textBoxTag1079.Text, ref error);
             string tag1163 = textBoxTag1163.Text;
             string tag1191 = textBoxTag1191.Text;
@@ -235,6 +238,11 @@ namespace com.lanvarel.utils.expert.tools
             string tag1231 = textBoxTag1231.Text;
             byte tag2108 = ServiceStlvFfd120.Table114.FirstOrDefault(c => c.Id == comboBoxTag2108.SelectedIndex).Value;
             string tag2115 = textBoxTag2115.Text;
+            if (error)
+            {
+                new ResponseForm(LocalizedCategoryAttribute.GetString("Error_msg_wrong_float_format")).ShowDialog(this);
+                return null;
+            }
 
             Stlv098 tag1223 = new Stlv098(textBoxTag1075.Text, textBoxTag1044.Text, textBoxTag1073.Text,
                 textBoxTag1074.Text, textBoxTag1026.Text, textBoxTag1005.Text, textBoxTag1016.Text);
@@ -253,6 +261,10 @@ namespace com.lanvarel.utils.expert.tools
         private void buttonAdd_Click(object sender, EventArgs e)
         {
             Stlv097 item = Tag1059();
+            if (item == null)
+            {
+                return;
+            }
             // The section number comes from the control's text. Its minimum is 1, and ReadOnly
             // blocks typing but not the arrows.
             ServiceProtocolFfd120.CommodityItem(_fiscalDevice, item, Helper.CheckByte(numericUpDownSectionNumber.Text), checkBoxSet1260.Checked);
@@ -307,6 +319,10 @@ namespace com.lanvarel.utils.expert.tools
         private void buttonCheckFN_Click(object sender, EventArgs e)
         {
             Stlv097 item = Tag1059();
+            if (item == null)
+            {
+                return;
+            }
             string[] answer = _fiscalDevice.TestMarkFn(item.Tag1163, 0, 0, 0);
             byte id = 0;
             // If the first answer element does not parse as a byte, TryParse leaves id at 0 and
@@ -318,6 +334,10 @@ namespace com.lanvarel.utils.expert.tools
         private void buttonCheckOism_Click(object sender, EventArgs e)
         {
             Stlv097 item = Tag1059();
+            if (item == null)
+            {
+                return;
+            }
             string markType = item.Tag2102.ToString();
             string plannedStatus = ServiceStlvFfd120.Table105.FirstOrDefault(c => c.Id == comboBoxTag2003.SelectedIndex).Value.ToString();
             // Invariant culture keeps the decimal point as '.', so 1.11 is sent as "1.11" whatever
