@@ -195,7 +195,13 @@ namespace com.lanvarel.utils.expert.tools
             var _paymentMethod = ServiceStlvFfd120.Table105.FirstOrDefault(c => c.Id == comboBoxTag2003.SelectedIndex).Value.ToString();
             // Parsed with the current culture and written with the invariant one, e.g. "2,00"
             // under ru-RU becomes "2.00". Empty text gives an empty string; text that isn't a
-            // number throws FormatException.
+            // number stops the check with a message.
+            decimal _parsedAmount;
+            if (!string.IsNullOrEmpty(textBoxTag1023.Text) && !decimal.TryParse(textBoxTag1023.Text, out _parsedAmount))
+            {
+                new ResponseForm(LocalizedCategoryAttribute.GetString("Error_msg_wrong_float_format")).ShowDialog(this);
+                return;
+            }
             var _totalAmount = !string.IsNullOrEmpty(textBoxTag1023.Text) ? Convert.ToDecimal(textBoxTag1023.Text).ToString(System.Globalization.CultureInfo.InvariantCulture) : string.Empty;
             var _typeOfCommodity = textBoxTag1293.Text;
             var _tag1294 = textBoxTag1294.Text;
