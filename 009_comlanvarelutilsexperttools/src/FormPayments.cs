@@ -139,8 +139,11 @@ namespace com.lanvarel.utils.expert.tools
                 groupBoxMain.Controls.Add(groupBox);
             }
 
-            // For three payment kinds: width 9+248+9+18+9+160 = 453, height (70+9)*3+54 = 291.
-            this.Size = new Size(Pad + 248 + Pad + (2 * Pad) + Pad + groupBoxFormControl.Size.Width, ((GroupBoxNumericUpDawnHeight + Pad) * controls.Count() + 54));
+            // For three payment kinds: width 9+248+9+18+9+160 = 453, height at least (70+9)*3+54 = 291,
+            // and always tall enough to show both control boxes on the right.
+            var formHeight = Math.Max((GroupBoxNumericUpDawnHeight + Pad) * controls.Count() + 54,
+                Pad + groupBoxReceiptControl.Size.Height + Pad + groupBoxFormControl.Size.Height + Pad + (this.Size.Height - this.ClientSize.Height));
+            this.Size = new Size(Pad + 248 + Pad + (2 * Pad) + Pad + groupBoxFormControl.Size.Width, formHeight);
             // This places the form controls under the receipt controls: 9+120+9 = 138.
             groupBoxFormControl.Location = new Point(Pad + 248 + Pad, Pad + groupBoxReceiptControl.Size.Height + Pad);
             groupBoxReceiptControl.Location = new Point(Pad + 248 + Pad, Pad);
