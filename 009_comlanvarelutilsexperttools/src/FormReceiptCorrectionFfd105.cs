@@ -30,8 +30,8 @@ namespace com.lanvarel.utils.expert.tools
         bool _err;
         Button _currentButton;
         /// <summary>
-        /// Running total of item sums from each item dialog, passed to the payment dialog. Within
-        /// this form it is only ever added to.
+        /// Running total of item sums from each item dialog, passed to the payment dialog. It is
+        /// reset when a receipt is opened.
         /// </summary>
         decimal _total;
 
@@ -375,6 +375,7 @@ namespace com.lanvarel.utils.expert.tools
 
         #region receipt buttons
         private void buttonReceiptOpen_Click(object sender, EventArgs e) {
+            _total = 0;
             // The tax system row is found by matching its Id to the combo index. The order of
             // Table006 must keep Id equal to its position in the list.
             var r = _service.OpenReceipt(
