@@ -35,6 +35,11 @@ namespace com.lanvarel.utils.expert.tools
 
         private void runTestButton_Click(object sender, EventArgs e)
         {
+            if (_testBw.IsBusy)
+            {
+                return;
+            }
+
             testCancelButton.Enabled = true;
 
             int countDocs = Helper.CheckInt(testDocsCountTextBox.Text);
@@ -181,8 +186,8 @@ namespace com.lanvarel.utils.expert.tools
             int count = arg[0];
             int itemsCount = arg[1];
 
-            // Example: 3 items at 10.50 give 31.50.
-            decimal total = itemsCount * price;
+            // Example: 3 items of quantity 1 at 10.50 give 31.50.
+            decimal total = itemsCount * price * (decimal)quantity;
             
             for (int i = 0; i < count; ++i)
             {
