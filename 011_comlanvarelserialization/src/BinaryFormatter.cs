@@ -273,9 +273,10 @@ namespace com.lanvarel.serialization
 				byte[] arr = BinaryFormatter.Serialize(value, maxLength, utf8);
 				// The delimiter is written only when there is room after the text. A string that
 				// fills the whole slot is stored without a terminator.
-				if (maxLength > value.Length && utf8 != null)
+				int byteCount = GetEncoding(utf8).GetBytes(value).Length;
+				if (maxLength > byteCount && utf8 != null)
 				{
-					arr[value.Length] = utf8.Delimiter;
+					arr[byteCount] = utf8.Delimiter;
 				}
 				memStream.Write(arr, 0, maxLength);
 			}
@@ -303,7 +304,7 @@ namespace com.lanvarel.serialization
 			{
 				int maxLength = ExtractLength(o, utf8);
 				int l = 0;
-				bool uninitialized = true;
+				bool uninitialized = utf8 != null;
 				var arrayList = new ArrayList();
 				// With maxLength -1 (no size attribute) the counter never equals it, so reading
 				// runs until the delimiter or the end of the stream.
