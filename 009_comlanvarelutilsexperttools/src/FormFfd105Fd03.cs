@@ -188,7 +188,7 @@ namespace com.lanvarel.utils.expert.tools
             FormFfd110Tag1059 tag = new FormFfd110Tag1059(this._fiscalDevice);
             tag.ShowDialog(this);
             // The item total is read before Dispose. It accumulates over every item added and is
-            // never reset while this form is open.
+            // reset when a receipt is opened.
             this._total += tag.GetItemTotal();
             tag.Dispose();
             string item = CultureInfo.CurrentCulture.Name.ToLower() == "ru-ru" ? "Добавить товарную позицию" : "Add commodity";
@@ -251,6 +251,7 @@ namespace com.lanvarel.utils.expert.tools
 
         private void buttonReceiptOpen_Click(object sender, EventArgs e)
         {
+            this._total = 0;
             // The taxation-system bit comes from the Table006 entry whose Id matches the selected
             // index.
             byte bitNumber = Enumerable.FirstOrDefault<DtoTable006>(ServiceFfd000.Table006, (Func<DtoTable006, bool>) (c => (c.Id == this.comboBoxTag1055.SelectedIndex))).BitNumber;

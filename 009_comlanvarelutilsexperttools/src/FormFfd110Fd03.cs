@@ -253,6 +253,7 @@ namespace com.lanvarel.utils.expert.tools {
         #region Button events
 
         private void buttonReceiptOpen_Click(object sender, EventArgs e) {
+            _total = 0;
             // This assumes each Table006 row's Id equals its position in the combo box list, which
             // holds because the list is built from the same table in the same order.
             var r = _service.OpenReceipt(_receiptType, 1, ServiceFfd000.Table006.FirstOrDefault(c => c.Id == comboBoxTag1055.SelectedIndex).BitNumber);
@@ -272,8 +273,8 @@ namespace com.lanvarel.utils.expert.tools {
         private void buttonAddPosition_Click(object sender, EventArgs e) {
             var frm = new FormFfd110Tag1059(_fiscalDevice);
             frm.ShowDialog(this);
-            // The item total is added whatever the dialog returned. _total is never reset, so
-            // every position added on this form accumulates and becomes the amount due in the
+            // The item total is added whatever the dialog returned. _total is reset when a receipt
+            // is opened, so the positions of the open receipt become the amount due in the
             // payment form.
             _total += frm.GetItemTotal();
             frm.Dispose();

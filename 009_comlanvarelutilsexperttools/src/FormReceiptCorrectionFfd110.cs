@@ -289,6 +289,7 @@ namespace com.lanvarel.utils.expert.tools
 
         private void buttonReceiptOpen_Click(object sender, EventArgs e)
         {
+            _total = 0;
             // Same index-to-Id mapping as for tag 1173. The taxation row must exist for the
             // selected index.
             var taxationSystem = ServiceFfd000.Table006.FirstOrDefault(c => c.Id == comboBoxTag1055.SelectedIndex);

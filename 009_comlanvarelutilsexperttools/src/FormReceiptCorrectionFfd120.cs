@@ -36,8 +36,8 @@ namespace com.lanvarel.utils.expert.tools
         /// </summary>
         private Button _currentButton;
         /// <summary>
-        /// Running sum of item totals across every item added while this form is open. It is passed
-        /// to the payment dialog as the amount due.
+        /// Running sum of item totals of the open receipt, reset when a receipt is opened. It is
+        /// passed to the payment dialog as the amount due.
         /// </summary>
         private decimal _total;
 
@@ -385,6 +385,7 @@ namespace com.lanvarel.utils.expert.tools
 
         private void buttonReceiptOpen_Click(object sender, EventArgs e)
         {
+            _total = 0;
             // The selected index is matched against the table's Id, so the list order must equal
             // Id order starting at 0. If no Id matches, FirstOrDefault yields null and reading
             // BitNumber throws.
