@@ -102,11 +102,11 @@ namespace com.lanvarel.utils.expert.tools
             var str = taxDepId + taxId + kktSerial;
             // Code page 866 fixes which bytes go into the checksum for any non-ASCII characters.
             var data = Encoding.GetEncoding(866).GetBytes(str);
-            var receivedCode = Convert.ToUInt32(checkCode);
+            uint receivedCode;
             var verificationCode = CRC16.GetCrc(data);
             // Only the low 16 bits of the computed value are compared, so a received code above
-            // 65535 never matches.
-            unchecked { return (ushort)verificationCode == receivedCode; }
+            // 65535 never matches, nor does an empty or non-numeric one.
+            unchecked { return uint.TryParse(checkCode, out receivedCode) && (ushort)verificationCode == receivedCode; }
         }
 
         /// <summary>
