@@ -91,8 +91,8 @@ namespace com.lanvarel.utils.expert.aptools
 
         /// <summary>
         /// Checks the registration number's check code: CRC16 over the tax department id, taxpayer
-        /// id and device serial concatenated in code page 866, truncated to 16 bits. Throws if
-        /// checkCode is empty, non-numeric or above uint range, so callers must pass digits only.
+        /// id and device serial concatenated in code page 866, truncated to 16 bits. An empty,
+        /// non-numeric or too large checkCode does not match.
         /// </summary>
         private bool Validate(string taxDepId, string taxId, string kktSerial, string checkCode)
         {
@@ -100,8 +100,8 @@ namespace com.lanvarel.utils.expert.aptools
             byte[] dataToSent = Encoding.GetEncoding(866).GetBytes(concatString);
             // Parsing to UInt32 and comparing against a ushort means any check code above 65535
             // can never match.
-            var correctCheckCode = Convert.ToUInt32(checkCode);
-            return (ushort)CRC16.GetCrc(dataToSent) == correctCheckCode;
+            uint correctCheckCode;
+            return uint.TryParse(checkCode, out correctCheckCode) && (ushort)CRC16.GetCrc(dataToSent) == correctCheckCode;
         }
 
         /// <summary>
@@ -140,26 +140,26 @@ namespace com.lanvarel.utils.expert.aptools
 
         /// <summary>
         /// ItemCheck fires before the checked state changes, so the SelectedIndexChanged handler
-        /// runs against the old check state.
+        /// runs once the new check state has been applied.
         /// </summary>
         private void opModeCheckedListBox_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            opModeCheckedListBox_SelectedIndexChanged(sender, e);
+            BeginInvoke(new Action(() => opModeCheckedListBox_SelectedIndexChanged(sender, e)));
         }
 
         private void taxationCheckedListBox_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            taxationCheckedListBox_SelectedIndexChanged(sender, e);
+            BeginInvoke(new Action(() => taxationCheckedListBox_SelectedIndexChanged(sender, e)));
         }
 
         private void agentCheckedListBox_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            agentCheckedListBox_SelectedIndexChanged(sender, e);
+            BeginInvoke(new Action(() => agentCheckedListBox_SelectedIndexChanged(sender, e)));
         }
 
         private void reregReasonListBox_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            reregReasonListBox_SelectedIndexChanged(sender, e);
+            BeginInvoke(new Action(() => reregReasonListBox_SelectedIndexChanged(sender, e)));
         }
 
         /// <summary>
@@ -601,8 +601,15 @@ namespace com.lanvarel.utils.expert.aptools
 
         private void printTextButton_Click(object sender, EventArgs e)
         {
-            // Device errors here are not caught, so they reach the caller.
-            Program.GetDevice().PrintString(textForPrintTextBox.Text);
+            try
+            {
+                Program.GetDevice().PrintString(textForPrintTextBox.Text);
+            }
+            catch (Exception ex)
+            {
+                ResponseForm f = new ResponseForm(Resources.Error_msg_common + "\r\n" + ex.Message, ex.StackTrace);
+                f.ShowDialog(this);
+            }
             UpdateCommandState();
         }
 
@@ -679,18 +686,27 @@ namespace com.lanvarel.utils.expert.aptools
         
         /// <summary>
         /// Pushes either only the grid items edited since the last apply, or every setting. The
-        /// change list is reset in both cases; if a setter throws, the reset is skipped and the
-        /// edits stay queued.
+        /// change list is reset in both cases; if a setter throws, the error is shown, the reset is
+        /// skipped and the edits stay queued.
         /// </summary>
         private void applyParametersButton_Click(object sender, EventArgs e)
         {
-            if (changedParamsCheckBox.Checked)
+            try
             {
-                SetOnlyChangedParams();
+                if (changedParamsCheckBox.Checked)
+                {
+                    SetOnlyChangedParams();
+                }
+                else
+                {
+                    SetAllParams();
+                }
             }
-            else
+            catch (Exception ex)
             {
-                SetAllParams();
+                ResponseForm f = new ResponseForm(Resources.Error_msg_common + "\r\n" + ex.Message, ex.StackTrace);
+                f.ShowDialog(this);
+                return;
             }
             _changedParams = new ArrayList();
             UpdateCommandState();
