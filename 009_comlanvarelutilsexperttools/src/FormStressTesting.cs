@@ -98,6 +98,9 @@ namespace com.lanvarel.utils.expert.tools
             decimal? itemVat = null;
 
             byte taxationSystem = 0;
+            string clientAddr = string.Empty;
+            bool binCommCode = false;
+            string nomenclatureCode = string.Empty;
             bool calcMode = checkedCalculatingDevice.Checked;
             decimal emoney = 0;
             decimal prepay = 0;
@@ -116,6 +119,9 @@ namespace com.lanvarel.utils.expert.tools
                 tax = (byte)taxComboBox.SelectedIndex;
                 quantity = Helper.CheckDouble(countTextBox.Text);
                 commodityName = commodityTextBox.Text;
+                clientAddr = clientAddrTextBox.Text;
+                binCommCode = binCommCodeCheckBox.Checked;
+                nomenclatureCode = commodityNomenclatureCodeTextBox.Text;
                 department = Helper.CheckByte(departmentTextBox.Text);
                 payProp = (byte)paymentPropertyComboBox.SelectedIndex;
                 commParam = (byte)commodityParamComboBox.SelectedIndex;
@@ -205,8 +211,8 @@ namespace com.lanvarel.utils.expert.tools
                 // on without them.
                 try
                 {
-                    _device.SetClientAddress(clientAddrTextBox.Text);
-                    _device.SetCurrentAgentTag(Helper.CheckByte(textBoxTag1222.Text));
+                    _device.SetClientAddress(clientAddr);
+                    _device.SetCurrentAgentTag(agent);
                 }
                 catch (Exception)
                 {
@@ -224,9 +230,9 @@ namespace com.lanvarel.utils.expert.tools
                         break;
                     }
 
-                    if (binCommCodeCheckBox.Checked == true)
+                    if (binCommCode == true)
                     {
-                        _device.SetCommodityCode(commodityNomenclatureCodeTextBox.Text);
+                        _device.SetCommodityCode(nomenclatureCode);
                     }
 
                     _device.AddCommodity(price, tax, quantity, commodityName, department, payProp, commParam, additionalParam, originCode, commodityCode, customsDeclNum, excise, supplierTaxId, supplier, supplierPhone, agent, measureUnit, transferOpTelNum, payAgentOp, payAgentTelNum, payOpTelNum, transferOp, transferOpAddr, transferOpTaxId, itemVat);
