@@ -384,6 +384,7 @@ namespace Tests.Ap
         [Theory]
         [InlineData("0000000001016870", "7707083893", true)]
         [InlineData("0000000001016871", "7707083893", false)]
+        [InlineData("00000000010168X0", "7707083893", false)]
         public void RnmCheckCodeIsCrc16OfOrderNumberInnAndSerial(string rnm, string inn, bool valid)
         {
             Assert.Equal(valid, Helper.Validate(rnm.Substring(0, 10), Helper.NormalizeByLength(inn, 12), Helper.NormalizeByLength("0000000001", 20), rnm.Substring(10)));

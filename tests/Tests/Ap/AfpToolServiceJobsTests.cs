@@ -248,6 +248,7 @@ namespace Tests.Ap
                 ui.Pump(() => ui.Seen.Remove(R("Info_msg_dump_read_success")));
             }
             Assert.Equal(0, new FileInfo(ui.Path("a.bin")).Length % 4096);
+            Assert.Contains(" fw ", Encoding.ASCII.GetString(File.ReadAllBytes(ui.Path("a.bin")), 0, 128));
             ui.Files.Enqueue(ui.Path("a.bin"));
             ui.Click("checkDump_Click");
             ui.Pump(() => ui.Seen.Contains(R("Info_msg_dump_compare_success")));

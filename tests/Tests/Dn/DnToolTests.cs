@@ -7,6 +7,7 @@ using System.Linq;
 using System.Management;
 using System.Reflection;
 using System.Resources;
+using System.Text;
 using System.Windows.Forms;
 using com.lanvarel.utils.expert.dntools;
 using Xunit;
@@ -139,9 +140,12 @@ namespace Tests.Dn
             _fx.Type("textForPrintTextBox", "Hello");
             _fx.Do("printTextButton_Click", "[print] Hello");
             _fx.Do("openDrawerButton_Click", "[print] drawer opened");
-            _fx.Type("testDocsCountTextBox", "2");
+            // Test receipts of quantity 2 are paid in full: 1 position x 2 x 10.00.
+            _fx.Type("testDocsCountTextBox", "2", "testPosCountTextBox", "1", "countTextBox", "2", "priceTextBox", "10");
+            var test = _fx.Mark();
             _fx.Click("runTestButton_Click");
             _fx.WaitDialog(m, R("Info_msg_service_test_completed"), 15000);
+            Assert.Equal(2, _fx.Count(test, "<- Payment 0|20.00"));
             _fx.Do("xReportButton_Click", "[print] X report");
             _fx.Do("calcReportButton_Click", "[print] CalculationsReport");
 
@@ -187,7 +191,8 @@ namespace Tests.Dn
                 ((Stream)DnFixture.Get(form, "_readFs")).Close();
             });
             var copy = File.ReadAllBytes(dump);
-            Assert.NotEmpty(copy);
+            // Blocks are stored in the device's order, so the file opens with its state line.
+            Assert.Contains(" fw ", Encoding.ASCII.GetString(copy, 0, 128));
             Action compare = () => _fx.Ui(() =>
             {
                 File.WriteAllBytes(dump + ".copy", copy);
