@@ -59,12 +59,9 @@ namespace com.lanvarel.utils.expert.tools
 
             // Handlers are attached to a fresh worker. The completion handler detaches them and
             // replaces the worker, so each run has exactly one set.
-            if (_testBw.IsBusy == false)
-            {
-                _testBw.DoWork += bw_Test;
-                _testBw.ProgressChanged += bw_TestProgressChanged;
-                _testBw.RunWorkerCompleted += bw_TestProgressCompleted;
-            }
+            _testBw.DoWork += bw_Test;
+            _testBw.ProgressChanged += bw_TestProgressChanged;
+            _testBw.RunWorkerCompleted += bw_TestProgressCompleted;
 
             _testBw.RunWorkerAsync(new int[] { countDocs, countItems });
         }
