@@ -29,12 +29,9 @@ namespace com.lanvarel.drivers.wnji
             return Convert.ToInt32(Params[StrNum]);
         }
 
-        /// <summary>
-        /// The display text is parsed as an integer, so any non-numeric text throws here.
-        /// </summary>
-        public int GetText()
+        public string GetText()
         {
-            return Convert.ToInt32(Params[Text]);
+            return Params[Text];
         }
 
         /// <summary>
