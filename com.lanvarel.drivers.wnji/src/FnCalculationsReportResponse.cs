@@ -17,6 +17,7 @@ namespace com.lanvarel.drivers.wnji {
 		/// <param name="buffer">Массив байтов, для парсинга</param>
 		public FnCalculationsReportResponse(byte[] buffer)
 			: base(buffer) {
+			_data = new FnFiscalParamsResponse(Params, 0);
 			}
 		/// <summary>
 		/// Ответ на выполнения команды «Регистрация итога за смену».

@@ -21,6 +21,13 @@ namespace com.lanvarel.drivers.wnji {
 		public FnFiscalParamsResponse(byte[] buffer) : base(buffer) {}
 
 		/// <summary>
+		/// Reads the block from the parameters of a received reply.
+		/// </summary>
+		/// <param name="respParams">Параметры ответа.</param>
+		/// <param name="offset">Смещение на границе параметров.</param>
+		public FnFiscalParamsResponse(string[] respParams, int offset) : base(respParams, offset) {}
+
+		/// <summary>
 		/// Конструктор.
 		/// </summary>
 		/// <param name="fdNum">Порядковый номер фискального документа в смене</param>

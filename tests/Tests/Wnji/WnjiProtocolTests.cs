@@ -125,5 +125,15 @@ namespace Tests.Wnji
             Assert.Equal(0x23, reply.GetToken());
             Assert.Equal(WnjiProtocol.CmdCode.PrintFmReportByDates, reply.GetCmdCode());
         }
+
+        [Fact]
+        public void ReceivedCalculationsReportKeepsItsFiscalParams()
+        {
+            var sent = new FnCalculationsReportResponse(0x24, new com.lanvarel.fn7.dto.MakeCalculationReportOut(17, 305419896, 2, new DateTime(2024, 1, 31)));
+            var reply = (FnCalculationsReportResponse)Response.Deserialize(Response.Serialize(sent), typeof(FnCalculationsReportResponse));
+            Assert.Equal("17", reply.GetFnFiscalParams().GetFdNum());
+            Assert.Equal("305419896", reply.GetFnFiscalParams().GetFiscalSign());
+            Assert.Equal("2", reply.GetDocCount());
+        }
     }
 }
