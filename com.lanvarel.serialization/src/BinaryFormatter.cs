@@ -56,7 +56,8 @@ namespace com.lanvarel.serialization
 
 			public override void Serialize(object value, Stream memStream, object o, FieldInfo fi)
 			{
-				var arr = (byte[])value;
+				// An unset array is written as an empty one.
+				var arr = (byte[])value ?? new byte[0];
 				int length = arr.Length;
 				var byteArrayAttr = (ByteArrayAttribute)fi.GetCustomAttribute(typeof(ByteArrayAttribute));
 				if (byteArrayAttr != null)
@@ -283,7 +284,8 @@ namespace com.lanvarel.serialization
 
 			public override void Serialize(object value, Stream memStream, object o, FieldInfo fi)
 			{
-				var s = (string)value;
+				// An unset string is written as an empty one.
+				var s = (string)value ?? string.Empty;
 				var utf8 =
 					(Utf8StringAttrubute)fi.GetCustomAttribute(typeof (Utf8StringAttrubute));
 				Serialize(s, memStream, o, utf8);
@@ -779,10 +781,10 @@ namespace com.lanvarel.serialization
 
 		private static void SerializeField(object value, Stream memStream, object o, FieldInfo fi, bool littleEndian)
 		{
-			// The TypeInfo is looked up from the runtime type of the field value o, not from the
-			// declared field type. The value argument here is the containing object, which is
-			// passed on for length lookups.
-			TypeInfo tp = GetTypeInfo(o.GetType());
+			// The TypeInfo is looked up from the runtime type of the field value o; an unset (null)
+			// field falls back to the declared field type. The value argument here is the
+			// containing object, which is passed on for length lookups.
+			TypeInfo tp = GetTypeInfo(o != null ? o.GetType() : fi.FieldType);
 			if (tp == null)
 			{
 				// Types without a registered TypeInfo are serialized recursively as nested objects

@@ -54,6 +54,10 @@ namespace Tests.Foundation
             Assert.Equal(bytes, back.GetTLVData());
             var read = (StringTLV)TLV.Deserialize(back.GetTLVData());
             Assert.Equal("AB", read.GetValue());
+
+            var unset = BinaryFormatter.Serialize(new FiscalizationSummaryFD());
+            Assert.Equal(47, unset.Length);
+            Assert.Equal("", ((FiscalizationSummaryFD)BinaryFormatter.Deserialize(typeof(FiscalizationSummaryFD), unset)).GetTaxId());
         }
 
         [Fact]
