@@ -167,21 +167,22 @@ namespace com.lanvarel.utils.expert.aptools
                     {
                         Program.GetDevice().RemoveDevice();
 
-                        _ffdVersion = FfdVersion.None;
-                        //Set FFD compatibility mode
-                        SetFFDMode(_ffdVersion);
-
-                        // After the device is removed, the reconnect timer is disposed and
-                        // unhooked, so no stale tick tries to reopen the vanished port.
-                        timer.Dispose();
-                        timer.Tick -= Timer_Tick;
-
-                        UpdateCommandState();
-
-                        // The message box is created on the UI thread through BeginInvoke, because
-                        // this handler runs on the WMI event thread.
+                        // The controls, the timer and the message box are updated on the UI
+                        // thread through BeginInvoke, because this handler runs on the WMI event
+                        // thread.
                         BeginInvoke((Action)(() =>
                         {
+                            _ffdVersion = FfdVersion.None;
+                            //Set FFD compatibility mode
+                            SetFFDMode(_ffdVersion);
+
+                            // After the device is removed, the reconnect timer is disposed and
+                            // unhooked, so no stale tick tries to reopen the vanished port.
+                            timer.Dispose();
+                            timer.Tick -= Timer_Tick;
+
+                            UpdateCommandState();
+
                             if (messageBox != null)
                             {
                                 messageBox.Close();

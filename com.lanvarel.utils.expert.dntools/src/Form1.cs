@@ -380,8 +380,8 @@ namespace com.lanvarel.utils.expert.dntools
 		}
 
 		/// <summary>
-		/// Runs on a WMI thread, not the UI thread; only the message box is marshalled through
-		/// BeginInvoke, while the device and control updates run on this thread.
+		/// Runs on a WMI thread, not the UI thread; the device is removed on this thread, while the
+		/// control, timer and message box updates are marshalled through BeginInvoke.
 		/// </summary>
 		private void UsbSerialDeviceRemovedEvent(object sender, EventArrivedEventArgs e)
 		{
@@ -394,20 +394,20 @@ namespace com.lanvarel.utils.expert.dntools
 				{
 					Program.GetDevice().RemoveDevice();
                     
-					// The format version is reset so that FFD 1.1 controls are hidden until a
-					// reconnect reads the version again.
-					_ffdVersion = FfdVersion.None;
-					SetFFDMode(_ffdVersion);
-				
-                    // The reconnect timer is disposed here, while StartOpeningPortAtClosing later
-                    // sets its interval and starts it again.
-                    timer.Dispose();
-					timer.Tick -= Timer_Tick;
-
-					UpdateCommandState();
-
 					BeginInvoke(new Action(() =>
 					{
+						// The format version is reset so that FFD 1.1 controls are hidden until a
+						// reconnect reads the version again.
+						_ffdVersion = FfdVersion.None;
+						SetFFDMode(_ffdVersion);
+
+						// The reconnect timer is disposed here, while StartOpeningPortAtClosing
+						// later sets its interval and starts it again.
+						timer.Dispose();
+						timer.Tick -= Timer_Tick;
+
+						UpdateCommandState();
+
                         // At most one status message box is kept open; the previous one is closed
                         // before it is replaced.
                         if (messageBox != null)

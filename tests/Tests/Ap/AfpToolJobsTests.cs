@@ -176,7 +176,12 @@ namespace Tests.Ap
                 s.Seen.Clear();
                 Call(s.Form, "UsbSerialDeviceRemovedEvent", null, PortEvent("/dev/ttyACM7"));
                 Assert.True(s.Device.IsConnected());
-                Call(s.Form, "UsbSerialDeviceRemovedEvent", null, PortEvent(s.StandIn.HostPort));
+                // WMI raises the removal on a thread of its own.
+                Control.CheckForIllegalCrossThreadCalls = true;
+                var wmi = new Thread(() => s.Try(() => Call(s.Form, "UsbSerialDeviceRemovedEvent", null, PortEvent(s.StandIn.HostPort))));
+                wmi.Start();
+                wmi.Join();
+                Control.CheckForIllegalCrossThreadCalls = false;
                 Assert.False(s.Device.IsConnected());
                 Call(s.Form, "UsbSerialDeviceCreateEvent", null, PortEvent(s.StandIn.HostPort));
                 s.Pump(300);

@@ -76,11 +76,15 @@ namespace Tests.Dn
                 DnFixture.Call(o.Properties, "Add", name, value);
                 return o;
             };
-            Action<string, string> arrive = (handler, port) => _fx.Ui(() => DnFixture.Call(form, handler, null,
-                Activator.CreateInstance(typeof(EventArrivedEventArgs), BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { one("TargetInstance", one("DeviceID", port)) }, null)));
+            Action<string, string> wmi = (handler, port) => DnFixture.Call(form, handler, null,
+                Activator.CreateInstance(typeof(EventArrivedEventArgs), BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { one("TargetInstance", one("DeviceID", port)) }, null));
+            Action<string, string> arrive = (handler, port) => _fx.Ui(() => wmi(handler, port));
             arrive("UsbSerialDeviceRemovedEvent", "/dev/ttyACM7");
             Assert.True(_fx.Device.IsConnected());
-            arrive("UsbSerialDeviceRemovedEvent", _fx.C<ComboBox>("portComboBox").Text);
+            // WMI raises the removal on a thread of its own, as this test thread is.
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try { wmi("UsbSerialDeviceRemovedEvent", _fx.C<ComboBox>("portComboBox").Text); }
+            finally { Control.CheckForIllegalCrossThreadCalls = false; }
             Assert.False(_fx.Device.IsConnected());
             arrive("UsbSerialDeviceCreateEvent", _fx.C<ComboBox>("portComboBox").Text);
             _fx.Click("Timer_Tick"); // the reconnect timer's tick, 20 s later
