@@ -514,8 +514,8 @@ namespace com.lanvarel.utils.expert.aptools
                 return;
             }
 
-            // Helper.CheckUint may throw on text that is not a number, and nothing here catches
-            // it.
+            // Helper.CheckUint shows the wrong number format message for text that is not a number,
+            // and gives 0 for it and for an empty box.
             var uvalue = Helper.CheckUint(((TextBox)sender).Text);
 
             SetReRegCodeCheckboxes(uvalue);
