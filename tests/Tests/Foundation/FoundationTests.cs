@@ -58,6 +58,7 @@ namespace Tests.Foundation
             var unset = BinaryFormatter.Serialize(new FiscalizationSummaryFD());
             Assert.Equal(47, unset.Length);
             Assert.Equal("", ((FiscalizationSummaryFD)BinaryFormatter.Deserialize(typeof(FiscalizationSummaryFD), unset)).GetTaxId());
+            Assert.Equal(new byte[256], BinaryFormatter.Serialize(new LastFNErrorsOut()));
         }
 
         [Fact]
